@@ -1,0 +1,75 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public class Oilspill : MonoBehaviour
+{
+	public AudioClip shootSound;
+	public Transform Oil;
+	public int OilHealth;
+	public float ScalePercentPerDmg;
+	public float scaleX;
+	public float scaleY;
+	// Use this for initialization
+	public void Start()
+	{
+
+		// The sound plays once, when the spill spawns.
+		AudioSource.PlayClipAtPoint(shootSound, this.transform.position);
+
+		// This is integer division. For example, OilHealth 10 gives 5% of the starting scale per
+		// hit, while OilHealth above 50 gives 0.
+		ScalePercentPerDmg = 50/OilHealth;
+		scaleX = Oil.transform.localScale.x;
+		scaleY = Oil.transform.localScale.y;
+	}
+	
+	// Update is called once per frame
+	public void Update ()
+	{
+	
+	}
+
+	// Checks and Decreases HP of the Oil by 1
+	public void decreaseHealthBy1()
+	{	
+		this.OilHealth = this.OilHealth - 1;
+
+		// Shrinking stops once either axis reaches 0.4, but health still counts down.
+		if(!(Oil.transform.localScale.x <= 0.4f))
+			if(!(Oil.transform.localScale.y <= 0.4f))
+		{
+			// Each step is a fixed share of the starting scale. For example, scaleX 2 at 5%
+			// shrinks it by 0.1 per hit.
+			float f = Oil.transform.localScale.x-scaleX*ScalePercentPerDmg/100;
+			Vector3 ytg = Oil.transform.localScale;
+			ytg.x = f;
+			Oil.transform.localScale = ytg;
+			float h = Oil.transform.localScale.y-scaleY*ScalePercentPerDmg/100;
+			Vector3 uh = Oil.transform.localScale;
+			uh.y = h;
+			Oil.transform.localScale = uh;
+		}
+
+		if(OilHealth <= 0)
+			Destroy(this.gameObject);
+	}
+
+	// Checks and Decreases HP of the Oil by 2
+	public void decreaseHealthBy2() 
+	{	
+		OilHealth = OilHealth - 2;
+		if(OilHealth <= 0)
+			Destroy(this.gameObject);
+	}
+
+	// Checks and Decreases HP of the Oil by 3
+	public void decreaseHealthBy3()
+	{
+		OilHealth = OilHealth - 3;
+		
+		if(OilHealth <= 0)
+			Destroy(this.gameObject);
+	}
+		
+}

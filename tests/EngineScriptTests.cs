@@ -8,6 +8,7 @@ public class EngineScriptTests
 {
     public EngineScriptTests()
     {
+        Engine.sceneBuilder = null;
         Engine.LoadScene("test");
         PlayerPrefs.values.Clear();
         Time.timeScale = 1;

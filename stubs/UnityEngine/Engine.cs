@@ -31,10 +31,12 @@ namespace UnityEngine
         /// <summary>Scaled seconds since the host started.</summary>
         internal static double time;
         internal static long frame;
+        /// <summary>How many scenes have been loaded.</summary>
+        internal static int loads;
         internal static string pendingScene, sceneName;
         internal static bool quitRequested;
-        /// <summary>The host's part: builds the named scene's objects when a scene loads.</summary>
-        internal static Action<string> sceneBuilder;
+        /// <summary>The host's part: gives what builds the named scene's objects, or null when there is no such scene.</summary>
+        internal static Func<string, Action> sceneBuilder;
         internal static readonly List<string> sounds = new List<string>();
         internal static readonly List<string> errors = new List<string>();
         internal static List<DrawnItem> lastDrawn = new List<DrawnItem>();
@@ -79,6 +81,12 @@ namespace UnityEngine
         internal static void LoadScene(string name)
         {
             pendingScene = null;
+            Action build = sceneBuilder?.Invoke(name);
+            if (sceneBuilder != null && build == null)
+            {
+                Debug.Log("Level '" + name + "' couldn't be loaded because it has not been added to the build settings.");
+                return;
+            }
             foreach (GameObject root in SceneObjects().Where(o => o.transform.parent == null)) DestroyTree(root);
             allObjects.Clear();
             destroyQueue.Clear();
@@ -86,7 +94,30 @@ namespace UnityEngine
             coroutines.Clear();
             touching.Clear();
             sceneName = name;
-            sceneBuilder?.Invoke(name);
+            loads++;
+            build?.Invoke();
+        }
+
+        /// <summary>Back to the engine's state at start: time runs, sound is on, nothing pending.</summary>
+        internal static void Reset()
+        {
+            Time.timeScale = 1;
+            AudioListener.volume = 1;
+            quitRequested = false;
+            pendingScene = null;
+            Input.mouseDown = false;
+            Input.keysDown.Clear();
+            Input.keysUp.Clear();
+            sounds.Clear();
+            errors.Clear();
+        }
+
+        /// <summary>Takes the object and its children out of the scene: a prefab that scripts copy.</summary>
+        internal static void MakeAsset(GameObject g)
+        {
+            g.asset = true;
+            allObjects.Remove(g);
+            foreach (Transform child in g.transform.children) MakeAsset(child.gameObject);
         }
 
         static void Triggers()

@@ -55,16 +55,7 @@ namespace UnityEngine
         }
 
         /// <summary>In the scene (not a prefab held by a script) and not destroyed.</summary>
-        internal bool InScene
-        {
-            get
-            {
-                if (destroyed) return false;
-                Transform t = transform;
-                while (t.parentTransform != null) t = t.parentTransform;
-                return !t.gameObject.asset;
-            }
-        }
+        internal bool InScene => !destroyed && !asset;
 
         internal void Attach(Component c)
         {
@@ -73,8 +64,11 @@ namespace UnityEngine
             Engine.FillSerializedFields(c);
         }
 
-        public static GameObject FindGameObjectWithTag(string tag) =>
-            Engine.SceneObjects().FirstOrDefault(o => o.tag == tag);
+        public static GameObject FindGameObjectWithTag(string tag)
+        {
+            foreach (GameObject o in Engine.allObjects) if (o.tag == tag && !o.destroyed) return o;
+            return null;
+        }
 
         public Component AddComponent(Type type)
         {

@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+
+/// <summary>
+/// The scene table: the engine's scenes are not in the repository, so each scene is built here from
+/// blank placeholders. A generic filler gives every unset public Transform/GameObject field a blank
+/// placeholder named after the field and every unset asset field a named blank asset; the table adds
+/// only what the scripts compare or fetch (tags, tagged pieces with colliders, sprite/animator/text
+/// children, the scripts themselves) and the inspector numbers they need.
+/// </summary>
+internal static partial class Scenes
+{
+    /// <summary>What a field's placeholder is: a prefab dressed as given, a scene object, or the script's own root.</summary>
+    sealed class Piece
+    {
+        internal Action<GameObject> dress;
+        internal bool inScene, self;
+    }
+
+    static Piece Prefab(Action<GameObject> dress) => new Piece { dress = dress };
+    static Piece SceneObject(Action<GameObject> dress) => new Piece { dress = dress, inScene = true };
+    static readonly Piece Self = new Piece { self = true };
+
+    /// <summary>Placeholders made for this scene, by field; scripts that share a field name share its prefab.</summary>
+    static Dictionary<string, GameObject> made = new Dictionary<string, GameObject>();
+
+    internal static Func<string, Action> Builder => name =>
+    {
+        string scene = Managers.Keys.FirstOrDefault(k => string.Equals(k, name, StringComparison.OrdinalIgnoreCase));
+        return scene == null ? null : () => Build(scene);
+    };
+
+    static void Build(string scene)
+    {
+        Engine.sceneName = scene;
+        Console.WriteLine("scene: " + scene);
+        made = new Dictionary<string, GameObject>();
+        var camera = new GameObject("Main Camera") { tag = "MainCamera" };
+        camera.AddComponent(typeof(Camera));
+        camera.transform.position = new Vector3(0, 0, -10);
+        foreach (Type manager in Managers[scene]) Spawn(manager, new Vector3(0, 0, 0));
+    }
+
+    /// <summary>A new scene object carrying the script, dressed and filled as the table says.</summary>
+    internal static MonoBehaviour Spawn(Type type, Vector3 position)
+    {
+        var g = new GameObject(type.Name);
+        g.transform.position = position;
+        return Carry(g, type);
+    }
+
+    static MonoBehaviour Carry(GameObject g, Type type)
+    {
+        var script = (MonoBehaviour)g.AddComponent(type);
+        if (Roots.TryGetValue(type, out Action<GameObject> dress)) dress(g);
+        Fill(script);
+        return script;
+    }
+
+    static Action<GameObject> Carrying<T>() => g => Carry(g, typeof(T));
+
+    /// <summary>Fields a script sets itself at run time: they stay empty.</summary>
+    static bool SetAtRunTime(string key, string field) => !Fields.ContainsKey(key) && !Fields.ContainsKey(field) &&
+        (field.StartsWith("Instance", StringComparison.OrdinalIgnoreCase) || field.StartsWith("Insatnce") || RunTimeFields.Contains(field));
+
+    static void Fill(MonoBehaviour script)
+    {
+        Type type = script.GetType();
+        foreach (FieldInfo f in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
+        {
+            string key = type.Name + "." + f.Name;
+            if (Numbers.TryGetValue(key, out object number) || Numbers.TryGetValue(f.Name, out number))
+                f.SetValue(script, Convert.ChangeType(number, f.FieldType, CultureInfo.InvariantCulture));
+            else if (f.GetValue(script) is not null || SetAtRunTime(key, f.Name)) continue;
+            else if (f.FieldType == typeof(Transform) || f.FieldType == typeof(GameObject))
+            {
+                GameObject g = Placeholder(script, key, f.Name);
+                f.SetValue(script, f.FieldType == typeof(Transform) ? g.transform : g);
+            }
+            else if (typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType) && !typeof(Component).IsAssignableFrom(f.FieldType))
+            {
+                var asset = (UnityEngine.Object)Activator.CreateInstance(f.FieldType);
+                asset.name = f.Name;
+                f.SetValue(script, asset);
+            }
+        }
+    }
+
+    static GameObject Placeholder(MonoBehaviour script, string key, string field)
+    {
+        if (!Fields.ContainsKey(key)) key = field;
+        Fields.TryGetValue(key, out Piece piece);
+        if (piece != null && piece.self)
+        {
+            Transform root = script.transform;
+            while (root.parent != null) root = root.parent;
+            return root.gameObject;
+        }
+        if (made.TryGetValue(key, out GameObject g)) return g;
+        made[key] = g = new GameObject(field);
+        if (piece == null || !piece.inScene) Engine.MakeAsset(g);
+        piece?.dress?.Invoke(g);
+        if (piece == null || !piece.inScene) Engine.MakeAsset(g);
+        return g;
+    }
+
+    // The dressings the table uses.
+
+    static GameObject Child(GameObject parent, string name, Vector3 local)
+    {
+        var child = new GameObject(name);
+        child.transform.parent = parent.transform;
+        child.transform.localPosition = local;
+        return child;
+    }
+
+    /// <summary>Tagged, with a collider (the click target) unless told otherwise, and a sprite child when asked.</summary>
+    static Action<GameObject> Is(string tag, bool collider = true, bool sprite = false) => g =>
+    {
+        g.tag = tag;
+        if (collider) g.AddComponent(typeof(BoxCollider));
+        if (sprite) Child(g, "sprite", new Vector3(0, 0, 0)).AddComponent(typeof(SpriteRenderer));
+    };
+
+    /// <summary>Tagged pieces with colliders, side by side below the object's centre.</summary>
+    static Action<GameObject> Holding(params string[] tags) => g =>
+    {
+        for (int i = 0; i < tags.Length; i++)
+            Is(tags[i])(Child(g, tags[i], new Vector3((i - (tags.Length - 1) / 2f) * 1.5f, -1, 0)));
+    };
+
+    /// <summary>A shop dialog: its buy button (with a sprite), its cancel button, and its picture when the shop fetches one.</summary>
+    static Action<GameObject> Dialog(string buy, string cancel, string picture = null) => g =>
+    {
+        Is(buy, true, true)(Child(g, buy, new Vector3(-1, -1, 0)));
+        Is(cancel)(Child(g, cancel, new Vector3(1, -1, 0)));
+        if (picture != null) Is(picture, false, true)(Child(g, picture, new Vector3(0, 1, 0)));
+    };
+
+    static Action<GameObject> With<T>() where T : Component => g => g.AddComponent(typeof(T));
+    static Action<GameObject> WithChild<T>(string name) where T : Component => g => Child(g, name, new Vector3(0, 0, 0)).AddComponent(typeof(T));
+
+    static Action<GameObject> And(this Action<GameObject> first, Action<GameObject> then) => g => { first(g); then(g); };
+
+    static Action<GameObject> At(float viewportX, float viewportY) => g =>
+        g.transform.position = new Vector3((viewportX - 0.5f) * Camera.WorldWidth, (viewportY - 0.5f) * Camera.WorldHeight, 0);
+}

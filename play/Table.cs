@@ -1,0 +1,165 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+internal static partial class Scenes
+{
+    /// <summary>Each scene and the scripts that sit on its scene objects (from the LoadLevel calls).</summary>
+    static readonly Dictionary<string, Type[]> Managers = new Dictionary<string, Type[]>
+    {
+        ["MainMenu"] = new[] { typeof(spawnMenu) },
+        ["ChooseLevelScene"] = new[] { typeof(levelSelectManager) },
+        ["InfoScene"] = new[] { typeof(InfoSceneMananger) },
+        ["PetSelectionMenu"] = new[] { typeof(PetMenuGameManager) },
+        ["mypetsScene"] = new[] { typeof(myPetsGM) },
+        ["UnlockPetsScene"] = new[] { typeof(ShopMenu) },
+        ["UnlockPetsScene2"] = new[] { typeof(ShopMenu2) },
+        ["buyPerlsScene"] = new[] { typeof(gmbuyperls) },
+        ["Level1"] = new Type[0],
+    };
+
+    /// <summary>How an object that carries a script is dressed, whichever field or command puts it there.</summary>
+    static readonly Dictionary<Type, Action<GameObject>> Roots = new Dictionary<Type, Action<GameObject>>
+    {
+    };
+
+    /// <summary>What a field's placeholder holds, by "Script.field" or by field alone.</summary>
+    static readonly Dictionary<string, Piece> Fields = new Dictionary<string, Piece>
+    {
+        // MainMenu
+        ["spawnMenu.menuButtons"] = Prefab(Holding("Play", "Shop", "mypets", "Exit", "facebook")),
+        ["spawnMenu.soundButton"] = Prefab(Is("mute", sprite: true)),
+        ["spawnMenu.perlShopButton"] = Prefab(Is("perlShop")),
+        ["spawnMenu.sharePanel"] = SceneObject(Holding("HideButton").And(At(-2, -2))),
+        ["PearlButtonInfo"] = Prefab(With<DestroyInfo>()),
+        ["PearlButtonInfo2"] = Prefab(With<DestroyInfo>()),
+        ["shareInfo"] = Prefab(With<DestroyInfo>()),
+
+        // ChooseLevelScene
+        ["levelSelectManager.menuButton"] = Prefab(Is("Backtomenubutton")),
+        ["levelSelectManager.infoPanel"] = Prefab(Holding("Okbutton")),
+        ["levelSelectManager.infoPanelW"] = Prefab(Holding("Okbutton2")),
+
+        // InfoScene: each page holds its own tab; the first page holds the start piece.
+        ["InfoSceneMananger.page1"] = Prefab(Tab("page1", 0).And(Tab("startgame", 5))),
+        ["InfoSceneMananger.page2"] = Prefab(Tab("page2", 1)),
+        ["InfoSceneMananger.page3"] = Prefab(Tab("page3", 2)),
+        ["InfoSceneMananger.page4"] = Prefab(Tab("page4", 3)),
+
+        // PetSelectionMenu and mypetsScene
+        ["PetMenuGameManager.okButton"] = Prefab(Is("Okbutton", collider: false, sprite: true)),
+        ["PetMenuGameManager.backButton"] = Prefab(Is("Backtomenubutton")),
+        ["PetMenuGameManager.infoPanel"] = Prefab(Holding("HideButton")),
+        ["myPetsGM.prefabMenuButton"] = Prefab(Is("Backtomenubutton")),
+        ["myPetsGM.infoPanel"] = Prefab(Holding("Okbutton")),
+
+        // UnlockPetsScene and UnlockPetsScene2: the quit banner the back button shows (an ad's blank stand-in)
+        ["InstancequitADBanner"] = Prefab(null),
+
+        // UnlockPetsScene
+        ["ShopMenu.prefabMenuButton"] = Prefab(Is("Backtomenubutton")),
+        ["ShopMenu.prefabMoreButton"] = Prefab(Is("moreButton")),
+        ["ShopMenu.prefabPerlCount"] = Prefab(Is("perlShop").And(With<GUIText>()).And(With<perlcount>())),
+        ["ShopMenu.infoPanel"] = Prefab(Holding("Okbutton")),
+        ["ShopMenu.turtle"] = Prefab(Is("turtle", false, true)),
+        ["ShopMenu.goldfish"] = Prefab(Is("goldfish", false, true)),
+        ["ShopMenu.motherFish"] = Prefab(Is("motherfish", false, true)),
+        ["ShopMenu.seahorse"] = Prefab(Is("seahorse", false, true)),
+        ["ShopMenu.angelfish"] = Prefab(Is("angel", false, true)),
+        ["ShopMenu.piraya"] = Prefab(Is("Piraya", false, true)),
+        ["ShopMenu.crab"] = Prefab(Is("crab", false, true)),
+        ["ShopMenu.foodlvl2"] = Prefab(Is("UpgradeFoodButton", false, true)),
+        ["ShopMenu.weplvl2"] = Prefab(Is("UpgradeWepButton", false, true)),
+        ["ShopMenu.boat"] = Prefab(Is("boat", false, true)),
+        ["prefabTurtleMenu"] = Prefab(Dialog("TurtleBuyButton", "TurtleCancelButton")),
+        ["prefabMotherMenu"] = Prefab(Dialog("MotherFishBuyButton", "MotherFishCancelButton")),
+        ["prefabGoldfishMenu"] = Prefab(Dialog("GoldFishBuyButton", "GoldFishCancelButton")),
+        ["prefabAngelfishMenu"] = Prefab(Dialog("AngelFishBuyButton", "AngelFishCancelButton")),
+        ["prefabSeahorseMenu"] = Prefab(Dialog("SeahorseBuyButton", "SeahorseCancelButton")),
+        ["prefabCrabMenu"] = Prefab(Dialog("CrabBuyButton", "CrabCancelButton")),
+        ["prefabPirayaMenu"] = Prefab(Dialog("PirayaBuyButton", "PirayaCancelButton")),
+        ["prefabFoodLvL2Menu"] = Prefab(Dialog("FoodupgBuyButton", "FoodupgCancelButton")),
+        ["prefabWepLvL2Menu"] = Prefab(Dialog("WepupgBuyButton", "WepupgCancelButton")),
+        ["prefabBoatMenu"] = Prefab(Dialog("BoatBuyButton", "BoatCancelButton")),
+
+        // UnlockPetsScene2
+        ["ShopMenu2.prefabMenuButton"] = Prefab(Is("Backtomenubutton")),
+        ["ShopMenu2.prefabMoreButton"] = Prefab(Is("backButton")),
+        ["ShopMenu2.prefabPerlCount"] = Prefab(Is("perlShop").And(With<GUIText>()).And(With<perlcount>())),
+        ["ShopMenu2.Headstart"] = Prefab(Is("headstart", false, true)),
+        ["ShopMenu2.Eel"] = Prefab(Is("eal", false, true)),
+        ["ShopMenu2.Fatherfish"] = Prefab(Is("fatherfish", false, true)),
+        ["ShopMenu2.Diamondfish"] = Prefab(Is("diamondfish", false, true)),
+        ["ShopMenu2.Armorturtle"] = Prefab(Is("armorturtle", false, true)),
+        ["ShopMenu2.Twinhorses"] = Prefab(Is("twinhorses", false, true)),
+        ["ShopMenu2.Twincrabs"] = Prefab(Is("twincrab", false, true)),
+        ["ShopMenu2.Boatlvl2"] = Prefab(Is("boat2", false, true)),
+        ["ShopMenu2.Boatlvl3"] = Prefab(Is("boat3", false, true)),
+        ["ShopMenu2.Foodlvl3"] = Prefab(Is("Upgradefoodbutton2", false, true)),
+        ["prefabHeadstartButton"] = Prefab(Dialog("headstartBuyButton", "headstartCancelButton")),
+        ["prefabEelMenu"] = Prefab(Dialog("EelBuyButton", "EelCancelButton")),
+        ["prefabFatherMenu"] = Prefab(Dialog("FatherfishBuyButton", "FatherfishCancelButton", "fatherfishbuymenu")),
+        ["prefabDiamondfishMenu"] = Prefab(Dialog("DiamondfishBuyButton", "DiamondfishCancelBuyButton", "diamondfishbuymenu")),
+        ["prefabArmorturtleMenu"] = Prefab(Dialog("ArmorturtleBuyButton", "ArmorturtleCancelButton", "armorturtlebuymenu")),
+        ["prefabTwinMenu"] = Prefab(Dialog("TwinhorsesBuyButton", "TwinhorsesCancelButton", "twinhorsesbuymenu")),
+        ["prefabTwinCMenu"] = Prefab(Dialog("twincrabBuyButton", "twincrabCancelButton", "twincrabbuymenu")),
+        ["prefabBoatlvl2menu"] = Prefab(Dialog("Boat2BuyButton", "Boat2CancelButton", "boat2buymenu")),
+        ["prefabBoatlvl3menu"] = Prefab(Dialog("Boat3BuyButton", "Boat3CancelButton", "boat3buymenu")),
+        ["prefabFoodlvl3menu"] = Prefab(Dialog("FoodupgBuyButton2", "FoodupgCancelButton2", "foodlvl3buymenu")),
+
+        // buyPerlsScene
+        ["gmbuyperls.menuButton"] = Prefab(Is("backButton")),
+    };
+
+    /// <summary>The pets of the pet screens, by field, and each one's info card with its ok and cancel pieces.</summary>
+    static readonly (string field, string tag)[] MenuPets =
+    {
+        ("turtlePrefab", "turtle"), ("boatPrefab", "boat"), ("boat2Prefab", "boat2"), ("boat3Prefab", "boat3"),
+        ("MotherFishPrefab", "motherfish"), ("crabPrefab", "crab"), ("crab2Prefab", "twincrab"), ("crab3Prefab", "twincrab"),
+        ("SeahorsePrefab", "seahorse"), ("goldFishPrefab", "goldfish"), ("AngelFishPrefab", "angel"), ("eelPrefab", "eal"),
+        ("FatherfishPrefab", "fatherfish"), ("Twinhorse1Prefab", "twinhorses"), ("Twinhorse2Prefab", "twinhorses"),
+        ("ArmorturtlePrefab", "armorturtle"), ("DiamondfishPrefab", "diamondfish"),
+    };
+
+    static readonly (string field, string ok, string cancel)[] PetCards =
+    {
+        ("turtleInfo", "okTurtleButton", "TurtleCancelButton"), ("boatInfo", "okBoatButton", "BoatCancelButton"),
+        ("boat2Info", "okBoat2", "Boat2CancelButton"), ("boat3Info", "okBoat3", "Boat3CancelButton"),
+        ("motherFishInfo", "okMamaButton", "MotherFishCancelButton"), ("crabInfo", "okCrabButton", "CrabCancelButton"),
+        ("crab2Info", "okTwincrab", "twincrabCancelButton"), ("seahorseInfo", "okSeahorseButton", "SeahorseCancelButton"),
+        ("goldfishInfo", "okGoldButton", "GoldFishCancelButton"), ("angelInfo", "okAngelButton", "AngelFishCancelButton"),
+        ("eelInfo", "okEelBUtton", "EelCancelButton"), ("fatherfishInfo", "okFather", "FatherfishCancelButton"),
+        ("twinhorsesInfo", "okTwin", "TwinhorsesCancelButton"), ("armorTurtleInfo", "okArmor", "ArmorturtleCancelButton"),
+        ("diamondfisInfo", "okDiamond", "DiamondfishCancelBuyButton"),
+    };
+
+    static Scenes()
+    {
+        foreach (var (field, tag) in MenuPets)
+        {
+            Fields["PetMenuGameManager." + field] = Prefab(Is(tag));
+            Fields["myPetsGM." + field] = Prefab(Is(tag).And(Carrying<MovementForPetsInMyPetsScene>()));
+        }
+        for (int level = 1; level <= 19; level++) Fields["levelSelectManager.Level" + level] = Prefab(Is("Level" + level, sprite: true));
+        foreach (var (field, ok, cancel) in PetCards) Fields[field] = Prefab(Holding(ok, cancel));
+        Fields["MovementForPetsInMyPetsScene.yourMovementObject"] = Self;
+    }
+
+    /// <summary>A page's tab, placed apart from the other tabs.</summary>
+    static Action<GameObject> Tab(string tag, int slot) => g => Is(tag)(Child(g, tag, new Vector3(-6 + 2 * slot, 3, 0)));
+
+    /// <summary>Fields that scripts set at run time besides their Instance… ones.</summary>
+    static readonly HashSet<string> RunTimeFields = new HashSet<string>
+    {
+    };
+
+    /// <summary>The inspector numbers the scripts need, by field name (or "Script.field").</summary>
+    static readonly Dictionary<string, object> Numbers = new Dictionary<string, object>
+    {
+        // Grid layouts (viewport units): the level select's 5 columns and the shops' rows.
+        ["addValueX"] = 0.18f,
+        ["addValueY"] = 0.2f,
+        ["currentButtonPositionX"] = 0.1f,
+        ["currentButtonPositionY"] = 0.75f,
+    };
+}

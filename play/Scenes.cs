@@ -18,12 +18,14 @@ internal static partial class Scenes
     sealed class Piece
     {
         internal Action<GameObject> dress;
-        internal bool inScene, self;
+        internal bool inScene, self, own;
     }
 
     static Piece Prefab(Action<GameObject> dress) => new Piece { dress = dress };
     static Piece SceneObject(Action<GameObject> dress) => new Piece { dress = dress, inScene = true };
     static readonly Piece Self = new Piece { self = true };
+    /// <summary>A child of the script's own root, named after the field.</summary>
+    static Piece Own(Action<GameObject> dress) => new Piece { dress = dress, own = true };
 
     /// <summary>Placeholders made for this scene, by field; scripts that share a field name share its prefab.</summary>
     static Dictionary<string, GameObject> made = new Dictionary<string, GameObject>();
@@ -61,7 +63,8 @@ internal static partial class Scenes
         return script;
     }
 
-    static Action<GameObject> Carrying<T>() => g => Carry(g, typeof(T));
+    static Action<GameObject> Carrying<T>() => Carrying(typeof(T));
+    static Action<GameObject> Carrying(Type type) => g => Carry(g, type);
 
     /// <summary>Fields a script sets itself at run time: they stay empty.</summary>
     static bool SetAtRunTime(string key, string field) => !Fields.ContainsKey(key) && !Fields.ContainsKey(field) &&
@@ -94,11 +97,15 @@ internal static partial class Scenes
     {
         if (!Fields.ContainsKey(key)) key = field;
         Fields.TryGetValue(key, out Piece piece);
-        if (piece != null && piece.self)
+        Transform root = script.transform;
+        while (root.parent != null) root = root.parent;
+        if (piece != null && piece.self) return root.gameObject;
+        if (piece != null && piece.own)
         {
-            Transform root = script.transform;
-            while (root.parent != null) root = root.parent;
-            return root.gameObject;
+            GameObject child = Child(root.gameObject, field, new Vector3(0, 0, 0));
+            piece.dress?.Invoke(child);
+            if (root.gameObject.asset) Engine.MakeAsset(child);
+            return child;
         }
         if (made.TryGetValue(key, out GameObject g)) return g;
         made[key] = g = new GameObject(field);
@@ -140,6 +147,9 @@ internal static partial class Scenes
         Is(cancel)(Child(g, cancel, new Vector3(1, -1, 0)));
         if (picture != null) Is(picture, false, true)(Child(g, picture, new Vector3(0, 1, 0)));
     };
+
+    /// <summary>A box collider of the given size in world units.</summary>
+    static Action<GameObject> Box(float width, float height) => g => ((BoxCollider)g.AddComponent(typeof(BoxCollider))).size = new Vector3(width, height, 1);
 
     static Action<GameObject> With<T>() where T : Component => g => g.AddComponent(typeof(T));
     static Action<GameObject> WithChild<T>(string name) where T : Component => g => Child(g, name, new Vector3(0, 0, 0)).AddComponent(typeof(T));

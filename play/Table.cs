@@ -15,12 +15,15 @@ internal static partial class Scenes
         ["UnlockPetsScene"] = new[] { typeof(ShopMenu) },
         ["UnlockPetsScene2"] = new[] { typeof(ShopMenu2) },
         ["buyPerlsScene"] = new[] { typeof(gmbuyperls) },
-        ["Level1"] = new Type[0],
+        ["Level1"] = new[] { typeof(SpawnTheMenu), typeof(GoldScore), typeof(Pausemenu) },
     };
 
     /// <summary>How an object that carries a script is dressed, whichever field or command puts it there.</summary>
     static readonly Dictionary<Type, Action<GameObject>> Roots = new Dictionary<Type, Action<GameObject>>
     {
+        // A fish senses food and is found by what hunts it through its own box; it is hit through noobfishHitBox.
+        [typeof(RandomFishMovement)] = Is("NoobFish", false).And(Box(2, 2)).And(WithChild<Animator>("animator")),
+        [typeof(Piraya)] = Box(2, 2).And(WithChild<Animator>("animator")),
     };
 
     /// <summary>What a field's placeholder holds, by "Script.field" or by field alone.</summary>
@@ -109,6 +112,48 @@ internal static partial class Scenes
 
         // buyPerlsScene
         ["gmbuyperls.menuButton"] = Prefab(Is("backButton")),
+
+        // Level1: the level scene (SpawnTheMenu, GoldScore, Pausemenu) and its level controllers
+        ["upgradeFoodButton"] = Prefab(Is("UpgradeFoodButton", false, true)),
+        ["upgradeWepButton"] = Prefab(Is("UpgradeWepButton1", false, true)),
+        ["pirayaButton"] = Prefab(Is("PirayaButton", false, true)),
+        ["prefabFoodGrid"] = Prefab(Is("FoodGrid", false).And(Box(Camera.WorldWidth, 12))),
+        ["prefabBottom"] = Prefab(With<DestroyFood>().And(Box(2 * Camera.WorldWidth, 3))),
+        ["prefabFood"] = Prefab(Is("food").And(Carrying<Fall>())),
+        ["prefabFoodlvl2"] = Prefab(Is("food2").And(Carrying<Fall>())),
+        ["prefabFoodlvl3"] = Prefab(Is("food3").And(Carrying<Fall>())),
+        ["sharkHitprefab"] = Prefab(Carrying<sharkHit>()),
+        ["sharkHitprefabLvL2"] = Prefab(Carrying<sharkHit>()),
+        ["sharkHitprefabLvL3"] = Prefab(Carrying<sharkHit>()),
+        ["PirayaPrefab"] = Prefab(Carrying<Piraya>()),
+        ["prefabGoldbar"] = Prefab(Is("Goldbar").And(Carrying<CoinFall>())),
+        ["prefabNoobFish"] = Prefab(Carrying<RandomFishMovement>()),
+        ["victoryMenu"] = Prefab(Holding("vicshopbutton", "viclevelbutton", "vicrestartbutton", "vicmenubutton")),
+        ["gameOverMenu"] = Prefab(Holding("vicshopbutton", "viclevelbutton", "vicrestartbutton", "vicmenubutton")),
+        ["Pausemenu.menu"] = Prefab(Holding("continue", "mainmenu", "restart")),
+        ["Pausemenu.soundButton"] = Prefab(Is("mute", sprite: true)),
+        ["noobifshButton"] = Prefab(Is("SpawnNoobFishButton")),
+        ["clammisButton"] = Prefab(Is("UpgradeClam", sprite: true)),
+        ["prefabClammis"] = Prefab(WithChild<SpriteRenderer>("sprite")),
+        ["perlPrefab"] = Prefab(Is("Perl")),
+        ["sharkInfoPanel"] = Prefab(Holding("hideShark")),
+        ["squidInfoPanel"] = Prefab(Holding("hideSquid")),
+        ["pufferInfoPanel"] = Prefab(Holding("hidePufferfish")),
+        ["deepfishInfoPanel"] = Prefab(Holding("hideDeepfish")),
+        ["bomberfishInfoPanel"] = Prefab(Holding("hideBombershark")),
+        ["rocketsharkInfoPanel"] = Prefab(Holding("hideRocketshark")),
+
+        // The fish: its hitbox, sprite and coin spot are its own children; its coins and bodies fall.
+        ["yourMovementObject"] = Self,
+        ["coin"] = Self,
+        ["RandomFishMovement.noobfishHitBox"] = Own(Is("noobfishhitbox")),
+        ["RandomFishMovement.fishSpritePosition"] = Own(null),
+        ["RandomFishMovement.crapspot"] = Own(null),
+        ["RandomFishMovement.infoPanel"] = Prefab(Holding("hideLvL5fish")),
+        ["prefabSilverCoin"] = Prefab(Is("SilverCoin").And(Carrying<CoinFall>())),
+        ["prefabGoldCoin"] = Prefab(Is("GoldCoin").And(Carrying<CoinFall>())),
+        ["prefabPlatCoin"] = Prefab(Is("Platinacoin").And(Carrying<CoinFall>())),
+        ["prefabDiamondCoin"] = Prefab(Is("diamond").And(Carrying<CoinFall>())),
     };
 
     /// <summary>The pets of the pet screens, by field, and each one's info card with its ok and cancel pieces.</summary>
@@ -142,7 +187,25 @@ internal static partial class Scenes
         }
         for (int level = 1; level <= 19; level++) Fields["levelSelectManager.Level" + level] = Prefab(Is("Level" + level, sprite: true));
         foreach (var (field, ok, cancel) in PetCards) Fields[field] = Prefab(Holding(ok, cancel));
-        Fields["MovementForPetsInMyPetsScene.yourMovementObject"] = Self;
+        // Each enemy kind comes within its spawn time, somewhere over the middle of the tank (viewport units).
+        foreach (string enemy in new[] { "Shark", "Squid", "Pufferfish", "DeepfishDrag", "DeepfishBlack", "BomberShark", "TigerShark" })
+        {
+            Numbers["min" + enemy + "Spawn"] = 60f;
+            Numbers["max" + enemy + "Spawn"] = 90f;
+            Numbers["MinRandomX" + enemy + "Spawn"] = 0.2f;
+            Numbers["MaxRandomX" + enemy + "Spawn"] = 0.8f;
+            foreach (string y in new[] { enemy, enemy + "fish" })
+            {
+                Numbers["MinRandomY" + y + "Spawn"] = 0.5f;
+                Numbers["MaxRandomY" + y + "Spawn"] = 0.8f;
+            }
+        }
+        for (int level = 1; level <= 5; level++) Fields["deadFishLvl" + level + "Prefab"] = Prefab(Is("deadfish" + level).And(Carrying<deadfish>()));
+        foreach (Type controller in Controllers)
+        {
+            Fields["SpawnTheMenu.prefabGameControllerLevel" + (Array.IndexOf(Controllers, controller) + 1)] = Prefab(Carrying(controller));
+            Fields[controller.Name + ".prefabBG"] = Prefab(WithChild<Animator>("animator"));
+        }
     }
 
     /// <summary>A page's tab, placed apart from the other tabs.</summary>
@@ -151,6 +214,19 @@ internal static partial class Scenes
     /// <summary>Fields that scripts set at run time besides their Instance… ones.</summary>
     static readonly HashSet<string> RunTimeFields = new HashSet<string>
     {
+        "targetFood", "targetFish", "targetEnemy", "targetCoin", "adbannerInstance",
+    };
+
+    /// <summary>The level controllers, level 1 to 19.</summary>
+    static readonly Type[] Controllers =
+    {
+        typeof(SpawnMenuController), typeof(SpawnMenuControllerLvl2), typeof(SpawnMenuControllerLvl3),
+        typeof(SpawnMenuControllerLevel4), typeof(SpawnMenuControllerLevel5), typeof(SpawnMenuControllerLevel6),
+        typeof(SpawnMenuControllerLevel7), typeof(SpawnMenuControllerLevel8), typeof(SpawnMenuControllerLevel9),
+        typeof(SpawnMenuControllerLevel10), typeof(SpawnMenuControllerLevel11), typeof(SpawnMenuControllerLevel12),
+        typeof(SpawnMenuControllerLevel13), typeof(SpawnMenuControllerLevel14), typeof(SpawnMenuControllerLevel15),
+        typeof(SpawnMenuControllerLevel16), typeof(SpawnMenuControllerLevel17), typeof(SpawnMenuControllerLevel18),
+        typeof(SpawnMenuControllerLevel19),
     };
 
     /// <summary>The inspector numbers the scripts need, by field name (or "Script.field").</summary>
@@ -161,5 +237,16 @@ internal static partial class Scenes
         ["addValueY"] = 0.2f,
         ["currentButtonPositionX"] = 0.1f,
         ["currentButtonPositionY"] = 0.75f,
+
+        // The clam's three prices, as in the controllers' own example: the pearl costs 600 gold in all.
+        ["goldScoreLimit"] = 100,
+        ["goldScoreLimitLvl2"] = 200,
+        ["goldScoreLimitLvl3"] = 300,
+
+        // A fish: seconds of food in hand (hungry from 20 down, dies at 0), and food to its first growth.
+        ["RandomFishMovement.hungerTimer"] = 25f,
+        ["RandomFishMovement.fishLevel"] = 1,
+        ["levelUpLimit"] = 3,
+        ["deadfish.fallSpeed"] = 0.5f,
     };
 }

@@ -12,6 +12,7 @@ sealed class Game : IDisposable
 
     internal Game(string scene, params string[] saved)
     {
+        UnityEngine.Random.source = new System.Random(7);
         File.WriteAllLines(Path.Combine(folder, "playerprefs.txt"), saved);
         session = new Session(scene, Path.Combine(folder, "playerprefs.txt"));
     }
@@ -22,12 +23,30 @@ sealed class Game : IDisposable
         return this;
     }
 
+    /// <summary>Waits, a frame at a time, until the condition holds; false when the time runs out first.</summary>
+    internal bool Until(Func<bool> condition, float seconds)
+    {
+        for (int i = 0; i < seconds / Time.frameLength && !condition(); i++) session.Do("wait 0.02");
+        return condition();
+    }
+
     internal string Scene => Engine.sceneName;
     internal static int Int(string key) => PlayerPrefs.GetInt(key);
 
     internal static GameObject[] Tagged(string tag) => Engine.SceneObjects().Where(o => o.tag == tag).ToArray();
 
     internal static bool Clickable(string tag) => Engine.SceneColliders().Any(c => c.gameObject.tag == tag);
+
+    /// <summary>The level's living fish.</summary>
+    internal static RandomFishMovement[] Fish() =>
+        Engine.SceneObjects().Select(o => o.GetComponent<RandomFishMovement>()).Where(f => f != null).ToArray();
+
+    /// <summary>Taps the tank the given height above a thing, clear of its own box.</summary>
+    internal Game TapAbove(Component thing, float height = 1.6f)
+    {
+        Vector3 point = Camera.main.WorldToScreenPoint(thing.transform.position + new Vector3(0, height, 0));
+        return Do(FormattableString.Invariant($"tap {point.x / Screen.width} {point.y / Screen.height}"));
+    }
 
     public void Dispose()
     {

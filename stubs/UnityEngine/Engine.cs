@@ -51,21 +51,17 @@ namespace UnityEngine
 
         internal static void Drawn(string kind, Rect rect, string text) => drawing.Add(new DrawnItem(kind, rect, text));
 
-        /// <summary>One frame: Start, triggers, Update, invokes and coroutines, OnGUI, destruction, scene load.</summary>
+        /// <summary>One frame: Start, triggers, Update, invokes and coroutines, Start for what they made, OnGUI, destruction, scene load.</summary>
         internal static void Frame()
         {
             frame++;
             time += Time.deltaTime;
-            for (List<MonoBehaviour> fresh; (fresh = SceneBehaviours().Where(b => !b.started).ToList()).Count > 0;)
-                foreach (MonoBehaviour b in fresh)
-                {
-                    b.started = true;
-                    Call(b, "Start");
-                }
+            StartNew();
             Triggers();
-            foreach (MonoBehaviour b in SceneBehaviours()) if (!b.destroyed) Call(b, "Update");
+            foreach (MonoBehaviour b in SceneBehaviours()) if (!b.destroyed && b.started) Call(b, "Update");
             RunInvokes();
             RunCoroutines();
+            StartNew();
             drawing = new List<DrawnItem>();
             GUI.Reset();
             foreach (MonoBehaviour b in SceneBehaviours()) if (!b.destroyed) Call(b, "OnGUI");
@@ -75,6 +71,17 @@ namespace UnityEngine
             Input.keysDown.Clear();
             Input.keysUp.Clear();
             if (pendingScene != null) LoadScene(pendingScene);
+        }
+
+        /// <summary>Start, once, for every script that has not had it; those it creates get theirs too.</summary>
+        static void StartNew()
+        {
+            for (List<MonoBehaviour> fresh; (fresh = SceneBehaviours().Where(b => !b.started).ToList()).Count > 0;)
+                foreach (MonoBehaviour b in fresh)
+                {
+                    b.started = true;
+                    Call(b, "Start");
+                }
         }
 
         /// <summary>Destroys every object, drops what is pending, and has the host build the named scene.</summary>

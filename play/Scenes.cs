@@ -140,6 +140,14 @@ internal static partial class Scenes
             Is(tags[i])(Child(g, tags[i], new Vector3((i - (tags.Length - 1) / 2f) * 1.5f, -1, 0)));
     };
 
+    /// <summary>The piece a click hits: a child with that tag and a box of that size.</summary>
+    static Action<GameObject> Target(string tag, float width, float height) => g =>
+    {
+        GameObject piece = Child(g, tag, new Vector3(0, 0, 0));
+        piece.tag = tag;
+        Box(width, height)(piece);
+    };
+
     /// <summary>A shop dialog: its buy button (with a sprite), its cancel button, and its picture when the shop fetches one.</summary>
     static Action<GameObject> Dialog(string buy, string cancel, string picture = null) => g =>
     {

@@ -24,6 +24,21 @@ internal static partial class Scenes
         // A fish senses food and is found by what hunts it through its own box; it is hit through noobfishHitBox.
         [typeof(RandomFishMovement)] = Is("NoobFish", false).And(Box(2, 2)).And(WithChild<Animator>("animator")),
         [typeof(Piraya)] = Box(2, 2).And(WithChild<Animator>("animator")),
+
+        // An enemy: its root tag and the box it finds fish with; a sharkHit piece is what a click hits.
+        [typeof(Shark)] = Is("GreatShark", false).And(Box(3, 2)).And(Target("sharkHit", 2, 1)),
+        [typeof(Pufferfish)] = Is("pufferfish", false).And(Box(2, 2)).And(Target("sharkHit", 1.5f, 1.5f)),
+        [typeof(EvilSquid)] = Is("squid", false).And(Box(2, 2)).And(Target("sharkHit", 1.5f, 1.5f)),
+        [typeof(Deepfish)] = Is("deepfish", false).And(Box(6, 6)).And(Target("sharkHit", 2, 1)),
+        [typeof(DeepfishBlack)] = Is("deepfishBlack", false).And(Box(2, 2)).And(Target("sharkHit", 2, 1)),
+        [typeof(Bombershark)] = Is("Bombershark", false).And(Box(3, 2)).And(Target("sharkHit", 2, 1)),
+        [typeof(TigerShark)] = Box(3, 2).And(Target("sharkHit", 2, 1)),
+        // Their shots: a spike rises, a cannonball blows up the fish within its box, a rocket homes in on one.
+        [typeof(Spike)] = Box(0.5f, 0.5f).And(Target("sharkHit", 0.5f, 0.5f)).And(Carrying<spikeseries>()),
+        [typeof(Cannonball)] = Box(3, 3).And(Target("Cannonball", 0.6f, 0.6f)),
+        [typeof(Rocket)] = Box(8, 8).And(Target("Rocket", 0.6f, 0.6f)),
+        // The squid's oil covers the middle of the tank.
+        [typeof(Oilspill)] = Target("sharkHit", 10, 5),
     };
 
     /// <summary>What a field's placeholder holds, by "Script.field" or by field alone.</summary>
@@ -143,6 +158,27 @@ internal static partial class Scenes
         ["bomberfishInfoPanel"] = Prefab(Holding("hideBombershark")),
         ["rocketsharkInfoPanel"] = Prefab(Holding("hideRocketshark")),
 
+        // Enemies and what they shoot; the pieces they move, aim from and show health at are their own children.
+        ["prefabGreatShark"] = Prefab(Carrying<Shark>()),
+        ["prefabGreatShark2"] = Prefab(Carrying<Shark>()),
+        ["prefabEvilSquid"] = Prefab(Carrying<EvilSquid>()),
+        ["prefabEvilSquid2"] = Prefab(Carrying<EvilSquid>()),
+        ["prefabDeepfishDrag"] = Prefab(Carrying<Deepfish>()),
+        ["prefabDeepfishDrag2"] = Prefab(Carrying<Deepfish>()),
+        ["spikePrefab"] = Prefab(Carrying<Spike>()),
+        ["Spike.spikePrefab"] = Self,
+        ["pufferfishPrefab"] = Self,
+        ["deepFish"] = Self,
+        ["Oil"] = Self,
+        ["oilspill"] = Prefab(Carrying<Oilspill>()),
+        ["cannonballPrefab"] = Prefab(Carrying<Cannonball>()),
+        ["rocketPrefab"] = Prefab(Carrying<Rocket>()),
+        ["hpbarpos"] = Own(With<SpriteRenderer>()),
+        ["sharkmouth"] = Own(null),
+        ["shootPos"] = Own(null),
+        ["shootPosition"] = Own(null),
+        ["fire"] = Own(null),
+
         // The fish: its hitbox, sprite and coin spot are its own children; its coins and bodies fall.
         ["yourMovementObject"] = Self,
         ["coin"] = Self,
@@ -200,6 +236,15 @@ internal static partial class Scenes
                 Numbers["MaxRandomY" + y + "Spawn"] = 0.8f;
             }
         }
+        foreach (string n in new[] { "", "2", "3", "4" })
+        {
+            Fields["prefabPufferfish" + n] = Prefab(Carrying<Pufferfish>());
+            Fields["prefabDeepfishBlack" + n] = Prefab(Carrying<DeepfishBlack>());
+            Fields["BomberShark" + n] = Prefab(Carrying<Bombershark>());
+            Fields["prefabTigerShark" + n] = Prefab(Carrying<TigerShark>());
+        }
+        Fields["prefabTigerShark5"] = Prefab(Carrying<TigerShark>());
+        for (int n = 1; n <= 5; n++) Fields["shoopos" + n] = Own(null);
         for (int level = 1; level <= 5; level++) Fields["deadFishLvl" + level + "Prefab"] = Prefab(Is("deadfish" + level).And(Carrying<deadfish>()));
         foreach (Type controller in Controllers)
         {
@@ -248,5 +293,25 @@ internal static partial class Scenes
         ["RandomFishMovement.fishLevel"] = 1,
         ["levelUpLimit"] = 3,
         ["deadfish.fallSpeed"] = 0.5f,
+
+        // Enemies: health (a weapon-1 click takes 1), speed where the script has no default,
+        // seconds between shots or between a shark's meals, and what each shot holds.
+        ["Shark.sharkHealth"] = 10f,
+        ["Pufferfish.sharkHealth"] = 5f,
+        ["EvilSquid.sharkHealth"] = 8f,
+        ["Deepfish.sharkHealth"] = 8f,
+        ["DeepfishBlack.sharkHealth"] = 8f,
+        ["Bombershark.sharkHealth"] = 10f,
+        ["TigerShark.sharkHealth"] = 10f,
+        ["Deepfish.moveSpeed"] = 1f,
+        ["DeepfishBlack.moveSpeed"] = 1f,
+        ["cooldownLimit"] = 5f,
+        ["shootTimer"] = 6f,
+        ["bombCount"] = 2,
+        ["rocketCount"] = 2,
+        ["Cannonball.timer"] = 3f,
+        ["bombHealth"] = 1,
+        ["oilCooldown"] = 10f,
+        ["OilHealth"] = 10,
     };
 }

@@ -169,14 +169,14 @@ public class EvilSquid : MonoBehaviour
 			temp.x = MaxPosition.UpMaxPositionX;
 			yourMovementObject.transform.position = temp;
 			// This turns 180 degrees about the up axis to face back into the area after clamping.
-			transform.RotateAround(Vector3.up, 180);
+			transform.RotateAround(Vector3.up, Mathf.PI);
 		}
 		else if(yourMovementObject.transform.position.x <= MaxPosition.DownMaxPositionX)
 		{
 			Vector3 temp = yourMovementObject.transform.position;
 			temp.x = MaxPosition.DownMaxPositionX;
 			yourMovementObject.transform.position = temp;
-			transform.RotateAround(Vector3.up, 180);
+			transform.RotateAround(Vector3.up, Mathf.PI);
 		}
 
 		if(yourMovementObject.transform.position.y >= MaxPosition.UpMaxPositionY)

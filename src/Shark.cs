@@ -91,7 +91,7 @@ public class Shark : MonoBehaviour
 		// to face the other way.
 		int n = UnityEngine.Random.Range(0, 2);
 		if(n == 1)
-			transform.RotateAround(Vector3.up, 180);
+			transform.RotateAround(Vector3.up, Mathf.PI);
 
 
 		// de HP van de shark hieronder
@@ -184,14 +184,14 @@ public class Shark : MonoBehaviour
 			Vector3 temp = yourMovementObject.transform.position;
 			temp.x = MaxPosition.UpMaxPositionX;
 			yourMovementObject.transform.position = temp;
-			transform.RotateAround(Vector3.up, 180);
+			transform.RotateAround(Vector3.up, Mathf.PI);
 		}
 		else if(yourMovementObject.transform.position.x <= MaxPosition.DownMaxPositionX)
 		{
 			Vector3 temp = yourMovementObject.transform.position;
 			temp.x = MaxPosition.DownMaxPositionX;
 			yourMovementObject.transform.position = temp;
-			transform.RotateAround(Vector3.up, 180);
+			transform.RotateAround(Vector3.up, Mathf.PI);
 		}
 
 		if(yourMovementObject.transform.position.y >= MaxPosition.UpMaxPositionY)

@@ -19,11 +19,14 @@ internal static partial class Scenes
     {
         internal Action<GameObject> dress;
         internal bool inScene, self, own;
+        internal string same;
     }
 
     static Piece Prefab(Action<GameObject> dress) => new Piece { dress = dress };
     static Piece SceneObject(Action<GameObject> dress) => new Piece { dress = dress, inScene = true };
     static readonly Piece Self = new Piece { self = true };
+    /// <summary>The placeholder another field has: the same prefab under another name.</summary>
+    static Piece Same(string key) => new Piece { same = key };
     /// <summary>A child of the script's own root, named after the field.</summary>
     static Piece Own(Action<GameObject> dress) => new Piece { dress = dress, own = true };
 
@@ -97,6 +100,7 @@ internal static partial class Scenes
     {
         if (!Fields.ContainsKey(key)) key = field;
         Fields.TryGetValue(key, out Piece piece);
+        if (piece?.same != null) return Placeholder(script, piece.same, piece.same);
         Transform root = script.transform;
         while (root.parent != null) root = root.parent;
         if (piece != null && piece.self) return root.gameObject;
@@ -163,6 +167,8 @@ internal static partial class Scenes
     static Action<GameObject> WithChild<T>(string name) where T : Component => g => Child(g, name, new Vector3(0, 0, 0)).AddComponent(typeof(T));
 
     static Action<GameObject> And(this Action<GameObject> first, Action<GameObject> then) => g => { first(g); then(g); };
+
+    static Action<GameObject> Beside(float x) => g => g.transform.localPosition = new Vector3(x, 0, 0);
 
     static Action<GameObject> At(float viewportX, float viewportY) => g =>
         g.transform.position = new Vector3((viewportX - 0.5f) * Camera.WorldWidth, (viewportY - 0.5f) * Camera.WorldHeight, 0);

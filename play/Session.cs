@@ -111,7 +111,8 @@ internal sealed class Session
         Console.WriteLine("fishCount: " + SpawnTheMenu.fishCount);
         Console.WriteLine("timeScale: " + Time.timeScale.ToString(CultureInfo.InvariantCulture));
         Console.WriteLine("volume: " + AudioListener.volume.ToString(CultureInfo.InvariantCulture));
-        foreach (var d in Engine.lastDrawn) Console.WriteLine(d.kind + ": " + d.text);
+        foreach (var d in Engine.lastDrawn)
+            Console.WriteLine(d.kind + ": " + d.text + (d.kind == "texture" ? FormattableString.Invariant($" {d.rect.width:0}x{d.rect.height:0} at {d.rect.x:0},{d.rect.y:0}") : ""));
         Console.WriteLine("sounds: " + string.Join(", ", Engine.sounds));
         Engine.sounds.Clear();
         foreach (var p in PlayerPrefs.values) Console.WriteLine("saved: " + p.Key + "=" + PlayerPrefs.Format(p.Value));

@@ -39,6 +39,15 @@ internal static partial class Scenes
         [typeof(Rocket)] = Box(8, 8).And(Target("Rocket", 0.6f, 0.6f)),
         // The squid's oil covers the middle of the tank.
         [typeof(Oilspill)] = Target("sharkHit", 10, 5),
+        [typeof(MotherPuffer)] = Is("pufferfish", false).And(Box(3, 3)).And(Target("sharkHit", 2, 2)),
+
+        // Pets that find what they work on through their own box: bodies, enemies, coins.
+        [typeof(AngelFish)] = Box(2, 2),
+        [typeof(Eal)] = Box(6, 6),
+        [typeof(Seahorse)] = Box(4, 4),
+        [typeof(TurtlePet)] = Box(2, 2),
+        [typeof(Crab)] = Box(2, 1).And(Carrying<crabcoinhit>()),
+        [typeof(NoobFishLevel2)] = Box(2, 2),
     };
 
     /// <summary>What a field's placeholder holds, by "Script.field" or by field alone.</summary>
@@ -133,7 +142,7 @@ internal static partial class Scenes
         ["upgradeWepButton"] = Prefab(Is("UpgradeWepButton1", false, true)),
         ["pirayaButton"] = Prefab(Is("PirayaButton", false, true)),
         ["prefabFoodGrid"] = Prefab(Is("FoodGrid", false).And(Box(Camera.WorldWidth, 12))),
-        ["prefabBottom"] = Prefab(With<DestroyFood>().And(Box(2 * Camera.WorldWidth, 3))),
+        ["prefabBottom"] = Prefab(With<DestroyFood>().And(Box(2 * Camera.WorldWidth, 2))),
         ["prefabFood"] = Prefab(Is("food").And(Carrying<Fall>())),
         ["prefabFoodlvl2"] = Prefab(Is("food2").And(Carrying<Fall>())),
         ["prefabFoodlvl3"] = Prefab(Is("food3").And(Carrying<Fall>())),
@@ -178,6 +187,39 @@ internal static partial class Scenes
         ["shootPos"] = Own(null),
         ["shootPosition"] = Own(null),
         ["fire"] = Own(null),
+
+        // Pets in the level: each chosen pet's prefab carries its script; what it makes is the level's own.
+        ["SpawnTheMenu.AngelFishPrefab"] = Prefab(Carrying<AngelFish>()),
+        ["SpawnTheMenu.MotherFishPrefab"] = Prefab(Carrying<MotherFish>()),
+        ["SpawnTheMenu.FatherfishPrefab"] = Prefab(Carrying<Fatherfish>()),
+        ["SpawnTheMenu.goldFishPrefab"] = Prefab(Carrying<Goldfish>()),
+        ["SpawnTheMenu.DiamondfishPrefab"] = Prefab(Carrying<Goldfish>()),
+        ["SpawnTheMenu.eelPrefab"] = Prefab(Carrying<Eal>()),
+        ["SpawnTheMenu.SeahorsePrefab"] = Prefab(Carrying<Seahorse>()),
+        ["SpawnTheMenu.Twinhorse1Prefab"] = Prefab(Carrying<Seahorse>()),
+        ["SpawnTheMenu.Twinhorse2Prefab"] = Prefab(Carrying<Seahorse>()),
+        ["SpawnTheMenu.turtlePrefab"] = Prefab(Carrying<TurtlePet>()),
+        ["SpawnTheMenu.ArmorturtlePrefab"] = Prefab(Carrying<TurtlePet>()),
+        ["SpawnTheMenu.boatPrefab"] = Prefab(Carrying<Boat>()),
+        ["SpawnTheMenu.boatlvl2Prefab"] = Prefab(Carrying<Boat>()),
+        ["SpawnTheMenu.boatlvl3Prefab"] = Prefab(Carrying<Boat>()),
+        ["SpawnTheMenu.crabPrefab"] = Prefab(Carrying<Crab>()),
+        ["SpawnTheMenu.crab2Prefab"] = Prefab(Carrying<Crab>()),
+        ["AngelFish.AngelFishPrefab"] = Self,
+        ["MotherFish.MotherFishPrefab"] = Self,
+        ["FatherFishPrefab"] = Self,
+        ["theBoat"] = Self,
+        ["CrabPrefab"] = Self,
+        ["fishpos1"] = Own(Beside(-1.5f)),
+        ["fishpos2"] = Own(Beside(1.5f)),
+        ["AngelFish.noobfishPrefab"] = Same("prefabNoobFish"),
+        ["Boat.foodPrefab"] = Same("prefabFood"),
+
+        // Scripts that no scene holds, as `spawn` puts them in: the mother pufferfish's kids are
+        // pufferfish, the lone fish drops silver, the health bar follows its own object.
+        ["MotherPuffer.kid"] = Same("prefabPufferfish"),
+        ["NoobFishLevel2.prefabCoin"] = Same("prefabSilverCoin"),
+        ["Healthbartest.shark"] = Self,
 
         // The fish: its hitbox, sprite and coin spot are its own children; its coins and bodies fall.
         ["yourMovementObject"] = Self,
@@ -313,5 +355,20 @@ internal static partial class Scenes
         ["bombHealth"] = 1,
         ["oilCooldown"] = 10f,
         ["OilHealth"] = 10,
+        ["MotherPuffer.sharkHealth"] = 20f,
+        ["CoolDown"] = 10f,
+
+        // Pets: the angel's seconds between revivals, the mother fish's between young, the goldfish's
+        // pay and its seconds, the eel's between bolts, the seahorse's between coins, the boat's food.
+        ["resurrectionCooldown"] = 10f,
+        ["spawnNoobFishCooldown"] = 20,
+        ["amountOfGold"] = 20,
+        ["passiveGoldtimeLimit"] = 10,
+        ["tunderCooldown"] = 3f,
+        ["pickUpCoinCooldown"] = 2,
+        ["Boat.moveSpeed"] = 1f,
+        ["foodNumber"] = 3,
+        ["lowRandonFoodtime"] = 5f,
+        ["maxRandonFoodtime"] = 10f,
     };
 }

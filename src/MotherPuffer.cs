@@ -337,9 +337,6 @@ public class MotherPuffer : MonoBehaviour {
 			
 
 			vector = new Vector2(pufferfishPrefab.transform.position.x - 1, pufferfishPrefab.transform.position.y);
-			// A world position is passed in as a viewport point here, so the kid lands where that
-			// conversion maps it, not one unit from the boss.
-			vector = Camera.main.ViewportToWorldPoint(vector);
 			
 			Instancekid = Instantiate(kid, vector, Quaternion.identity) as Transform;
 				// Same z as the boss so kids draw in front of the background.
@@ -351,7 +348,6 @@ public class MotherPuffer : MonoBehaviour {
 			
 			
 			vector = new Vector2(pufferfishPrefab.transform.position.x + 1, pufferfishPrefab.transform.position.y);
-			vector = Camera.main.ViewportToWorldPoint(vector);
 			
 			Instancekid = Instantiate(kid, vector, Quaternion.identity) as Transform;
 				zCoordinate = -5;
@@ -364,7 +360,6 @@ public class MotherPuffer : MonoBehaviour {
 		else
 		{
 			vector = new Vector2(pufferfishPrefab.transform.position.x - 1, pufferfishPrefab.transform.position.y);
-			vector = Camera.main.ViewportToWorldPoint(vector);
 			
 			Instancekid = Instantiate(kid, vector, Quaternion.identity) as Transform;
 				int zCoordinate = -5;

@@ -10,12 +10,6 @@ public class EnemyTests
 
     static GameObject Enemy(string tag) => Game.Tagged(tag).SingleOrDefault();
 
-    static string At(string command, Component thing, float dx = 0, float dy = 0)
-    {
-        Vector3 p = Camera.main.WorldToScreenPoint(thing.transform.position + new Vector3(dx, dy, 0));
-        return System.FormattableString.Invariant($"{command} {p.x / Screen.width} {p.y / Screen.height}");
-    }
-
     [Fact]
     public void EnemiesComeAfterTheWarningHoldTimeOnFirstSightAndDieOfClicks()
     {
@@ -47,7 +41,7 @@ public class EnemyTests
         using var game = new Game("Level1", LevelJobTests.Playing(1));
         game.Do("click SpawnNoobFishButton");
         RandomFishMovement fish = Game.Fish().Single();
-        game.Do(At("spawn Shark", fish), "wait 0.5");
+        game.Do(Game.At("spawn Shark", fish), "wait 0.5");
         Assert.False(fish);
         Assert.Single(Engine.SceneObjects(), o => o.name == "eateffect(Clone)");
     }
@@ -91,13 +85,13 @@ public class EnemyTests
         using (var game = new Game("Level1", LevelJobTests.Playing(1)))
         {
             RandomFishMovement fish = StillFish(game);
-            game.Do(At("spawn " + shot, fish, dx, dy), "wait " + seconds);
+            game.Do(Game.At("spawn " + shot, fish, dx, dy), "wait " + seconds);
             Assert.False(fish);
         }
         using (var game = new Game("Level1", LevelJobTests.Playing(1)))
         {
             RandomFishMovement fish = StillFish(game);
-            game.Do(At("spawn " + shot, fish, dx, dy), "click " + target);
+            game.Do(Game.At("spawn " + shot, fish, dx, dy), "click " + target);
             Assert.DoesNotContain(Engine.SceneObjects(), o => o.GetComponent(typeof(Spike).Assembly.GetType(shot)) != null);
             game.Do("wait " + seconds);
             Assert.True(fish);
@@ -143,7 +137,7 @@ public class EnemyTests
         using var game = new Game("Level1", LevelJobTests.Playing(1));
         game.Do("click SpawnNoobFishButton");
         RandomFishMovement fish = Game.Fish().Single();
-        game.Do(At("spawn Deepfish", fish, 2.5f), "wait 3");
+        game.Do(Game.At("spawn Deepfish", fish, 2.5f), "wait 3");
         Assert.False(fish);
     }
 }

@@ -41,12 +41,15 @@ sealed class Game : IDisposable
     internal static RandomFishMovement[] Fish() =>
         Engine.SceneObjects().Select(o => o.GetComponent<RandomFishMovement>()).Where(f => f != null).ToArray();
 
-    /// <summary>Taps the tank the given height above a thing, clear of its own box.</summary>
-    internal Game TapAbove(Component thing, float height = 1.6f)
+    /// <summary>A command that takes a viewport point, aimed at a thing or beside it (world units).</summary>
+    internal static string At(string command, Component thing, float dx = 0, float dy = 0)
     {
-        Vector3 point = Camera.main.WorldToScreenPoint(thing.transform.position + new Vector3(0, height, 0));
-        return Do(FormattableString.Invariant($"tap {point.x / Screen.width} {point.y / Screen.height}"));
+        Vector3 point = Camera.main.WorldToScreenPoint(thing.transform.position + new Vector3(dx, dy, 0));
+        return FormattableString.Invariant($"{command} {point.x / Screen.width} {point.y / Screen.height}");
     }
+
+    /// <summary>Taps the tank the given height above a thing, clear of its own box.</summary>
+    internal Game TapAbove(Component thing, float height = 1.6f) => Do(At("tap", thing, 0, height));
 
     public void Dispose()
     {

@@ -105,8 +105,7 @@ public class PetTests
         using var game = new Game("Level1", LevelJobTests.Playing(1, "Eel=1"));
         Eal eel = All<Eal>().Single();
         eel.moveSpeed = 0;
-        Vector3 p = Camera.main.WorldToScreenPoint(eel.transform.position);
-        game.Do(System.FormattableString.Invariant($"spawn Shark {p.x / Screen.width} {p.y / Screen.height}"));
+        game.Do(Game.At("spawn Shark", eel));
         Shark shark = All<Shark>().Single();
         shark.moveSpeed = 0;
         game.Do("wait 0.1");

@@ -14,7 +14,8 @@ using UnityEngine;
 /// </summary>
 internal static partial class Scenes
 {
-    /// <summary>What a field's placeholder is: a prefab dressed as given, a scene object, or the script's own root.</summary>
+    /// <summary>What a field's placeholder is: a prefab dressed as given, a scene object, the script's own root,
+    /// one of the root's own children, or another field's placeholder.</summary>
     sealed class Piece
     {
         internal Action<GameObject> dress;
@@ -113,6 +114,7 @@ internal static partial class Scenes
         }
         if (made.TryGetValue(key, out GameObject g)) return g;
         made[key] = g = new GameObject(field);
+        // A prefab is out of the scene before it is dressed (what it carries sees that), and so are the pieces dressing adds.
         if (piece == null || !piece.inScene) Engine.MakeAsset(g);
         piece?.dress?.Invoke(g);
         if (piece == null || !piece.inScene) Engine.MakeAsset(g);

@@ -36,7 +36,7 @@ internal static partial class Scenes
         // Their shots: a spike rises, a cannonball blows up the fish within its box, a rocket homes in on one.
         [typeof(Spike)] = Box(0.5f, 0.5f).And(Target("sharkHit", 0.5f, 0.5f)).And(Carrying<spikeseries>()),
         [typeof(Cannonball)] = Box(3, 3).And(Target("Cannonball", 0.6f, 0.6f)),
-        [typeof(Rocket)] = Box(8, 8).And(Target("Rocket", 0.6f, 0.6f)),
+        [typeof(Rocket)] = Box(3, 3).And(Target("Rocket", 0.6f, 0.6f)),
         // The squid's oil covers the middle of the tank.
         [typeof(Oilspill)] = Target("sharkHit", 10, 5),
         [typeof(MotherPuffer)] = Is("pufferfish", false).And(Box(3, 3)).And(Target("sharkHit", 2, 2)),

@@ -19,13 +19,6 @@ namespace UnityEngine
             var (c, h) = Box();
             return System.Math.Abs(p.x - c.x) <= h.x && System.Math.Abs(p.y - c.y) <= h.y;
         }
-
-        internal bool Overlaps(Collider other)
-        {
-            var (a, ha) = Box();
-            var (b, hb) = other.Box();
-            return System.Math.Abs(a.x - b.x) < ha.x + hb.x && System.Math.Abs(a.y - b.y) < ha.y + hb.y;
-        }
     }
 
     public class BoxCollider : Collider

@@ -25,6 +25,7 @@ namespace UnityEngine
         internal static readonly List<PendingInvoke> invokes = new List<PendingInvoke>();
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
+        static List<(Collider, Collider)> touchingInOrder = new List<(Collider, Collider)>();
         static List<DrawnItem> drawing = new List<DrawnItem>();
         static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
 
@@ -100,6 +101,7 @@ namespace UnityEngine
             invokes.Clear();
             coroutines.Clear();
             touching.Clear();
+            touchingInOrder.Clear();
             sceneName = name;
             loads++;
             build?.Invoke();
@@ -129,28 +131,36 @@ namespace UnityEngine
 
         static void Triggers()
         {
-            List<Collider> colliders = SceneColliders().ToList();
+            // Each box once, swept along x so that only boxes that meet in x are compared.
+            var boxes = SceneColliders().Select(c => (collider: c, box: c.Box())).OrderBy(b => b.box.centre.x - b.box.half.x).ToList();
             var now = new HashSet<(Collider, Collider)>();
-            for (int i = 0; i < colliders.Count; i++)
-                for (int j = i + 1; j < colliders.Count; j++)
+            var nowInOrder = new List<(Collider, Collider)>();
+            for (int i = 0; i < boxes.Count; i++)
+            {
+                var (a, boxA) = boxes[i];
+                for (int j = i + 1; j < boxes.Count && boxes[j].box.centre.x - boxes[j].box.half.x < boxA.centre.x + boxA.half.x; j++)
                 {
-                    Collider a = colliders[i], b = colliders[j];
-                    if (a.gameObject != b.gameObject && !Related(a.transform, b.transform) && !Related(b.transform, a.transform) && a.Overlaps(b))
-                        now.Add(a.serial < b.serial ? (a, b) : (b, a));
+                    var (b, boxB) = boxes[j];
+                    if (Math.Abs(boxA.centre.y - boxB.centre.y) < boxA.half.y + boxB.half.y && Math.Abs(boxA.centre.x - boxB.centre.x) < boxA.half.x + boxB.half.x
+                        && a.gameObject != b.gameObject && !Related(a.transform, b.transform) && !Related(b.transform, a.transform)
+                        && now.Add(a.serial < b.serial ? (a, b) : (b, a)))
+                        nowInOrder.Add(a.serial < b.serial ? (a, b) : (b, a));
                 }
-            foreach (var (a, b) in now)
+            }
+            foreach (var (a, b) in nowInOrder)
             {
                 string message = touching.Contains((a, b)) ? "OnTriggerStay" : "OnTriggerEnter";
                 Send(a.gameObject, message, b, true);
                 Send(b.gameObject, message, a, true);
             }
-            foreach (var (a, b) in touching)
+            foreach (var (a, b) in touchingInOrder)
                 if (!now.Contains((a, b)) && a && b)
                 {
                     Send(a.gameObject, "OnTriggerExit", b, true);
                     Send(b.gameObject, "OnTriggerExit", a, true);
                 }
             touching = now;
+            touchingInOrder = nowInOrder;
         }
 
         static bool Related(Transform ancestor, Transform t)
@@ -236,7 +246,12 @@ namespace UnityEngine
         /// <summary>Calls the named method on every script of the object that has it.</summary>
         internal static void Send(GameObject g, string name, object value, bool hasArgument)
         {
-            foreach (MonoBehaviour b in g.components.OfType<MonoBehaviour>().ToList())
+            List<MonoBehaviour> receivers = null;
+            foreach (Component c in g.components)
+                if (c is MonoBehaviour b && !b.destroyed && ((hasArgument && Find(b.GetType(), name, 1) != null) || Find(b.GetType(), name, 0) != null))
+                    (receivers ??= new List<MonoBehaviour>()).Add(b);
+            if (receivers == null) return;
+            foreach (MonoBehaviour b in receivers)
                 if (!b.destroyed)
                 {
                     if (hasArgument && Find(b.GetType(), name, 1) != null) Call(b, name, value);

@@ -89,6 +89,16 @@ public class MenuJobTests
         Assert.Equal("UnlockPetsScene2", game.Do("click moreButton").Scene);
     }
 
+    [Theory]
+    [InlineData("UnlockPetsScene", "perlShop", "buyPerlsScene")]
+    [InlineData("UnlockPetsScene2", "perlShop", "buyPerlsScene")]
+    [InlineData("UnlockPetsScene2", "Backtomenubutton", "MainMenu")]
+    public void ThePetShopsLeadToThePearlShopAndTheMenu(string shop, string button, string scene)
+    {
+        using var game = new Game(shop, "InfoPanelShop=\"\"");
+        Assert.Equal(scene, game.Do("click " + button).Scene);
+    }
+
     [Fact]
     public void PetShopPageTwoSellsTheHeadStartAndGoesBack()
     {

@@ -133,7 +133,6 @@ namespace UnityEngine
         {
             // Each box once, swept along x so that only boxes that meet in x are compared.
             var boxes = SceneColliders().Select(c => (collider: c, box: c.Box())).OrderBy(b => b.box.centre.x - b.box.half.x).ToList();
-            var now = new HashSet<(Collider, Collider)>();
             var nowInOrder = new List<(Collider, Collider)>();
             for (int i = 0; i < boxes.Count; i++)
             {
@@ -142,11 +141,11 @@ namespace UnityEngine
                 {
                     var (b, boxB) = boxes[j];
                     if (Math.Abs(boxA.centre.y - boxB.centre.y) < boxA.half.y + boxB.half.y && Math.Abs(boxA.centre.x - boxB.centre.x) < boxA.half.x + boxB.half.x
-                        && a.gameObject != b.gameObject && !Related(a.transform, b.transform) && !Related(b.transform, a.transform)
-                        && now.Add(a.serial < b.serial ? (a, b) : (b, a)))
+                        && a.gameObject != b.gameObject && !Related(a.transform, b.transform) && !Related(b.transform, a.transform))
                         nowInOrder.Add(a.serial < b.serial ? (a, b) : (b, a));
                 }
             }
+            var now = new HashSet<(Collider, Collider)>(nowInOrder);
             foreach (var (a, b) in nowInOrder)
             {
                 string message = touching.Contains((a, b)) ? "OnTriggerStay" : "OnTriggerEnter";
@@ -246,17 +245,20 @@ namespace UnityEngine
         /// <summary>Calls the named method on every script of the object that has it.</summary>
         internal static void Send(GameObject g, string name, object value, bool hasArgument)
         {
-            List<MonoBehaviour> receivers = null;
+            List<(MonoBehaviour, bool)> receivers = null;
             foreach (Component c in g.components)
-                if (c is MonoBehaviour b && !b.destroyed && ((hasArgument && Find(b.GetType(), name, 1) != null) || Find(b.GetType(), name, 0) != null))
-                    (receivers ??= new List<MonoBehaviour>()).Add(b);
-            if (receivers == null) return;
-            foreach (MonoBehaviour b in receivers)
-                if (!b.destroyed)
+                if (c is MonoBehaviour b && !b.destroyed)
                 {
-                    if (hasArgument && Find(b.GetType(), name, 1) != null) Call(b, name, value);
-                    else Call(b, name);
+                    bool withValue = hasArgument && Find(b.GetType(), name, 1) != null;
+                    if (withValue || Find(b.GetType(), name, 0) != null) (receivers ??= new List<(MonoBehaviour, bool)>()).Add((b, withValue));
                 }
+            if (receivers != null)
+                foreach (var (b, withValue) in receivers)
+                    if (!b.destroyed)
+                    {
+                        if (withValue) Call(b, name, value);
+                        else Call(b, name);
+                    }
         }
 
         /// <summary>Calls a message method found by name whatever its access; one that returns IEnumerator runs as a coroutine.</summary>

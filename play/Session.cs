@@ -18,7 +18,7 @@ internal sealed class Session
     }
 
     /// <summary>One frame; a scene loaded at its end gets its first frame too, so it is up before the next command.</summary>
-    internal static void Step()
+    static void Step()
     {
         int loads = Engine.loads;
         Engine.Frame();
@@ -33,6 +33,18 @@ internal sealed class Session
         string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
         if (words.Length == 0) return;
         string rest = line.Trim().Substring(words[0].Length).Trim();
+        try
+        {
+            Command(words, rest);
+        }
+        catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException)
+        {
+            Console.WriteLine("cannot read: " + line.Trim() + " (README lists the commands)");
+        }
+    }
+
+    static void Command(string[] words, string rest)
+    {
         switch (words[0])
         {
             case "click": Click(rest); break;
@@ -54,7 +66,7 @@ internal sealed class Session
 
     static float Number(string text) => float.Parse(text, CultureInfo.InvariantCulture);
 
-    internal static void Wait(float seconds)
+    static void Wait(float seconds)
     {
         for (int i = 0; i < Math.Round(seconds / Time.frameLength) && !Engine.quitRequested; i++) Step();
     }

@@ -41,6 +41,18 @@ sealed class Game : IDisposable
     internal static RandomFishMovement[] Fish() =>
         Engine.SceneObjects().Select(o => o.GetComponent<RandomFishMovement>()).Where(f => f != null).ToArray();
 
+    /// <summary>The level's own fish prefab, which holds its coin and body prefabs.</summary>
+    internal static RandomFishMovement LevelFish() =>
+        Engine.SceneObjects().Select(o => o.GetComponent<SpawnTheMenu>()).Single(s => s != null).prefabNoobFish.GetComponent<RandomFishMovement>();
+
+    /// <summary>The level's prefab of the coin (or gold bar) with that tag.</summary>
+    internal static Transform CoinPrefab(string tag)
+    {
+        RandomFishMovement fish = LevelFish();
+        Transform goldbar = Engine.SceneObjects().Select(o => o.GetComponent<SpawnTheMenu>()).Single(s => s != null).PirayaPrefab.GetComponent<Piraya>().prefabGoldbar;
+        return new[] { fish.prefabSilverCoin, fish.prefabGoldCoin, fish.prefabPlatCoin, fish.prefabDiamondCoin, goldbar }.Single(p => p.tag == tag);
+    }
+
     /// <summary>A command that takes a viewport point, aimed at a thing or beside it (world units).</summary>
     internal static string At(string command, Component thing, float dx = 0, float dy = 0)
     {

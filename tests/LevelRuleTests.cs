@@ -63,11 +63,7 @@ public class LevelRuleTests
     public void ACoinClickedIsWorthItsValue(string coin, int value)
     {
         using var game = new Game("Level1", LevelJobTests.Playing(1));
-        var level = Engine.SceneObjects().Select(o => o.GetComponent<SpawnTheMenu>()).First(s => s != null);
-        var fish = level.prefabNoobFish.GetComponent<RandomFishMovement>();
-        var goldbar = level.PirayaPrefab.GetComponent<Piraya>().prefabGoldbar;
-        Transform prefab = new[] { fish.prefabSilverCoin, fish.prefabGoldCoin, fish.prefabPlatCoin, fish.prefabDiamondCoin, goldbar }.Single(p => p.tag == coin);
-        Object.Instantiate(prefab, new Vector3(0, 0, -7), Quaternion.identity);
+        Object.Instantiate(Game.CoinPrefab(coin), new Vector3(0, 0, -7), Quaternion.identity);
         game.Do("click " + coin);
         Assert.Equal(300 + value, GoldScore.playersGold);
         Assert.Empty(Game.Tagged(coin));

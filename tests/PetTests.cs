@@ -11,7 +11,6 @@ public class PetTests
     static GameObject Drop(Transform prefab, Component at) =>
         ((Transform)Object.Instantiate(prefab, at.transform.position, Quaternion.identity)).gameObject;
 
-    static RandomFishMovement LevelFish() => All<SpawnTheMenu>().Single().prefabNoobFish.GetComponent<RandomFishMovement>();
 
     [Fact]
     public void ChosenPetsAppearAndWork()
@@ -48,10 +47,7 @@ public class PetTests
     {
         using var game = new Game("Level1", LevelJobTests.Playing(1, pet + "=1"));
         Component taker = All<TurtlePet>().Cast<Component>().Concat(All<Seahorse>()).Concat(All<Crab>()).Single();
-        RandomFishMovement fish = LevelFish();
-        Transform goldbar = All<SpawnTheMenu>().Single().PirayaPrefab.GetComponent<Piraya>().prefabGoldbar;
-        Transform prefab = new[] { fish.prefabSilverCoin, fish.prefabGoldCoin, fish.prefabPlatCoin, fish.prefabDiamondCoin, goldbar }.Single(p => p.tag == coin);
-        GameObject dropped = Drop(prefab, taker);
+        GameObject dropped = Drop(Game.CoinPrefab(coin), taker);
         game.Do("wait 0.5");
         Assert.False(dropped);
         Assert.Equal(300 + value, GoldScore.playersGold);
@@ -61,7 +57,7 @@ public class PetTests
     public void FoodAndCoinsSinkSlowerWithAnArmourTurtle()
     {
         using var game = new Game("Level1", LevelJobTests.Playing(1, "ArmorTurtle=1"));
-        GameObject coin = Drop(LevelFish().prefabGoldCoin, All<SpawnTheMenu>().Single());
+        GameObject coin = Drop(Game.LevelFish().prefabGoldCoin, All<SpawnTheMenu>().Single());
         game.Do("tap 0.5 0.7", "wait 0.02");
         Transform food = Game.Tagged("food").Single().transform;
         float foodStart = food.position.y, coinStart = coin.transform.position.y;
@@ -75,16 +71,16 @@ public class PetTests
     {
         using var game = new Game("Level1", LevelJobTests.Playing(1, "Angelfish=1"));
         AngelFish angel = All<AngelFish>().Single();
-        GameObject early = Drop(LevelFish().deadFishLvl3Prefab, angel);
+        GameObject early = Drop(Game.LevelFish().deadFishLvl3Prefab, angel);
         game.Do("wait 1");
         Assert.True(early);
         Object.Destroy(early);
         game.Do("wait 9");
-        Drop(LevelFish().deadFishLvl3Prefab, angel);
+        Drop(Game.LevelFish().deadFishLvl3Prefab, angel);
         game.Do("wait 1");
         Assert.Equal(3, Game.Fish().Single().fishLevel);
         Assert.Empty(Game.Tagged("deadfish3"));
-        GameObject next = Drop(LevelFish().deadFishLvl1Prefab, angel);
+        GameObject next = Drop(Game.LevelFish().deadFishLvl1Prefab, angel);
         game.Do("wait 1");
         Assert.True(next);
     }

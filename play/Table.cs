@@ -156,6 +156,8 @@ internal static partial class Scenes
         ["gameOverMenu"] = Prefab(Holding("vicshopbutton", "viclevelbutton", "vicrestartbutton", "vicmenubutton")),
         ["Pausemenu.menu"] = Prefab(Holding("continue", "mainmenu", "restart")),
         ["Pausemenu.soundButton"] = Prefab(Is("mute", sprite: true)),
+        // The block behind a pause menu (Pausemenu's and gameMananger's) takes every click that misses the menu.
+        ["menuBlock"] = Prefab(Box(Camera.WorldWidth, Camera.WorldHeight)),
         ["noobifshButton"] = Prefab(Is("SpawnNoobFishButton")),
         ["clammisButton"] = Prefab(Is("UpgradeClam", sprite: true)),
         ["prefabClammis"] = Prefab(WithChild<SpriteRenderer>("sprite")),

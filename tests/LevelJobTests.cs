@@ -109,6 +109,9 @@ public class LevelJobTests
         using var game = new Game("Level1", Playing(1));
         game.Do("key Escape");
         Assert.Equal(0, Time.timeScale);
+        game.Do("click SpawnNoobFishButton", "tap 0.5 0.85");
+        Assert.Equal(new[] { 300, 0 }, new[] { GoldScore.playersGold, SpawnTheMenu.fishCount });
+        Assert.Empty(Game.Tagged("food"));
         game.Do("click mute");
         Assert.Equal(0, AudioListener.volume);
         game.Do("click continue");
@@ -123,6 +126,7 @@ public class LevelJobTests
         game.Do("spawn gameMananger", "key Escape");
         Assert.Contains(Engine.lastDrawn, d => d.kind == "window" && d.text == "PAUSE MENU");
         Assert.Equal(0, Time.timeScale);
+        Assert.Equal("MainMenu", game.Do("click Play").Scene);
         Assert.Equal("Level1", game.Do("button Restart").Scene);
         Assert.Equal(1, Time.timeScale);
         game.Do("spawn gameMananger", "key Escape");

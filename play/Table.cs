@@ -289,6 +289,11 @@ internal static partial class Scenes
         }
         Fields["prefabTigerShark5"] = Prefab(Carrying<TigerShark>());
         for (int n = 1; n <= 5; n++) Fields["shoopos" + n] = Own(null);
+        // Wave counters whose spawn method's lowest branch is 1, with nothing for 0: the first wave starts at 1.
+        foreach (string counter in new[] { "Level10.sharkType", "Level11.sharkType", "Level14.SquidType", "Level15.sharkType",
+            "Level15.pufferType", "Level17.deepfishBlackType", "Level17.sharkType", "Level18.pufferType", "Level19.pufferType",
+            "Level19.SquidType", "Level19.sharkTypeT", "Level19.sharkType" })
+            Numbers["SpawnMenuController" + counter] = 1;
         for (int level = 1; level <= 5; level++) Fields["deadFishLvl" + level + "Prefab"] = Prefab(Is("deadfish" + level).And(Carrying<deadfish>()));
         foreach (Type controller in Controllers)
         {

@@ -35,6 +35,31 @@ public class EnemyTests
         Assert.Single(Engine.SceneObjects(), o => o.name == "prefabSharkDeadEffect(Clone)");
     }
 
+    /// <summary>Each kind whose wave counter starts at 1 comes in its first wave; a tiger shark is there whenever its panel holds time.</summary>
+    [Theory]
+    [InlineData(10, new[] { "TigerShark" })]
+    [InlineData(11, new[] { "TigerShark" })]
+    [InlineData(14, new[] { "EvilSquid" })]
+    [InlineData(15, new[] { "TigerShark", "Pufferfish" })]
+    [InlineData(17, new[] { "DeepfishBlack", "TigerShark" })]
+    [InlineData(18, new[] { "Pufferfish" })]
+    [InlineData(19, new[] { "Pufferfish", "EvilSquid", "TigerShark", "Bombershark" })]
+    public void EachKindComesInItsFirstWave(int level, string[] kinds)
+    {
+        using var game = new Game("Level1", LevelJobTests.Playing(level).Where(p => !p.StartsWith("rocketSharkPanel")).ToArray());
+        var seen = new System.Collections.Generic.HashSet<string>();
+        Assert.True(game.Until(() =>
+        {
+            seen.UnionWith(Engine.SceneObjects().SelectMany(o => o.components).Select(c => c.GetType().Name));
+            if (Game.Tagged("hideRocketshark").Any())
+            {
+                Assert.Contains(Engine.SceneObjects(), o => o.GetComponent<TigerShark>() != null);
+                game.Do("click hideRocketshark");
+            }
+            return seen.IsSupersetOf(kinds);
+        }, 91));
+    }
+
     [Fact]
     public void ASharkTakesAFishThatSwimsIntoIt()
     {

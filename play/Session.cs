@@ -71,11 +71,12 @@ internal sealed class Session
         for (int i = 0; i < Math.Round(seconds / Time.frameLength) && !Engine.quitRequested; i++) Step();
     }
 
-    /// <summary>Presses the left mouse button at a screen point for one frame.</summary>
+    /// <summary>Presses the left mouse button at a screen point for one frame, then runs a frame with it up.</summary>
     static void Press(Vector2 screenPoint)
     {
         Input.mouse = screenPoint;
         Input.mouseDown = true;
+        Step();
         Step();
     }
 

@@ -57,13 +57,12 @@ public class MenuJobTests
     }
 
     [Fact]
-    public void PickPetsUpToTheCap()
+    public void PickAPetAndGoToTheLevel()
     {
-        using var game = new Game("PetSelectionMenu", "Turtle=0", "Goldfish=0", "maxPetNumber=1", "PetCount=2", "WhatLevelToLoad=\"Level2\"");
-        game.Do("click HideButton", "click turtle", "click okTurtleButton", "click goldfish");
+        using var game = new Game("PetSelectionMenu", "Turtle=0", "maxPetNumber=1", "PetCount=2", "WhatLevelToLoad=\"Level3\"");
+        game.Do("click HideButton", "click turtle", "click okTurtleButton", "click Okbutton");
         Assert.Equal(1, Game.Int("Turtle"));
-        Assert.Empty(Game.Tagged("okGoldButton"));
-        Assert.Equal("Level1", game.Do("click Okbutton").Scene);
+        Assert.Equal("Level1", game.Scene);
     }
 
     [Fact]

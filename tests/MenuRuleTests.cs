@@ -48,10 +48,12 @@ public class MenuRuleTests
         Assert.Equal("MainMenu", game.Do("click Backtomenubutton").Scene);
     }
 
-    [Fact]
-    public void ThePetCapIsTheSmallerOfTheLevelsCapAndThePetsOwned()
+    [Theory]
+    [InlineData(3, 1)]
+    [InlineData(1, 2)]
+    public void ThePetCapIsTheSmallerOfTheLevelsCapAndThePetsOwned(int levelCap, int owned)
     {
-        using var game = new Game("PetSelectionMenu", "InfoPanelPickPets=\"\"", "Turtle=0", "Goldfish=0", "maxPetNumber=3", "PetCount=1", "WhatLevelToLoad=\"Level1\"");
+        using var game = new Game("PetSelectionMenu", "InfoPanelPickPets=\"\"", "Turtle=0", "Goldfish=0", "maxPetNumber=" + levelCap, "PetCount=" + owned, "WhatLevelToLoad=\"Level1\"");
         Assert.False(Game.Clickable("Okbutton"));
         game.Do("click goldfish", "click GoldFishCancelButton", "click goldfish", "click okGoldButton", "click turtle");
         Assert.Equal(new[] { 1, 0 }, new[] { Game.Int("Goldfish"), Game.Int("Turtle") });

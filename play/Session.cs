@@ -135,6 +135,8 @@ internal sealed class Session
             string scripts = string.Join(" ", o.components.OfType<MonoBehaviour>().Select(b => b.GetType().Name));
             GUIText text = o.GetComponent<GUIText>();
             if (text != null) scripts += " \"" + text.text + "\"";
+            SpriteRenderer sprite = o.GetComponent<SpriteRenderer>();
+            if (sprite != null) scripts += " sprite: " + (sprite.sprite == null ? "none" : sprite.sprite.name);
             Console.WriteLine(FormattableString.Invariant($"object: {o.name} [{o.tag}] {p.x:0.00} {p.y:0.00} {p.z:0.00} {scripts}"));
         }
     }

@@ -576,9 +576,9 @@ public class RandomFishMovement : MonoBehaviour {
 		
 	public virtual IEnumerator DropACoinLvL5fish(Transform prefab){
 		
-		// Under 120 seconds at level 5, one coin is dropped. From 150 to 350 seconds, two coins
+		// Under 150 seconds at level 5, one coin is dropped. From 150 to 350 seconds, two coins
 		// are dropped half a second apart. Past 350 seconds, three coins are dropped.
-		if (fishLvL5Timer < 120) {
+		if (fishLvL5Timer < 150) {
 			DropACoin (prefab);
 
 			// goes less time

@@ -45,12 +45,14 @@ public class LevelRuleTests
     [InlineData(3, "GoldCoin")]
     [InlineData(4, "Platinacoin")]
     [InlineData(5, "diamond")]
-    public void EachFishLevelDropsItsCoin(int level, string coin)
+    [InlineData(5, "diamond", 130f)]
+    public void EachFishLevelDropsItsCoin(int level, string coin, float levelFiveAge = 0)
     {
         using var game = new Game("Level1", LevelJobTests.Playing(1));
         RandomFishMovement fish = BuyFish(game);
         fish.SendMessage("setFishLevel", level);
         fish.hungerTimer = 400;
+        fish.fishLvL5Timer = levelFiveAge;
         Assert.True(game.Until(() => Game.Tagged(coin).Any(), 30));
     }
 

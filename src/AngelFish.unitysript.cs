@@ -123,13 +123,15 @@ public class AngelFish : UnityEngine.MonoBehaviour
 	}
 
 	/// <summary>
-	/// This runs as a coroutine. readyToRessurect is checked before the 0.6 s wait, and the dead
-	/// fish is destroyed only at the end.
+	/// This runs as a coroutine. readyToRessurect is checked and cleared before the 0.6 s wait, so
+	/// no other touch revives during it, and the dead fish is destroyed only at the end.
 	/// </summary>
 	public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider other)
 	{
 		if (((UnityEngine.Component)other).gameObject.tag == "deadfish1" && readyToRessurect)
 		{
+			readyToRessurect = false;
+			ressurectionTimer = 0;
 			yield return new UnityEngine.WaitForSeconds(0.6f);
 			UnityEngine.Vector2 instancePos = new UnityEngine.Vector2(other.gameObject.transform.position.x, other.gameObject.transform.position.y);
 			// The new fish spawns at the dead fish's x and y. z is then forced to 0.
@@ -154,6 +156,8 @@ public class AngelFish : UnityEngine.MonoBehaviour
 		}
 		if (((UnityEngine.Component)other).gameObject.tag == "deadfish2" && readyToRessurect)
 		{
+			readyToRessurect = false;
+			ressurectionTimer = 0;
 			yield return new UnityEngine.WaitForSeconds(0.6f);
 			UnityEngine.Vector2 instancePos = new UnityEngine.Vector2(other.gameObject.transform.position.x, other.gameObject.transform.position.y);
 			InstancenoobfishPrefab = ((UnityEngine.Transform)(UnityEngine.Object)UnityEngine.Object.Instantiate(noobfishPrefab, instancePos, UnityEngine.Quaternion.identity));
@@ -177,6 +181,8 @@ public class AngelFish : UnityEngine.MonoBehaviour
 		}
 		if (((UnityEngine.Component)other).gameObject.tag == "deadfish3" && readyToRessurect)
 		{
+			readyToRessurect = false;
+			ressurectionTimer = 0;
 			yield return new UnityEngine.WaitForSeconds(0.6f);
 			UnityEngine.Vector2 instancePos = new UnityEngine.Vector2(other.gameObject.transform.position.x, other.gameObject.transform.position.y);
 			InstancenoobfishPrefab = ((UnityEngine.Transform)(UnityEngine.Object)UnityEngine.Object.Instantiate(noobfishPrefab, instancePos, UnityEngine.Quaternion.identity));
@@ -198,6 +204,8 @@ public class AngelFish : UnityEngine.MonoBehaviour
 		}
 		if (((UnityEngine.Component)other).gameObject.tag == "deadfish4" && readyToRessurect)
 		{
+			readyToRessurect = false;
+			ressurectionTimer = 0;
 			yield return new UnityEngine.WaitForSeconds(0.6f);
 			UnityEngine.Vector2 instancePos = new UnityEngine.Vector2(other.gameObject.transform.position.x, other.gameObject.transform.position.y);
 			InstancenoobfishPrefab = ((UnityEngine.Transform)(UnityEngine.Object)UnityEngine.Object.Instantiate(noobfishPrefab, instancePos, UnityEngine.Quaternion.identity));
@@ -218,6 +226,8 @@ public class AngelFish : UnityEngine.MonoBehaviour
 		}
 		if (((UnityEngine.Component)other).gameObject.tag == "deadfish5" && readyToRessurect)
 		{
+			readyToRessurect = false;
+			ressurectionTimer = 0;
 			yield return new UnityEngine.WaitForSeconds(0.6f);
 			UnityEngine.Vector2 instancePos = new UnityEngine.Vector2(other.gameObject.transform.position.x, other.gameObject.transform.position.y);
 			InstancenoobfishPrefab = ((UnityEngine.Transform)(UnityEngine.Object)UnityEngine.Object.Instantiate(noobfishPrefab, instancePos, UnityEngine.Quaternion.identity));

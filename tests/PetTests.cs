@@ -77,9 +77,11 @@ public class PetTests
         Object.Destroy(early);
         game.Do("wait 9");
         Drop(Game.LevelFish().deadFishLvl3Prefab, angel);
+        GameObject touchedInTheWait = Drop(Game.LevelFish().deadFishLvl2Prefab, angel);
         game.Do("wait 1");
         Assert.Equal(3, Game.Fish().Single().fishLevel);
         Assert.Empty(Game.Tagged("deadfish3"));
+        Assert.True(touchedInTheWait);
         GameObject next = Drop(Game.LevelFish().deadFishLvl1Prefab, angel);
         game.Do("wait 1");
         Assert.True(next);

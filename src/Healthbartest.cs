@@ -46,8 +46,8 @@ public class Healthbartest : MonoBehaviour {
 	public virtual void Update()
 	{
 		screenPos = Camera.main.WorldToScreenPoint(shark.position);
-        // Simplifies to lifeleft.x * 0.01 each frame, so 100 px becomes 1 px, then 0.01 px.
-        lifeleft.x = lifeleft.x - (lifeleft.x - lifeleft.x*10/1000);
+        // Takes 1% of what is left each frame, so 100 px becomes 99 px, then 98.01 px.
+        lifeleft.x = lifeleft.x - lifeleft.x*10/1000;
 		barDisplay=lifeleft.x;
 	}
 }

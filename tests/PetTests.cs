@@ -139,6 +139,7 @@ public class PetTests
         Assert.Equal(4, button.y, 3);
         Assert.Equal(0, button.z);
         Assert.Contains(Engine.lastDrawn, d => d.kind == "texture" && d.text == "progressBarEmpty");
+        Assert.InRange(All<Healthbartest>().Single().lifeleft.x, 1, 10);
         Assert.Equal(-0.3f * Camera.WorldWidth + 4.9f, All<moveStraigth>().Single().transform.position.x, 1);
         Assert.True(All<MoveScriptSquid>().Single().transform.position.x > 0);
         game.Do("wait 0.2");

@@ -35,11 +35,13 @@ coin.Translate(Vector2.down * 2 * fallSpeed * Time.deltaTime);
 }
 
 /// <summary>
-/// The wait is always 3 seconds; the seconds argument is ignored.
+/// The wait is always 3 seconds; the seconds argument is ignored. A stop that comes during
+/// another keeps the speed that the first one saved.
 /// </summary>
 public virtual IEnumerator StopForSeconds (float seconds) {
 
-    tempMoveSpeed = fallSpeed;
+    if(fallSpeed != 0)
+        tempMoveSpeed = fallSpeed;
     fallSpeed = 0;
 
     yield return new WaitForSeconds(3);

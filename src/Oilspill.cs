@@ -17,9 +17,9 @@ public class Oilspill : MonoBehaviour
 		// The sound plays once, when the spill spawns.
 		AudioSource.PlayClipAtPoint(shootSound, this.transform.position);
 
-		// This is integer division. For example, OilHealth 10 gives 5% of the starting scale per
-		// hit, while OilHealth above 50 gives 0.
-		ScalePercentPerDmg = 50/OilHealth;
+		// Each hit takes an equal share of half the starting scale. For example, OilHealth 10 gives
+		// 5% per hit, and OilHealth 100 gives 0.5%.
+		ScalePercentPerDmg = 50f/OilHealth;
 		scaleX = Oil.transform.localScale.x;
 		scaleY = Oil.transform.localScale.y;
 	}

@@ -247,7 +247,7 @@ public class MotherPuffer : MonoBehaviour {
 		instanceshootEffect = Instantiate(shootEffect, pufferfishPrefab.position, Quaternion.identity) as Transform;
 		instanceshootEffect.transform.parent = pufferfishPrefab.transform;
 		// The shoot effect is removed after 0.144 s; a second shot within that time replaces
-		// instanceshootEffect, so only the newest is destroyed.
+		// instanceshootEffect, but each coroutine destroys the effect it started with.
 		StartCoroutine(destroySpikeEffect());
 
 	
@@ -260,8 +260,9 @@ public class MotherPuffer : MonoBehaviour {
 
 	public virtual IEnumerator destroySpikeEffect()
 	{
+		Transform effect = instanceshootEffect;
 		yield return new WaitForSeconds(0.144f);
-		Destroy(instanceshootEffect.gameObject);
+		Destroy(effect.gameObject);
 	}
 
 	// Decrease the HP of the boss one, which is show on the hp bar

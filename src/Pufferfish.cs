@@ -207,7 +207,7 @@ public class Pufferfish : MonoBehaviour
         instanceshootEffect = Instantiate(shootEffect, pufferfishPrefab.position, Quaternion.identity) as Transform;
 
         instanceshootEffect.transform.parent = pufferfishPrefab.transform;
-        // The coroutine removes whichever effect instanceshootEffect refers to after 0.144
+        // The coroutine removes the effect that instanceshootEffect refers to now, after 0.144
         // seconds.
         StartCoroutine(destroySpikeEffect());
 
@@ -218,8 +218,9 @@ public class Pufferfish : MonoBehaviour
 
     public IEnumerator destroySpikeEffect()
     {
+        Transform effect = instanceshootEffect;
         yield return new WaitForSeconds(0.144f);
-        Destroy(instanceshootEffect.gameObject);
+        Destroy(effect.gameObject);
     }
 
 

@@ -514,9 +514,8 @@ public class RandomFishMovement : MonoBehaviour {
 		// food lvl 1 drops regular food
 		if (other.gameObject.tag == "food" && hungry) {
 			
-			foodLvl = 1;
-
 			if (haveTarget == false) {
+				foodLvl = 1;
 				targetFood = other.gameObject.transform;
 				haveTarget = true;
 			}
@@ -524,9 +523,8 @@ public class RandomFishMovement : MonoBehaviour {
 			// food lvl 2 drops lvl 2 food
 		} else if (other.gameObject.tag == "food2" && hungry) {
 			
-			foodLvl = 2;
-
 			if (haveTarget == false) {
+				foodLvl = 2;
 				targetFood = other.gameObject.transform;
 				haveTarget = true;
 			}
@@ -535,9 +533,8 @@ public class RandomFishMovement : MonoBehaviour {
 			// food lvl 3 drops lag 3 food
 		} else if (other.gameObject.tag == "food3" && hungry) {
 			
-			foodLvl = 3;
-
 			if (haveTarget == false) {
+				foodLvl = 3;
 				targetFood = other.gameObject.transform;
 				haveTarget = true;
 			}

@@ -14,16 +14,17 @@ public class gameMananger : MonoBehaviour
 
 	public Vector2 vector;
 
-	/// <summary>
-	/// The pause window is placed from the screen size known when the component is built.
-	/// </summary>
 	public gameMananger()
 	{
-		MainMenu = new Rect((Screen.width / 2), (Screen.height / 2), (Screen.height / 2), (Screen.height / 2));
 	}
 
+	/// <summary>
+	/// The pause window is placed from the screen size known when the component starts; the
+	/// engine allows no screen size in a constructor.
+	/// </summary>
 	public virtual void Start()
 	{
+		MainMenu = new Rect((Screen.width / 2), (Screen.height / 2), (Screen.height / 2), (Screen.height / 2));
 		vector = new Vector2(0.5f, 0.5f);
 		vector = Camera.main.ViewportToWorldPoint(vector);
 	}

@@ -665,8 +665,8 @@ public class SpawnMenuControllerLevel14 : MonoBehaviour {
 	//Spawning the bomber shark for different levels with different positions
 	public void spawnBomberShark()
 	{
-		// The first bomber branch uses sharkType. The second branch reads sharkTypeT, the tiger
-		// shark counter, so which prefab appears can depend on the tiger shark waves.
+		// Both bomber branches read sharkType, the bomber wave counter, as the tiger shark's
+		// branches read sharkTypeT.
 		if (sharkType == 3 || sharkType == 4 || sharkType == 5)
 		{
 		// as we need to get the beginning and end off xy we picking a random number between onepoint and endpoint
@@ -683,7 +683,7 @@ public class SpawnMenuControllerLevel14 : MonoBehaviour {
 		
 		//STAGE 2 BOMBER
 		}
-		else if (sharkTypeT >= 6)
+		else if (sharkType >= 6)
 		{
 		
 		 randomXBomberSharkSpawn = Random.Range(MinRandomXBomberSharkSpawn, MaxRandomXBomberSharkSpawn);

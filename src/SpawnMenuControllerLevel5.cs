@@ -199,6 +199,7 @@ public class SpawnMenuControllerLevel5 : MonoBehaviour
 		RandomDeepfishDragSpawnCounter += Time.deltaTime;
 		RandomPufferfishSpawnCounter += Time.deltaTime;
 		RandomDeepfishBlackSpawnCounter += Time.deltaTime;
+		randomBubbleTimer += Time.deltaTime;
 		
 		// Each timer raises the warning 3 seconds before its own spawn time, so a single warning
 		// and sound cover whichever enemy is about to arrive; the text and loop sound are created

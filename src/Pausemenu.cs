@@ -129,20 +129,20 @@ bool que = true;
 				vector = new Vector3(0.9f,0.9f);
 				vector = Camera.main.ViewportToWorldPoint(vector);
 				instanceSoundButton = Instantiate(soundButton, vector, Quaternion.identity) as Transform;
-				// After parenting, the world coordinates are written into localPosition, so the
-				// button's place depends on the menu's position.
+				// After parenting, x and y stay the world point of the screen's corner, wherever the
+				// menu is; only z is set relative to the menu.
 				instanceSoundButton.parent = instancemenu.transform;
 				
 				var x = vector.x;
-				var temp = instanceSoundButton.localPosition;
+				var temp = instanceSoundButton.position;
 
 				temp.x = x;
-				instanceSoundButton.localPosition = temp;
+				instanceSoundButton.position = temp;
 				var y = vector.y;
-				temp = instanceSoundButton.localPosition;
+				temp = instanceSoundButton.position;
 
 				temp.y = y;
-				instanceSoundButton.localPosition = temp;
+				instanceSoundButton.position = temp;
 				var z = 0;
 				temp = instanceSoundButton.localPosition;
 

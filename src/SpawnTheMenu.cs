@@ -593,11 +593,10 @@ public class SpawnTheMenu : MonoBehaviour
 				else if(hit.transform.tag == "PirayaButton" && GoldScore.playersGold >= 1400 ){
 
 					AudioSource.PlayClipAtPoint(onUpgradeClickSound,hit.transform.position);
-					// `vector` here still holds whatever point was set before this tap, so the
-					// splash plays at that earlier location.
-					AudioSource.PlayClipAtPoint(spawnFishSplashSound, vector);
 					GoldScore.playersGold -= 1400;
 					SpawnPiraya();
+					// The splash plays where the piranha has just been put.
+					AudioSource.PlayClipAtPoint(spawnFishSplashSound, instancePiraya.position);
 				}
 
 				else if(hit.transform.tag == "FoodGrid"){

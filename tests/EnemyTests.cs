@@ -60,6 +60,18 @@ public class EnemyTests
         }, 91));
     }
 
+    /// <summary>At a side of the tank a shark or a squid turns half round about the up axis, so it keeps to the tank's plane.</summary>
+    [Theory]
+    [InlineData("Shark")]
+    [InlineData("EvilSquid")]
+    public void AnEnemyAtASideTurnsHalfRound(string enemy)
+    {
+        using var game = new Game("Level1", LevelJobTests.Playing(1));
+        game.Do("spawn " + enemy + " 0.98 0.5", "wait 0.02");
+        Transform body = Engine.SceneObjects().Single(o => o.GetComponent(typeof(Shark).Assembly.GetType(enemy)) != null).transform;
+        Assert.Equal(0, (body.rotation * new Vector3(1, 0, 0)).z, 3);
+    }
+
     [Fact]
     public void ASharkTakesAFishThatSwimsIntoIt()
     {

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 using System.Collections;
 
 [Serializable]
@@ -71,13 +70,13 @@ public class Bombershark : MonoBehaviour
 		// screenOrigin uses HPbarSizeX as set in the inspector, before the next line overwrites
 		// it. Swapping these lines changes the measured bar width.
 		screenOrigin = (Vector2) Camera.main.WorldToScreenPoint(this.HPbarSizeX);
-		Debug.Log(RuntimeServices.op_Addition("SIZE", screenOrigin));
+		Debug.Log("SIZE" + screenOrigin);
 		this.HPbarSizeX = (Vector2) this.hpbarpos.renderer.bounds.size;
 		this.HPbarSizeX = (Vector2) Camera.main.WorldToScreenPoint(this.HPbarSizeX);
 		// This is the pixel width of the hpbarpos renderer. OnGUI uses half of it to centre the
 		// bar.
 		this.HPbarSize = this.HPbarSizeX.x - screenOrigin.x;
-		Debug.Log(RuntimeServices.op_Addition("SIZE", this.HPbarSize));
+		Debug.Log("SIZE" + this.HPbarSize);
 		// The shark is kept between the left and right screen edges, and between 3% and 60% of the
 		// screen height.
 		position = new Vector2(1f, 0f);

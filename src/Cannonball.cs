@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class Cannonball : MonoBehaviour
@@ -152,7 +151,7 @@ public class Cannonball : MonoBehaviour
 		// Only objects tagged NoobFish are tracked. Tracking needs the bomb's collider to be a
 		// trigger.
 		if (other.gameObject.tag == "NoobFish") {
-			Debug.Log(RuntimeServices.op_Addition("inn: ", other.gameObject.ToString()));
+			Debug.Log("inn: " + other.gameObject.ToString());
 			this.fishInTrigger.Add(other.gameObject);
 		}
 	}
@@ -160,7 +159,7 @@ public class Cannonball : MonoBehaviour
 	public virtual void OnTriggerExit(Collider other)
 	{
 		if (other.gameObject.tag == "NoobFish") {
-			Debug.Log(RuntimeServices.op_Addition("ut: ", other.gameObject.ToString()));
+			Debug.Log("ut: " + other.gameObject.ToString());
 			// Remove on a fish that is not in the list does nothing.
 			this.fishInTrigger.Remove(other.gameObject);
 		}

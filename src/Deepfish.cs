@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
-using Boo.Lang;
 
 /// <summary>
 /// Enemy fish that wanders in the lower part of the screen, draws its own health bar and pulls

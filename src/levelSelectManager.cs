@@ -1,4 +1,3 @@
-using UnityScript;
 using System;
 
 /// <summary>

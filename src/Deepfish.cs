@@ -127,7 +127,7 @@ public class Deepfish : MonoBehaviour
 			deepFishUpMaxPosition.x = this.MaxPosition.UpMaxPositionX;
 			this.deepFish.transform.position = deepFishUpMaxPosition;
 			// Half a turn about the up axis flips the fish so that it swims back from the edge.
-			this.transform.RotateAround(Vector3.up, 3.14159274f);
+			this.transform.RotateAround(Vector3.up, Mathf.PI);
 		}
 		else
 		{
@@ -136,7 +136,7 @@ public class Deepfish : MonoBehaviour
 				deepFishDownMaxPosition = this.deepFish.transform.position;
 				deepFishDownMaxPosition.x = this.MaxPosition.DownMaxPositionX;
 				this.deepFish.transform.position = deepFishDownMaxPosition;
-				this.transform.RotateAround(Vector3.up, 3.14159274f);
+				this.transform.RotateAround(Vector3.up, Mathf.PI);
 			}
 		}
 		if (this.deepFish.transform.position.y > this.MaxPosition.UpMaxPositionY)

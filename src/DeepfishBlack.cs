@@ -103,7 +103,7 @@ public class DeepfishBlack : MonoBehaviour
 			deepFishUpMaxPosition.x = this.MaxPosition.UpMaxPositionX;
 			this.deepFish.transform.position = deepFishUpMaxPosition;
 			// Half a turn about the up axis turns the fish back from a side edge.
-			this.transform.RotateAround(Vector3.up, 3.14159274f);
+			this.transform.RotateAround(Vector3.up, Mathf.PI);
 		}
 		else
 		{
@@ -112,7 +112,7 @@ public class DeepfishBlack : MonoBehaviour
 				deepFishDownMaxPosition = this.deepFish.transform.position;
 				deepFishDownMaxPosition.x = this.MaxPosition.DownMaxPositionX;
 				this.deepFish.transform.position = deepFishDownMaxPosition;
-				this.transform.RotateAround(Vector3.up, 3.14159274f);
+				this.transform.RotateAround(Vector3.up, Mathf.PI);
 			}
 		}
 		if (this.deepFish.transform.position.y > this.MaxPosition.UpMaxPositionY)

@@ -63,7 +63,7 @@ public class Fatherfish : UnityEngine.MonoBehaviour
 			UnityEngine.Vector3 position = FatherFishPrefab.transform.position;
 			position.x = num;
 			FatherFishPrefab.transform.position = position;
-			transform.RotateAround(UnityEngine.Vector3.up, (float)System.Math.PI);
+			transform.RotateAround(UnityEngine.Vector3.up, UnityEngine.Mathf.PI);
 		}
 		else if (FatherFishPrefab.transform.position.x < this.MaxPosition.DownMaxPositionX + 0.3f)
 		{
@@ -71,7 +71,7 @@ public class Fatherfish : UnityEngine.MonoBehaviour
 			UnityEngine.Vector3 position2 = FatherFishPrefab.transform.position;
 			position2.x = num3;
 			FatherFishPrefab.transform.position = position2;
-			transform.RotateAround(UnityEngine.Vector3.up, (float)System.Math.PI);
+			transform.RotateAround(UnityEngine.Vector3.up, UnityEngine.Mathf.PI);
 		}
 		// At the top the turn range becomes [-20,0) so the fish noses down, and at the bottom
 		// [0,20) so it noses up; the bottom bound has no 0.3 margin.

@@ -69,7 +69,7 @@ public class MotherFish : UnityEngine.MonoBehaviour
 			UnityEngine.Vector3 position3 = MotherFishPrefab.transform.position;
 			position3.x = num;
 			MotherFishPrefab.transform.position = position3;
-			transform.RotateAround(UnityEngine.Vector3.up, (float)System.Math.PI);
+			transform.RotateAround(UnityEngine.Vector3.up, UnityEngine.Mathf.PI);
 		}
 		else if (MotherFishPrefab.transform.position.x < this.MaxPosition.DownMaxPositionX + 0.3f)
 		{
@@ -77,7 +77,7 @@ public class MotherFish : UnityEngine.MonoBehaviour
 			UnityEngine.Vector3 position4 = MotherFishPrefab.transform.position;
 			position4.x = num3;
 			MotherFishPrefab.transform.position = position4;
-			transform.RotateAround(UnityEngine.Vector3.up, (float)System.Math.PI);
+			transform.RotateAround(UnityEngine.Vector3.up, UnityEngine.Mathf.PI);
 		}
 		if (MotherFishPrefab.transform.position.y > this.MaxPosition.UpMaxPositionY - 0.3f)
 		{

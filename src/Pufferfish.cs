@@ -154,7 +154,7 @@ public class Pufferfish : MonoBehaviour
             MovePosition.x = MaxPosition.UpMaxPositionX - 0.3f;
             pufferfishPrefab.transform.position = MovePosition;
 
-            transform.RotateAround(Vector3.up, 3.1415927f);
+            transform.RotateAround(Vector3.up, Mathf.PI);
         }
         else if (pufferfishPrefab.transform.position.x < MaxPosition.DownMaxPositionX + 0.3f)
         {
@@ -162,7 +162,7 @@ public class Pufferfish : MonoBehaviour
             MovePosition.x = MaxPosition.DownMaxPositionX + 0.3f;
             pufferfishPrefab.transform.position = MovePosition;
 
-            transform.RotateAround(Vector3.up, 3.1415927f);
+            transform.RotateAround(Vector3.up, Mathf.PI);
         }
 
         if (pufferfishPrefab.transform.position.y > MaxPosition.UpMaxPositionY - 0.3f)

@@ -138,7 +138,7 @@ public class Rocket : MonoBehaviour
 
             // The z values are set again after the half-turn so the rocket and its flame keep
             // their draw order.
-            transform.RotateAround(Vector3.up, 3.1415927f);
+            transform.RotateAround(Vector3.up, Mathf.PI);
 
             var MovePositionZi = fire.position;
             MovePositionZi.z = -6;
@@ -154,7 +154,7 @@ public class Rocket : MonoBehaviour
             MovePosition.x = MaxPosition.DownMaxPositionX + 0.3f;
             yourMovementObject.transform.position = MovePosition;
 
-            transform.RotateAround(Vector3.up, 3.1415927f);
+            transform.RotateAround(Vector3.up, Mathf.PI);
 
             var MovePositionZi = fire.position;
             MovePositionZi.z = -6;

@@ -59,9 +59,8 @@ public class EvilSquid : MonoBehaviour
 		// point of damage removes 10% of the bar width; armoured health 8 gives 12.5.
 		lifePercentPerDmg = 100/sharkHealth;
 
-		int z = -5;
 		Vector3 tempPos = transform.position;
-		tempPos.z = z;
+		tempPos.z = -5;
 		transform.position = tempPos;
 		effectShot = false;
 		
@@ -72,11 +71,11 @@ public class EvilSquid : MonoBehaviour
 		max = Camera.main.ViewportToWorldPoint(max);
 		MaxPosition.DownMaxPositionX = max.x;
 
-		Vector2 HPbarsize = new Vector2(0, 0);
-		HPbarsize = Camera.main.WorldToScreenPoint(HPbarSizeX);
+		Vector2 screenOrigin = new Vector2(0, 0);
+		screenOrigin = Camera.main.WorldToScreenPoint(HPbarSizeX);
 		HPbarSizeX = hpbarpos.renderer.bounds.size;
 		HPbarSizeX = Camera.main.WorldToScreenPoint(HPbarSizeX);
-		HPbarSize = HPbarSizeX.x - HPbarsize.x; 
+		HPbarSize = HPbarSizeX.x - screenOrigin.x; 
 		
 
 		max = new Vector2(0.93f, 0);
@@ -133,18 +132,15 @@ public class EvilSquid : MonoBehaviour
 				// The fixed tilt and local offset place the effect relative to the movement object
 				// it is parented to.
 				InsatnceshootOilEffect.Rotate(-25.32f,-180,-180);
-				int n = 1;
-				Vector3 Fb = InsatnceshootOilEffect.localPosition;
-				Fb.z = n;
-				InsatnceshootOilEffect.localPosition = Fb;
-				float FbY = 0.03663271f;
-				Vector3 FbX = InsatnceshootOilEffect.localPosition;
-				FbX.y = FbY;
-				InsatnceshootOilEffect.localPosition = FbX;
-				float FbZ = -0.8792156f;
-				Vector3 FbW = InsatnceshootOilEffect.localPosition;
-				FbW.x = FbZ;
-				InsatnceshootOilEffect.localPosition = FbW;
+				Vector3 effectPosition = InsatnceshootOilEffect.localPosition;
+				effectPosition.z = 1;
+				InsatnceshootOilEffect.localPosition = effectPosition;
+				effectPosition = InsatnceshootOilEffect.localPosition;
+				effectPosition.y = 0.03663271f;
+				InsatnceshootOilEffect.localPosition = effectPosition;
+				effectPosition = InsatnceshootOilEffect.localPosition;
+				effectPosition.x = -0.8792156f;
+				InsatnceshootOilEffect.localPosition = effectPosition;
 				effectShot = true;
 			}
 		}
@@ -161,7 +157,7 @@ public class EvilSquid : MonoBehaviour
 		Invoke("RandomlyMove", randomRate);
 		// Movement is only along local x; the drift up or down comes from the z rotation below.
 		yourMovementObject.Translate(new Vector3(RandomX,0,0)*moveSpeed*Time.deltaTime);
-		transform.Rotate(new Vector3(0,0,(float)randomRotate)*(turnSpeed)*Time.deltaTime);
+		transform.Rotate(new Vector3(0,0,randomRotate)*(turnSpeed)*Time.deltaTime);
 
 		if(yourMovementObject.transform.position.x >= MaxPosition.UpMaxPositionX)
 		{
@@ -207,11 +203,10 @@ public class EvilSquid : MonoBehaviour
 	public void ShootOil()
 	{
 		Instanceoilspill = (Transform)Instantiate(oilspill, yourMovementObject.transform.position, Quaternion.identity);
-		int temp = -8;
-		Vector3 dzl = Instanceoilspill.position;
+		Vector3 spillPosition = Instanceoilspill.position;
 		// The spill gets a fixed depth of -8, separate from the squid's -5.
-		dzl.z = temp;
-		Instanceoilspill.position = dzl;
+		spillPosition.z = -8;
+		Instanceoilspill.position = spillPosition;
 
 	}
 
@@ -234,9 +229,8 @@ public class EvilSquid : MonoBehaviour
 		sharkHealth = sharkHealth - 1;
 		if(sharkHealth <= 0)
 		{
-			float X = yourMovementObject.position.x;
-			Vector2 Y = new Vector2(X, this.yourMovementObject.position.y);
-			Instantiate(prefabSharkDeadEffect, Y , Quaternion.identity);
+			Vector2 deadPosition = new Vector2(yourMovementObject.position.x, this.yourMovementObject.position.y);
+			Instantiate(prefabSharkDeadEffect, deadPosition , Quaternion.identity);
 			AudioSource.PlayClipAtPoint(enemyDeadSound, this.transform.position);
 			Destroy(this.gameObject);
 		}
@@ -251,9 +245,8 @@ public class EvilSquid : MonoBehaviour
 
 		if(sharkHealth <= 0)
 		{
-			float X = yourMovementObject.position.x;
-			Vector2 Y = new Vector2(X, this.yourMovementObject.position.y);
-			Instantiate(prefabSharkDeadEffect, Y , Quaternion.identity);
+			Vector2 deadPosition = new Vector2(yourMovementObject.position.x, this.yourMovementObject.position.y);
+			Instantiate(prefabSharkDeadEffect, deadPosition , Quaternion.identity);
 			AudioSource.PlayClipAtPoint(enemyDeadSound, this.transform.position);
 			Destroy(this.gameObject);
 		}
@@ -268,9 +261,8 @@ public class EvilSquid : MonoBehaviour
 		
 		if(sharkHealth <= 0)
 		{
-			float X = yourMovementObject.position.x;
-			Vector2 Y = new Vector2(X, this.yourMovementObject.position.y);
-			Instantiate(prefabSharkDeadEffect, Y , Quaternion.identity);
+			Vector2 deadPosition = new Vector2(yourMovementObject.position.x, this.yourMovementObject.position.y);
+			Instantiate(prefabSharkDeadEffect, deadPosition , Quaternion.identity);
 			AudioSource.PlayClipAtPoint(enemyDeadSound, this.transform.position);
 			Destroy(this.gameObject);
 		}

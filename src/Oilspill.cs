@@ -41,14 +41,12 @@ public class Oilspill : MonoBehaviour
 		{
 			// Each step is a fixed share of the starting scale. For example, scaleX 2 at 5%
 			// shrinks it by 0.1 per hit.
-			float f = Oil.transform.localScale.x-scaleX*ScalePercentPerDmg/100;
-			Vector3 ytg = Oil.transform.localScale;
-			ytg.x = f;
-			Oil.transform.localScale = ytg;
-			float h = Oil.transform.localScale.y-scaleY*ScalePercentPerDmg/100;
-			Vector3 uh = Oil.transform.localScale;
-			uh.y = h;
-			Oil.transform.localScale = uh;
+			Vector3 scale = Oil.transform.localScale;
+			scale.x = Oil.transform.localScale.x-scaleX*ScalePercentPerDmg/100;
+			Oil.transform.localScale = scale;
+			scale = Oil.transform.localScale;
+			scale.y = Oil.transform.localScale.y-scaleY*ScalePercentPerDmg/100;
+			Oil.transform.localScale = scale;
 		}
 
 		if(OilHealth <= 0)

@@ -87,21 +87,21 @@ public class Shark : MonoBehaviour
 		max = Camera.main.ViewportToWorldPoint(max);
 		MaxPosition.UpMaxPositionY = max.y;
 
-		// The integer range excludes 2, so n is 0 or 1, giving an even chance of starting flipped
-		// to face the other way.
-		int n = UnityEngine.Random.Range(0, 2);
-		if(n == 1)
+		// The integer range excludes 2, so side is 0 or 1, giving an even chance of starting
+		// flipped to face the other way.
+		int side = UnityEngine.Random.Range(0, 2);
+		if(side == 1)
 			transform.RotateAround(Vector3.up, Mathf.PI);
 
 
 		// de HP van de shark hieronder
-		Vector2 HPbarsize = new Vector2(0, 0);
+		Vector2 screenOrigin = new Vector2(0, 0);
 		// This reads HPbarSizeX before it is overwritten below, so the difference is measured
 		// against its earlier value.
-		HPbarsize = Camera.main.WorldToScreenPoint(HPbarSizeX);
+		screenOrigin = Camera.main.WorldToScreenPoint(HPbarSizeX);
 		HPbarSizeX = hpbarpos.renderer.bounds.size;
 		HPbarSizeX = Camera.main.WorldToScreenPoint(HPbarSizeX);
-		HPbarSize = HPbarSizeX.x - HPbarsize.x; 
+		HPbarSize = HPbarSizeX.x - screenOrigin.x; 
 
 		// Kijkt naar een component genaamd animator in de shark
 		animationShark = (Animator)GetComponentInChildren(typeof(Animator));
@@ -129,7 +129,6 @@ public class Shark : MonoBehaviour
 	// Update is called once per frame
 	public void Update ()
 	{
-		bool flag = true;
 		screenPos	= Camera.main.WorldToScreenPoint(hpbarpos.position);
 
 		Invoke("RandomlyMove", randomRate);
@@ -138,7 +137,7 @@ public class Shark : MonoBehaviour
 		// After eating, the cooldown blocks new targets. It clears once the counter reaches
 		// cooldownLimit, and the counter was reset at the moment of eating.
 		if(cooldownCountDown >= cooldownLimit)
-		if(cooldown == flag)
+		if(cooldown)
 		{
 			cooldownCountDown = 0;
 			cooldown = false;
@@ -150,16 +149,16 @@ public class Shark : MonoBehaviour
 			// Makes Sure the Fish wil follow the fish
 			transform.position = Vector3.MoveTowards(transform.position, targetFish.position, moveSpeed*4*Time.deltaTime);
 			transform.Rotate(new Vector3(0,0,randomRotate)*(turnSpeed*Time.deltaTime)); 
-			float a = Vector2.Distance(this.transform.position , this.targetFish.transform.position);
+			float distanceToTarget = Vector2.Distance(this.transform.position , this.targetFish.transform.position);
 
 			// Vector2.Distance ignores z, so only the on-screen gap of 0.4 counts.
-			if(a < 0.4f)
+			if(distanceToTarget < 0.4f)
 			{
 				// The eat sound plays at the screen centre at depth -6.5, not at the shark.
-				Vector3 A = new Vector3(0.5f, 0.5f, 0);
-				A.z = -6.5f;
-				A = Camera.main.ViewportToWorldPoint(A);
-				AudioSource.PlayClipAtPoint(enemyDeadSound, A);
+				Vector3 eatSoundPosition = new Vector3(0.5f, 0.5f, 0);
+				eatSoundPosition.z = -6.5f;
+				eatSoundPosition = Camera.main.ViewportToWorldPoint(eatSoundPosition);
+				AudioSource.PlayClipAtPoint(enemyDeadSound, eatSoundPosition);
 				cooldown = true;
 				cooldownCountDown = 0;
 				// A destroyed object compares equal to null in Unity, so next frame the shark
@@ -264,9 +263,8 @@ public class Shark : MonoBehaviour
 		sharkHealth = sharkHealth - 1;
 		if(sharkHealth <= 0)
 		{
-			float X = yourMovementObject.position.x;
-			Vector2 Y = new Vector2(X, this.yourMovementObject.position.y);
-			Instantiate(prefabSharkDeadEffect, Y , Quaternion.identity);
+			Vector2 deadPosition = new Vector2(yourMovementObject.position.x, this.yourMovementObject.position.y);
+			Instantiate(prefabSharkDeadEffect, deadPosition , Quaternion.identity);
 			AudioSource.PlayClipAtPoint(enemyDeadSound, this.transform.position);
 			Destroy(this.gameObject);
 		}
@@ -281,9 +279,8 @@ public class Shark : MonoBehaviour
 
 		if(sharkHealth <= 0)
 		{
-			float X = yourMovementObject.position.x;
-			Vector2 Y = new Vector2(X, this.yourMovementObject.position.y);
-			Instantiate(prefabSharkDeadEffect, Y , Quaternion.identity);
+			Vector2 deadPosition = new Vector2(yourMovementObject.position.x, this.yourMovementObject.position.y);
+			Instantiate(prefabSharkDeadEffect, deadPosition , Quaternion.identity);
 			AudioSource.PlayClipAtPoint(enemyDeadSound, this.transform.position);
 			Destroy(this.gameObject);
 		}
@@ -297,9 +294,8 @@ public class Shark : MonoBehaviour
 		
 		if(sharkHealth <= 0)
 		{
-			float X = yourMovementObject.position.x;
-			Vector2 Y = new Vector2(X, this.yourMovementObject.position.y);
-			Instantiate(prefabSharkDeadEffect, Y , Quaternion.identity);
+			Vector2 deadPosition = new Vector2(yourMovementObject.position.x, this.yourMovementObject.position.y);
+			Instantiate(prefabSharkDeadEffect, deadPosition , Quaternion.identity);
 			AudioSource.PlayClipAtPoint(enemyDeadSound, this.transform.position);
 			Destroy(this.gameObject);
 		}

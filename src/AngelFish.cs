@@ -128,121 +128,111 @@ public class AngelFish : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider other)
 	{
-		if (((UnityEngine.Component)other).gameObject.tag == "deadfish1" && readyToRessurect)
+		if (other.gameObject.tag == "deadfish1" && readyToRessurect)
 		{
 			readyToRessurect = false;
 			ressurectionTimer = 0;
 			yield return new UnityEngine.WaitForSeconds(0.6f);
 			UnityEngine.Vector2 instancePos = new UnityEngine.Vector2(other.gameObject.transform.position.x, other.gameObject.transform.position.y);
 			// The new fish spawns at the dead fish's x and y. z is then forced to 0.
-			InstancenoobfishPrefab = ((UnityEngine.Transform)(UnityEngine.Object)UnityEngine.Object.Instantiate(noobfishPrefab, instancePos, UnityEngine.Quaternion.identity));
-			float rep = 0;
-			UnityEngine.Vector3 temprep = InstancenoobfishPrefab.position;
-			temprep.z = rep;
-			InstancenoobfishPrefab.position = temprep;
-			((UnityEngine.Component)InstancenoobfishPrefab).gameObject.SendMessage("setFishLevel", 1);
-			((UnityEngine.Component)InstancenoobfishPrefab).gameObject.SendMessage("setLevelUpLimit", 3);
-			InstanceresurrectEffect = ((UnityEngine.Transform)(UnityEngine.Object)UnityEngine.Object.Instantiate(resurrectEffect, instancePos, UnityEngine.Quaternion.identity));
+			InstancenoobfishPrefab = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(noobfishPrefab, instancePos, UnityEngine.Quaternion.identity));
+			UnityEngine.Vector3 fishPosition = InstancenoobfishPrefab.position;
+			fishPosition.z = 0;
+			InstancenoobfishPrefab.position = fishPosition;
+			InstancenoobfishPrefab.gameObject.SendMessage("setFishLevel", 1);
+			InstancenoobfishPrefab.gameObject.SendMessage("setLevelUpLimit", 3);
+			InstanceresurrectEffect = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(resurrectEffect, instancePos, UnityEngine.Quaternion.identity));
 			// The effect is pushed to z 5 so it sits apart from the fish at z 0.
-			float rep2 = 5;
-			UnityEngine.Vector3 temprep2 = InstanceresurrectEffect.transform.position;
-			temprep2.z = rep2;
-			InstanceresurrectEffect.transform.position = temprep2;
+			UnityEngine.Vector3 effectPosition = InstanceresurrectEffect.transform.position;
+			effectPosition.z = 5;
+			InstanceresurrectEffect.transform.position = effectPosition;
 			// Clearing the flag and timer here starts the next cooldown from the moment of this
 			// revive.
 			readyToRessurect = false;
 			ressurectionTimer = 0;
 			UnityEngine.Object.Destroy(other.gameObject);
 		}
-		if (((UnityEngine.Component)other).gameObject.tag == "deadfish2" && readyToRessurect)
+		if (other.gameObject.tag == "deadfish2" && readyToRessurect)
 		{
 			readyToRessurect = false;
 			ressurectionTimer = 0;
 			yield return new UnityEngine.WaitForSeconds(0.6f);
 			UnityEngine.Vector2 instancePos = new UnityEngine.Vector2(other.gameObject.transform.position.x, other.gameObject.transform.position.y);
-			InstancenoobfishPrefab = ((UnityEngine.Transform)(UnityEngine.Object)UnityEngine.Object.Instantiate(noobfishPrefab, instancePos, UnityEngine.Quaternion.identity));
-			float rep = 0;
-			UnityEngine.Vector3 temprep = InstancenoobfishPrefab.position;
-			temprep.z = rep;
-			InstancenoobfishPrefab.position = temprep;
+			InstancenoobfishPrefab = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(noobfishPrefab, instancePos, UnityEngine.Quaternion.identity));
+			UnityEngine.Vector3 fishPosition = InstancenoobfishPrefab.position;
+			fishPosition.z = 0;
+			InstancenoobfishPrefab.position = fishPosition;
 			// In this branch and the level-3 branch, the extra 0.2 s comes before the level
 			// messages, so the new fish briefly keeps its prefab defaults.
 			yield return new UnityEngine.WaitForSeconds(0.2f);
-			((UnityEngine.Component)InstancenoobfishPrefab).gameObject.SendMessage("setFishLevel", 2);
-			((UnityEngine.Component)InstancenoobfishPrefab).gameObject.SendMessage("setLevelUpLimit", 4);
-			InstanceresurrectEffect = ((UnityEngine.Transform)(UnityEngine.Object)UnityEngine.Object.Instantiate(resurrectEffect, instancePos, UnityEngine.Quaternion.identity));
-			float rep2 = 5;
-			UnityEngine.Vector3 temprep2 = InstanceresurrectEffect.transform.position;
-			temprep2.z = rep2;
-			InstanceresurrectEffect.transform.position = temprep2;
+			InstancenoobfishPrefab.gameObject.SendMessage("setFishLevel", 2);
+			InstancenoobfishPrefab.gameObject.SendMessage("setLevelUpLimit", 4);
+			InstanceresurrectEffect = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(resurrectEffect, instancePos, UnityEngine.Quaternion.identity));
+			UnityEngine.Vector3 effectPosition = InstanceresurrectEffect.transform.position;
+			effectPosition.z = 5;
+			InstanceresurrectEffect.transform.position = effectPosition;
 			readyToRessurect = false;
 			ressurectionTimer = 0;
 			UnityEngine.Object.Destroy(other.gameObject);
 		}
-		if (((UnityEngine.Component)other).gameObject.tag == "deadfish3" && readyToRessurect)
+		if (other.gameObject.tag == "deadfish3" && readyToRessurect)
 		{
 			readyToRessurect = false;
 			ressurectionTimer = 0;
 			yield return new UnityEngine.WaitForSeconds(0.6f);
 			UnityEngine.Vector2 instancePos = new UnityEngine.Vector2(other.gameObject.transform.position.x, other.gameObject.transform.position.y);
-			InstancenoobfishPrefab = ((UnityEngine.Transform)(UnityEngine.Object)UnityEngine.Object.Instantiate(noobfishPrefab, instancePos, UnityEngine.Quaternion.identity));
-			float rep = 0;
-			UnityEngine.Vector3 temprep = InstancenoobfishPrefab.position;
-			temprep.z = rep;
-			InstancenoobfishPrefab.position = temprep;
+			InstancenoobfishPrefab = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(noobfishPrefab, instancePos, UnityEngine.Quaternion.identity));
+			UnityEngine.Vector3 fishPosition = InstancenoobfishPrefab.position;
+			fishPosition.z = 0;
+			InstancenoobfishPrefab.position = fishPosition;
 			yield return new UnityEngine.WaitForSeconds(0.2f);
-			((UnityEngine.Component)InstancenoobfishPrefab).gameObject.SendMessage("setFishLevel", 3);
-			((UnityEngine.Component)InstancenoobfishPrefab).gameObject.SendMessage("setLevelUpLimit", 8);
-			InstanceresurrectEffect = ((UnityEngine.Transform)(UnityEngine.Object)UnityEngine.Object.Instantiate(resurrectEffect, instancePos, UnityEngine.Quaternion.identity));
-			float rep2 = 5;
-			UnityEngine.Vector3 temprep2 = InstanceresurrectEffect.transform.position;
-			temprep2.z = rep2;
-			InstanceresurrectEffect.transform.position = temprep2;
+			InstancenoobfishPrefab.gameObject.SendMessage("setFishLevel", 3);
+			InstancenoobfishPrefab.gameObject.SendMessage("setLevelUpLimit", 8);
+			InstanceresurrectEffect = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(resurrectEffect, instancePos, UnityEngine.Quaternion.identity));
+			UnityEngine.Vector3 effectPosition = InstanceresurrectEffect.transform.position;
+			effectPosition.z = 5;
+			InstanceresurrectEffect.transform.position = effectPosition;
 			readyToRessurect = false;
 			ressurectionTimer = 0;
 			UnityEngine.Object.Destroy(other.gameObject);
 		}
-		if (((UnityEngine.Component)other).gameObject.tag == "deadfish4" && readyToRessurect)
+		if (other.gameObject.tag == "deadfish4" && readyToRessurect)
 		{
 			readyToRessurect = false;
 			ressurectionTimer = 0;
 			yield return new UnityEngine.WaitForSeconds(0.6f);
 			UnityEngine.Vector2 instancePos = new UnityEngine.Vector2(other.gameObject.transform.position.x, other.gameObject.transform.position.y);
-			InstancenoobfishPrefab = ((UnityEngine.Transform)(UnityEngine.Object)UnityEngine.Object.Instantiate(noobfishPrefab, instancePos, UnityEngine.Quaternion.identity));
-			float rep = 0;
-			UnityEngine.Vector3 temprep = InstancenoobfishPrefab.position;
-			temprep.z = rep;
-			InstancenoobfishPrefab.position = temprep;
-			((UnityEngine.Component)InstancenoobfishPrefab).gameObject.SendMessage("setFishLevel", 4);
-			((UnityEngine.Component)InstancenoobfishPrefab).gameObject.SendMessage("setLevelUpLimit", 15);
-			InstanceresurrectEffect = ((UnityEngine.Transform)(UnityEngine.Object)UnityEngine.Object.Instantiate(resurrectEffect, instancePos, UnityEngine.Quaternion.identity));
-			float rep2 = 5;
-			UnityEngine.Vector3 temprep2 = InstanceresurrectEffect.transform.position;
-			temprep2.z = rep2;
-			InstanceresurrectEffect.transform.position = temprep2;
+			InstancenoobfishPrefab = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(noobfishPrefab, instancePos, UnityEngine.Quaternion.identity));
+			UnityEngine.Vector3 fishPosition = InstancenoobfishPrefab.position;
+			fishPosition.z = 0;
+			InstancenoobfishPrefab.position = fishPosition;
+			InstancenoobfishPrefab.gameObject.SendMessage("setFishLevel", 4);
+			InstancenoobfishPrefab.gameObject.SendMessage("setLevelUpLimit", 15);
+			InstanceresurrectEffect = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(resurrectEffect, instancePos, UnityEngine.Quaternion.identity));
+			UnityEngine.Vector3 effectPosition = InstanceresurrectEffect.transform.position;
+			effectPosition.z = 5;
+			InstanceresurrectEffect.transform.position = effectPosition;
 			readyToRessurect = false;
 			ressurectionTimer = 0;
 			UnityEngine.Object.Destroy(other.gameObject);
 		}
-		if (((UnityEngine.Component)other).gameObject.tag == "deadfish5" && readyToRessurect)
+		if (other.gameObject.tag == "deadfish5" && readyToRessurect)
 		{
 			readyToRessurect = false;
 			ressurectionTimer = 0;
 			yield return new UnityEngine.WaitForSeconds(0.6f);
 			UnityEngine.Vector2 instancePos = new UnityEngine.Vector2(other.gameObject.transform.position.x, other.gameObject.transform.position.y);
-			InstancenoobfishPrefab = ((UnityEngine.Transform)(UnityEngine.Object)UnityEngine.Object.Instantiate(noobfishPrefab, instancePos, UnityEngine.Quaternion.identity));
-			float rep = 0;
-			UnityEngine.Vector3 temprep = InstancenoobfishPrefab.position;
-			temprep.z = rep;
-			InstancenoobfishPrefab.position = temprep;
-			((UnityEngine.Component)InstancenoobfishPrefab).gameObject.SendMessage("setFishLevel", 5);
+			InstancenoobfishPrefab = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(noobfishPrefab, instancePos, UnityEngine.Quaternion.identity));
+			UnityEngine.Vector3 fishPosition = InstancenoobfishPrefab.position;
+			fishPosition.z = 0;
+			InstancenoobfishPrefab.position = fishPosition;
+			InstancenoobfishPrefab.gameObject.SendMessage("setFishLevel", 5);
 			// This effect spawns at the new fish's position, which already has z 0, before being
 			// moved to z 5.
-			InstanceresurrectEffect = ((UnityEngine.Transform)(UnityEngine.Object)UnityEngine.Object.Instantiate(resurrectEffect, InstancenoobfishPrefab.position, UnityEngine.Quaternion.identity));
-			float rep2 = 5;
-			UnityEngine.Vector3 temprep2 = InstanceresurrectEffect.transform.position;
-			temprep2.z = rep2;
-			InstanceresurrectEffect.transform.position = temprep2;
+			InstanceresurrectEffect = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(resurrectEffect, InstancenoobfishPrefab.position, UnityEngine.Quaternion.identity));
+			UnityEngine.Vector3 effectPosition = InstanceresurrectEffect.transform.position;
+			effectPosition.z = 5;
+			InstanceresurrectEffect.transform.position = effectPosition;
 			readyToRessurect = false;
 			ressurectionTimer = 0;
 			UnityEngine.Object.Destroy(other.gameObject);

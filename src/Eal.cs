@@ -135,29 +135,26 @@ public class Eal : UnityEngine.MonoBehaviour
 
 	public virtual void  struckEnemy()
 	{
-		instanceshootEffect = ((UnityEngine.Transform)(UnityEngine.Object)UnityEngine.Object.Instantiate(shootEffect, yourMovementObject.position, UnityEngine.Quaternion.identity));
+		instanceshootEffect = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(shootEffect, yourMovementObject.position, UnityEngine.Quaternion.identity));
 		instanceshootEffect.transform.parent = yourMovementObject.transform;
 		// The flash is parented to the eel at a fixed local offset, so it moves with the eel.
-		float rep = 0.8761571f;
-		UnityEngine.Vector3 temprep = instanceshootEffect.localPosition;
-		temprep.x = rep;
-		instanceshootEffect.localPosition = temprep;
-		rep = 0.1314192f;
-		UnityEngine.Vector3 temprep2 = instanceshootEffect.localPosition;
-		temprep2.y = rep;
-		instanceshootEffect.localPosition = temprep2;
-		rep = 0;
-		UnityEngine.Vector3 temprep3 = instanceshootEffect.localPosition;
-		temprep3.z = rep;
-		instanceshootEffect.localPosition = temprep3;
+		UnityEngine.Vector3 effectPosition = instanceshootEffect.localPosition;
+		effectPosition.x = 0.8761571f;
+		instanceshootEffect.localPosition = effectPosition;
+		effectPosition = instanceshootEffect.localPosition;
+		effectPosition.y = 0.1314192f;
+		instanceshootEffect.localPosition = effectPosition;
+		effectPosition = instanceshootEffect.localPosition;
+		effectPosition.z = 0;
+		instanceshootEffect.localPosition = effectPosition;
 		// The flash lives 0.144 s. It is found through instanceshootEffect, so a newer flash
 		// replaces the reference.
 		StartCoroutine(destroySpikeEffect());
-		instanceprefabTunderEffect = ((UnityEngine.Transform)(UnityEngine.Object)UnityEngine.Object.Instantiate(prefabTunderEffect, targetEnemy.transform.position, UnityEngine.Quaternion.identity));
+		instanceprefabTunderEffect = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(prefabTunderEffect, targetEnemy.transform.position, UnityEngine.Quaternion.identity));
 		// A 90° turn on x lays the bolt effect into the screen plane.
 		instanceprefabTunderEffect.Rotate(90, 0, 0);
-		((UnityEngine.Component)targetEnemy).gameObject.SendMessage("decreaseHealthBy2");
-		((UnityEngine.Component)targetEnemy).gameObject.SendMessage("decreaseHealthBy2");
+		targetEnemy.gameObject.SendMessage("decreaseHealthBy2");
+		targetEnemy.gameObject.SendMessage("decreaseHealthBy2");
 	}
 
 	public virtual System.Collections.IEnumerator destroySpikeEffect()

@@ -65,15 +65,15 @@ public class Pufferfish : MonoBehaviour
         // Bar share per point of damage, e.g. health 10 gives 10 percent; health of zero divides
         // by zero and makes this infinite.
         lifePercentPerDmg = 100 / sharkHealth;
-        Vector2 a = new Vector2(0, 0);
-        a = Camera.main.WorldToScreenPoint(HPbarSizeX);
+        Vector2 screenOrigin = new Vector2(0, 0);
+        screenOrigin = Camera.main.WorldToScreenPoint(HPbarSizeX);
 
         HPbarSizeX = hpbarpos.renderer.bounds.size;
         HPbarSizeX = Camera.main.WorldToScreenPoint(HPbarSizeX);
 
         // Screen width of the bar's renderer, taken as the projected size minus the projected
         // origin so the camera offset cancels out.
-        HPbarSize = (HPbarSizeX.x - a.x);
+        HPbarSize = (HPbarSizeX.x - screenOrigin.x);
 
         // Horizontal limits span the screen width; the viewport y here does not affect the x that
         // is kept.

@@ -140,13 +140,13 @@ public class Rocket : MonoBehaviour
             // their draw order.
             transform.RotateAround(Vector3.up, Mathf.PI);
 
-            var MovePositionZi = fire.position;
-            MovePositionZi.z = -6;
-            fire.position = MovePositionZi;
+            var firePosition = fire.position;
+            firePosition.z = -6;
+            fire.position = firePosition;
 
-            var MovePositionZ1 = transform.position;
-            MovePositionZ1.z = -7;
-            transform.position = MovePositionZ1;
+            var ownPosition = transform.position;
+            ownPosition.z = -7;
+            transform.position = ownPosition;
         }
         else if (yourMovementObject.transform.position.x < MaxPosition.DownMaxPositionX + 0.3f)
         {
@@ -156,13 +156,13 @@ public class Rocket : MonoBehaviour
 
             transform.RotateAround(Vector3.up, Mathf.PI);
 
-            var MovePositionZi = fire.position;
-            MovePositionZi.z = -6;
-            fire.position = MovePositionZi;
+            var firePosition = fire.position;
+            firePosition.z = -6;
+            fire.position = firePosition;
 
-            var MovePositionZ2 = transform.position;
-            MovePositionZ2.z = -7;
-            transform.position = MovePositionZ2;
+            var ownPosition = transform.position;
+            ownPosition.z = -7;
+            transform.position = ownPosition;
         }
 
         if (yourMovementObject.transform.position.y > MaxPosition.UpMaxPositionY - 0.3f)

@@ -215,9 +215,7 @@ public class TigerShark : MonoBehaviour
 		this.sharkHealth -= 1;
 		if ((sharkHealth <= 0))
 		{
-			float deadX = this.yourMovementObject.position.x;
-			Vector3 deadPosition = this.yourMovementObject.position;
-			Vector2 sharkdeadposition = new Vector2(deadX, deadPosition.y);
+			Vector2 sharkdeadposition = new Vector2(this.yourMovementObject.position.x, this.yourMovementObject.position.y);
 			UnityEngine.Object.Instantiate(this.prefabSharkDeadEffect, sharkdeadposition, Quaternion.identity);
 			AudioSource.PlayClipAtPoint(this.enemyDeadSound, this.transform.position);
 			// Destroy takes effect at the end of the frame, so the bar update below still runs.
@@ -232,9 +230,7 @@ public class TigerShark : MonoBehaviour
 		this.sharkHealth -= 2;
 		if ((sharkHealth <= 0))
 		{
-			float deadX = this.yourMovementObject.position.x;
-			Vector3 deadPosition = this.yourMovementObject.position;
-			Vector2 sharkdeadposition = new Vector2(deadX, deadPosition.y);
+			Vector2 sharkdeadposition = new Vector2(this.yourMovementObject.position.x, this.yourMovementObject.position.y);
 			UnityEngine.Object.Instantiate(this.prefabSharkDeadEffect, sharkdeadposition, Quaternion.identity);
 			AudioSource.PlayClipAtPoint(this.enemyDeadSound, this.transform.position);
 			UnityEngine.Object.Destroy(this.gameObject);
@@ -247,9 +243,7 @@ public class TigerShark : MonoBehaviour
 		this.sharkHealth -= 3;
 		if ((sharkHealth <= 0))
 		{
-			float deadX = this.yourMovementObject.position.x;
-			Vector3 deadPosition = this.yourMovementObject.position;
-			Vector2 sharkdeadposition = new Vector2(deadX, deadPosition.y);
+			Vector2 sharkdeadposition = new Vector2(this.yourMovementObject.position.x, this.yourMovementObject.position.y);
 			UnityEngine.Object.Instantiate(this.prefabSharkDeadEffect, sharkdeadposition, Quaternion.identity);
 			AudioSource.PlayClipAtPoint(this.enemyDeadSound, this.transform.position);
 			UnityEngine.Object.Destroy(this.gameObject);
@@ -285,8 +279,7 @@ public class TigerShark : MonoBehaviour
 			this.InstancerocketPrefab = ((Transform)(UnityEngine.Object.Instantiate(this.rocketPrefab, rocketTemp, Quaternion.identity)));
 			{
 				Vector3 rocketPosition = this.InstancerocketPrefab.position;
-				int _zpos = -7;
-				rocketPosition.z = _zpos;
+				rocketPosition.z = -7;
 				this.InstancerocketPrefab.position = rocketPosition;
 			}
 			// Rockets are mirrored to match the shark's facing.

@@ -64,15 +64,15 @@ public class Bombershark : MonoBehaviour
 		this.facedRight = true;
 		this.dmgTaken = 1;
 		Vector2 position = new Vector2(0f, 0f);
-		position = (Vector2) Camera.main.ViewportToWorldPoint(position);
+		position = Camera.main.ViewportToWorldPoint(position);
 		this.MaxPosition.DownMaxPositionX = position.x;
 		Vector2 screenOrigin = new Vector2(0f, 0f);
 		// screenOrigin uses HPbarSizeX as set in the inspector, before the next line overwrites
 		// it. Swapping these lines changes the measured bar width.
-		screenOrigin = (Vector2) Camera.main.WorldToScreenPoint(this.HPbarSizeX);
+		screenOrigin = Camera.main.WorldToScreenPoint(this.HPbarSizeX);
 		Debug.Log("SIZE" + screenOrigin);
-		this.HPbarSizeX = (Vector2) this.hpbarpos.renderer.bounds.size;
-		this.HPbarSizeX = (Vector2) Camera.main.WorldToScreenPoint(this.HPbarSizeX);
+		this.HPbarSizeX = this.hpbarpos.renderer.bounds.size;
+		this.HPbarSizeX = Camera.main.WorldToScreenPoint(this.HPbarSizeX);
 		// This is the pixel width of the hpbarpos renderer. OnGUI uses half of it to centre the
 		// bar.
 		this.HPbarSize = this.HPbarSizeX.x - screenOrigin.x;
@@ -80,22 +80,22 @@ public class Bombershark : MonoBehaviour
 		// The shark is kept between the left and right screen edges, and between 3% and 60% of the
 		// screen height.
 		position = new Vector2(1f, 0f);
-		position = (Vector2) Camera.main.ViewportToWorldPoint(position);
+		position = Camera.main.ViewportToWorldPoint(position);
 		this.MaxPosition.UpMaxPositionX = position.x;
 		position = new Vector2(0f, 0.03f);
-		position = (Vector2) Camera.main.ViewportToWorldPoint(position);
+		position = Camera.main.ViewportToWorldPoint(position);
 		this.MaxPosition.DownMaxPositionY = position.y;
 		position = new Vector2(0f, 0.6f);
-		position = (Vector2) Camera.main.ViewportToWorldPoint(position);
+		position = Camera.main.ViewportToWorldPoint(position);
 		this.MaxPosition.UpMaxPositionY = position.y;
 		Vector3 movementPosition = this.yourMovementObject.position;
 		movementPosition.z = -5;
 		this.yourMovementObject.position = movementPosition;
 		// This converts a box 8% wide and 2% tall of the viewport into pixels for the GUI bar. The
 		// bar starts full.
-		this.size = (Vector2) new Vector3(0.08f, 0.02f);
-		this.size = (Vector2) Camera.main.ViewportToWorldPoint(this.size);
-		this.size = (Vector2) Camera.main.WorldToScreenPoint(this.size);
+		this.size = new Vector3(0.08f, 0.02f);
+		this.size = Camera.main.ViewportToWorldPoint(this.size);
+		this.size = Camera.main.WorldToScreenPoint(this.size);
 		this.lifeleft.x = this.size.x;
 	}
 
@@ -103,7 +103,7 @@ public class Bombershark : MonoBehaviour
 	{
 		// GUI y runs downward while screen y runs upward, so the position is flipped against
 		// pixelHeight.
-		GUI.BeginGroup(new Rect(this.screenPos.x - this.HPbarSize / 2, (float)Camera.main.pixelHeight - this.screenPos.y, this.size.x, this.size.y));
+		GUI.BeginGroup(new Rect(this.screenPos.x - this.HPbarSize / 2, Camera.main.pixelHeight - this.screenPos.y, this.size.x, this.size.y));
 		GUI.DrawTexture(new Rect(0f, 0f, this.size.x, this.size.y), this.progressBarEmpty, ScaleMode.StretchToFill, false);
 		// The inner group clips the full texture to lifeleft.x, so only the remaining part of the
 		// health bar is drawn.
@@ -115,7 +115,7 @@ public class Bombershark : MonoBehaviour
 
 	public virtual void Update()
 	{
-		this.screenPos = (Vector2) Camera.main.WorldToScreenPoint(this.hpbarpos.position);
+		this.screenPos = Camera.main.WorldToScreenPoint(this.hpbarpos.position);
 		this.shootCounter += Time.deltaTime;
 		// The counter restarts at zero rather than carrying over. A new burst can start while an
 		// earlier one is still running if bombCount * 0.3 s exceeds shootTimer.
@@ -127,7 +127,7 @@ public class Bombershark : MonoBehaviour
 		// This is queued every frame. When RandomlyMove first runs, it cancels everything still
 		// queued, so a new heading is picked about once per randomRate seconds.
 		this.Invoke("RandomlyMove", this.randomRate);
-		this.yourMovementObject.Translate(new Vector2((float) this.RandomX, 0f) * this.moveSpeed * Time.deltaTime);
+		this.yourMovementObject.Translate(new Vector2(this.RandomX, 0f) * this.moveSpeed * Time.deltaTime);
 		this.transform.Rotate(new Vector3(0f, 0f, this.randomRotate) * this.turnSpeed * Time.deltaTime);
 		Vector3 position;
 		if (! (this.yourMovementObject.transform.position.x <= this.MaxPosition.UpMaxPositionX)) {

@@ -46,16 +46,16 @@ public class Cannonball : MonoBehaviour
 		firePosition.z = -1;
 		this.fire.position = firePosition;
 		position = new Vector2(0f, 0f);
-		position = (Vector2) Camera.main.ViewportToWorldPoint(position);
+		position = Camera.main.ViewportToWorldPoint(position);
 		this.MaxPosition.DownMaxPositionX = position.x;
 		position = new Vector2(1f, 0f);
-		position = (Vector2) Camera.main.ViewportToWorldPoint(position);
+		position = Camera.main.ViewportToWorldPoint(position);
 		this.MaxPosition.UpMaxPositionX = position.x;
 		position = new Vector2(0f, 0f);
-		position = (Vector2) Camera.main.ViewportToWorldPoint(position);
+		position = Camera.main.ViewportToWorldPoint(position);
 		this.MaxPosition.DownMaxPositionY = position.y;
 		position = new Vector2(0f, 1f);
-		position = (Vector2) Camera.main.ViewportToWorldPoint(position);
+		position = Camera.main.ViewportToWorldPoint(position);
 		this.MaxPosition.UpMaxPositionY = position.y;
 	}
 

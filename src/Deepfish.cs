@@ -54,38 +54,38 @@ public class Deepfish : MonoBehaviour
 		// Share of the bar, in percent, that one health point is worth. With health 50 this is 2;
 		// with ArmorTurtle set, health becomes 40 and this becomes 2.5.
 		lifePercentPerDmg = 100 / sharkHealth;
-		Vector2 VpDownMax = new Vector2(0f, 0f);
-		VpDownMax = Camera.main.ViewportToWorldPoint(VpDownMax);
-		this.MaxPosition.DownMaxPositionX = VpDownMax.x;
+		Vector2 viewportPoint = new Vector2(0f, 0f);
+		viewportPoint = Camera.main.ViewportToWorldPoint(viewportPoint);
+		this.MaxPosition.DownMaxPositionX = viewportPoint.x;
 		Vector3 warpSoundPosition = new Vector3(0.5f, 0.5f, 0f);
 		warpSoundPosition = Camera.main.ViewportToWorldPoint(warpSoundPosition);
 		// The warp effect goes at the viewport centre, not at the fish.
 		this.InstancewarpSound = (Transform)UnityEngine.Object.Instantiate(warpSound, warpSoundPosition, Quaternion.identity);
-		Vector2 ScreenDownMax;
+		Vector2 screenOrigin;
 		Vector3 warpSoundInstancePosition = this.InstancewarpSound.position;
 		// A fixed depth of -7.5 keeps the effect on one plane whatever the camera's depth.
 		warpSoundInstancePosition.z = -7.5f;
 		this.InstancewarpSound.position = warpSoundInstancePosition;
-		Vector2 VpRightMax = new Vector2(1f, 0f);
-		VpRightMax = Camera.main.ViewportToWorldPoint(VpRightMax);
-		this.MaxPosition.UpMaxPositionX = VpRightMax.x;
+		viewportPoint = new Vector2(1f, 0f);
+		viewportPoint = Camera.main.ViewportToWorldPoint(viewportPoint);
+		this.MaxPosition.UpMaxPositionX = viewportPoint.x;
 		// The vertical limits cover only 3% to 60% of the viewport height, which keeps the fish in
 		// the lower area.
-		VpDownMax = new Vector2(0f, 0.03f);
-		VpDownMax = Camera.main.ViewportToWorldPoint(VpDownMax);
-		this.MaxPosition.DownMaxPositionY = VpDownMax.y;
-		VpDownMax = new Vector2(0f, 0.6f);
-		VpDownMax = Camera.main.ViewportToWorldPoint(VpDownMax);
-		this.MaxPosition.UpMaxPositionY = VpDownMax.y;
-		ScreenDownMax = new Vector2(0f, 0f);
+		viewportPoint = new Vector2(0f, 0.03f);
+		viewportPoint = Camera.main.ViewportToWorldPoint(viewportPoint);
+		this.MaxPosition.DownMaxPositionY = viewportPoint.y;
+		viewportPoint = new Vector2(0f, 0.6f);
+		viewportPoint = Camera.main.ViewportToWorldPoint(viewportPoint);
+		this.MaxPosition.UpMaxPositionY = viewportPoint.y;
+		screenOrigin = new Vector2(0f, 0f);
 		// The "left edge" is taken from HPbarSizeX before it is overwritten below, so this must
 		// stay ahead of the next line.
-		ScreenDownMax = Camera.main.WorldToScreenPoint(HPbarSizeX);
+		screenOrigin = Camera.main.WorldToScreenPoint(HPbarSizeX);
 		HPbarSizeX = this.hpbarpos.renderer.bounds.size;
 		HPbarSizeX = Camera.main.WorldToScreenPoint(HPbarSizeX);
 		// The bar's screen width is the screen x of its world size minus that of the earlier
 		// vector. OnGUI uses half of it to centre the bar.
-		this.HPbarSize = HPbarSizeX.x - ScreenDownMax.x;
+		this.HPbarSize = HPbarSizeX.x - screenOrigin.x;
 		// The bar is 8% by 2% of the viewport, turned into pixels through world space.
 		this.size = new Vector3(0.08f, 0.02f);
 		this.size = Camera.main.ViewportToWorldPoint(this.size);
@@ -98,7 +98,7 @@ public class Deepfish : MonoBehaviour
 	{
 		// GUI y runs from the top of the screen, so the screen-space y is flipped against
 		// pixelHeight.
-		GUI.BeginGroup(new Rect(this.screenPos.x - this.HPbarSize / 2, (float)Camera.main.pixelHeight - this.screenPos.y, this.size.x, this.size.y));
+		GUI.BeginGroup(new Rect(this.screenPos.x - this.HPbarSize / 2, Camera.main.pixelHeight - this.screenPos.y, this.size.x, this.size.y));
 		GUI.DrawTexture(new Rect(0f, 0f, this.size.x, this.size.y), this.progressBarEmpty, ScaleMode.StretchToFill, false);
 		// The inner group clips the full texture to lifeleft.x, so only the remaining share of the
 		// bar shows.
@@ -115,7 +115,7 @@ public class Deepfish : MonoBehaviour
 		// are picked about once per randomRate seconds.
 		this.Invoke("RandomlyMove", this.randomRate);
 		// The fish moves along its own local x, so its heading comes from its rotation.
-		this.deepFish.Translate(new Vector2((float)this.RandomX, 0f) * this.moveSpeed * Time.deltaTime);
+		this.deepFish.Translate(new Vector2(this.RandomX, 0f) * this.moveSpeed * Time.deltaTime);
 		this.transform.Rotate(new Vector3(0f, 0f, this.randomRotate) * this.turnSpeed * Time.deltaTime);
 		Vector3 deepFishUpMaxPosition;
 		Vector3 deepFishDownMaxPosition;

@@ -47,26 +47,26 @@ public class DeepfishBlack : MonoBehaviour
 		// reduction to 40 it gives 2.5.
 		lifePercentPerDmg = 100 / sharkHealth;
 		Debug.Log(lifePercentPerDmg);
-		Vector2 VpDownMax = new Vector2(0f, 0f);
-		VpDownMax = Camera.main.ViewportToWorldPoint(VpDownMax);
-		this.MaxPosition.DownMaxPositionX = VpDownMax.x;
-		Vector2 VpRightMax = new Vector2(1f, 0f);
-		VpRightMax = Camera.main.ViewportToWorldPoint(VpRightMax);
-		this.MaxPosition.UpMaxPositionX = VpRightMax.x;
+		Vector2 viewportPoint = new Vector2(0f, 0f);
+		viewportPoint = Camera.main.ViewportToWorldPoint(viewportPoint);
+		this.MaxPosition.DownMaxPositionX = viewportPoint.x;
+		viewportPoint = new Vector2(1f, 0f);
+		viewportPoint = Camera.main.ViewportToWorldPoint(viewportPoint);
+		this.MaxPosition.UpMaxPositionX = viewportPoint.x;
 		// The vertical limits span 3% to 60% of the viewport height.
-		VpDownMax = new Vector2(0f, 0.03f);
-		VpDownMax = Camera.main.ViewportToWorldPoint(VpDownMax);
-		this.MaxPosition.DownMaxPositionY = VpDownMax.y;
-		VpDownMax = new Vector2(0f, 0.6f);
-		VpDownMax = Camera.main.ViewportToWorldPoint(VpDownMax);
-		this.MaxPosition.UpMaxPositionY = VpDownMax.y;
-		Vector2 ScreenDownMax = new Vector2(0f, 0f);
+		viewportPoint = new Vector2(0f, 0.03f);
+		viewportPoint = Camera.main.ViewportToWorldPoint(viewportPoint);
+		this.MaxPosition.DownMaxPositionY = viewportPoint.y;
+		viewportPoint = new Vector2(0f, 0.6f);
+		viewportPoint = Camera.main.ViewportToWorldPoint(viewportPoint);
+		this.MaxPosition.UpMaxPositionY = viewportPoint.y;
+		Vector2 screenOrigin = new Vector2(0f, 0f);
 		// This reads HPbarSizeX before it is replaced below; the order matters for the width
 		// difference.
-		ScreenDownMax = Camera.main.WorldToScreenPoint(HPbarSizeX);
+		screenOrigin = Camera.main.WorldToScreenPoint(HPbarSizeX);
 		HPbarSizeX = this.hpbarpos.renderer.bounds.size;
 		HPbarSizeX = Camera.main.WorldToScreenPoint(HPbarSizeX);
-		this.HPbarSize = HPbarSizeX.x - ScreenDownMax.x;
+		this.HPbarSize = HPbarSizeX.x - screenOrigin.x;
 		this.size = new Vector3(0.08f, 0.02f);
 		this.size = Camera.main.ViewportToWorldPoint(this.size);
 		this.size = Camera.main.WorldToScreenPoint(this.size);
@@ -76,7 +76,7 @@ public class DeepfishBlack : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		// The screen y is flipped because GUI coordinates start at the top.
-		GUI.BeginGroup(new Rect(this.screenPos.x - this.HPbarSize / 2, (float)Camera.main.pixelHeight - this.screenPos.y, this.size.x, this.size.y));
+		GUI.BeginGroup(new Rect(this.screenPos.x - this.HPbarSize / 2, Camera.main.pixelHeight - this.screenPos.y, this.size.x, this.size.y));
 		GUI.DrawTexture(new Rect(0f, 0f, this.size.x, this.size.y), this.progressBarEmpty, ScaleMode.StretchToFill, false);
 		// The full texture is clipped to the remaining width lifeleft.x.
 		GUI.BeginGroup(new Rect(0f, 0f, this.lifeleft.x, this.size.y));
@@ -91,7 +91,7 @@ public class DeepfishBlack : MonoBehaviour
 		// This is scheduled every frame and cleared in RandomlyMove, so values change about once
 		// per randomRate seconds.
 		this.Invoke("RandomlyMove", this.randomRate);
-		this.deepFish.Translate(new Vector2((float)this.RandomX, 0f) * this.moveSpeed * Time.deltaTime);
+		this.deepFish.Translate(new Vector2(this.RandomX, 0f) * this.moveSpeed * Time.deltaTime);
 		this.transform.Rotate(new Vector3(0f, 0f, this.randomRotate) * this.turnSpeed * Time.deltaTime);
 		Vector3 deepFishUpMaxPosition;
 		Vector3 deepFishDownMaxPosition;

@@ -27,21 +27,21 @@ public class Fatherfish : UnityEngine.MonoBehaviour
 	{
 		UnityEngine.PlayerPrefs.SetInt("Fatherfish", 1);
 		UnityEngine.PlayerPrefs.Save();
-		vector = new UnityEngine.Vector2((float)0, 0.8f);
+		vector = new UnityEngine.Vector2(0, 0.8f);
 		// Viewport (0,0.8) maps to world; only x is kept, so the left bound is the left screen
 		// edge and the 0.8 has no effect.
-		vector = (UnityEngine.Vector2)UnityEngine.Camera.main.ViewportToWorldPoint(vector);
+		vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
 		this.MaxPosition.DownMaxPositionX = vector.x;
-		vector = new UnityEngine.Vector2((float)1, (float)0);
-		vector = (UnityEngine.Vector2)UnityEngine.Camera.main.ViewportToWorldPoint(vector);
+		vector = new UnityEngine.Vector2(1, 0);
+		vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
 		this.MaxPosition.UpMaxPositionX = vector.x;
 		// The lower bound is 40% up the screen, not the bottom, so the fish stays in the upper
 		// part of the view.
-		vector = new UnityEngine.Vector2((float)0, 0.4f);
-		vector = (UnityEngine.Vector2)UnityEngine.Camera.main.ViewportToWorldPoint(vector);
+		vector = new UnityEngine.Vector2(0, 0.4f);
+		vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
 		this.MaxPosition.DownMaxPositionY = vector.y;
-		vector = new UnityEngine.Vector2((float)0, (float)1);
-		vector = (UnityEngine.Vector2)UnityEngine.Camera.main.ViewportToWorldPoint(vector);
+		vector = new UnityEngine.Vector2(0, 1);
+		vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
 		this.MaxPosition.UpMaxPositionY = vector.y;
 		spawnNoobFishLvL2();
 	}
@@ -53,43 +53,39 @@ public class Fatherfish : UnityEngine.MonoBehaviour
 		Invoke("RandomlyMove", randomRate);
 		// Motion is along the fish's local x, so the facing set by the Rotate and RotateAround
 		// calls decides the world direction.
-		FatherFishPrefab.Translate(new UnityEngine.Vector3(RandomX, (float)0, (float)0) * moveSpeed * UnityEngine.Time.deltaTime);
-		transform.Rotate(new UnityEngine.Vector3((float)0, (float)0, (float)randomRotate) * turnSpeed * UnityEngine.Time.deltaTime);
+		FatherFishPrefab.Translate(new UnityEngine.Vector3(RandomX, 0, 0) * moveSpeed * UnityEngine.Time.deltaTime);
+		transform.Rotate(new UnityEngine.Vector3(0, 0, randomRotate) * turnSpeed * UnityEngine.Time.deltaTime);
 		// The 0.3 margin keeps the fish inside the left and right edges; clamping before the
 		// half-turn stops it flipping again on the next frame.
 		if (FatherFishPrefab.transform.position.x > this.MaxPosition.UpMaxPositionX - 0.3f)
 		{
-			float num = this.MaxPosition.UpMaxPositionX - 0.3f;
 			UnityEngine.Vector3 position = FatherFishPrefab.transform.position;
-			position.x = num;
+			position.x = this.MaxPosition.UpMaxPositionX - 0.3f;
 			FatherFishPrefab.transform.position = position;
 			transform.RotateAround(UnityEngine.Vector3.up, UnityEngine.Mathf.PI);
 		}
 		else if (FatherFishPrefab.transform.position.x < this.MaxPosition.DownMaxPositionX + 0.3f)
 		{
-			float num3 = this.MaxPosition.DownMaxPositionX + 0.3f;
-			UnityEngine.Vector3 position2 = FatherFishPrefab.transform.position;
-			position2.x = num3;
-			FatherFishPrefab.transform.position = position2;
+			UnityEngine.Vector3 position = FatherFishPrefab.transform.position;
+			position.x = this.MaxPosition.DownMaxPositionX + 0.3f;
+			FatherFishPrefab.transform.position = position;
 			transform.RotateAround(UnityEngine.Vector3.up, UnityEngine.Mathf.PI);
 		}
 		// At the top the turn range becomes [-20,0) so the fish noses down, and at the bottom
 		// [0,20) so it noses up; the bottom bound has no 0.3 margin.
 		if (FatherFishPrefab.transform.position.y > this.MaxPosition.UpMaxPositionY - 0.3f)
 		{
-			float num5 = this.MaxPosition.UpMaxPositionY - 0.3f;
-			UnityEngine.Vector3 position3 = FatherFishPrefab.transform.position;
-			position3.y = num5;
-			FatherFishPrefab.transform.position = position3;
+			UnityEngine.Vector3 position = FatherFishPrefab.transform.position;
+			position.y = this.MaxPosition.UpMaxPositionY - 0.3f;
+			FatherFishPrefab.transform.position = position;
 			turnAngleMax = 0;
 			turnAngleLow = -20;
 		}
 		else if (FatherFishPrefab.transform.position.y < this.MaxPosition.DownMaxPositionY)
 		{
-			float y2 = this.MaxPosition.DownMaxPositionY;
-			UnityEngine.Vector3 position4 = FatherFishPrefab.transform.position;
-			position4.y = y2;
-			FatherFishPrefab.transform.position = position4;
+			UnityEngine.Vector3 position = FatherFishPrefab.transform.position;
+			position.y = this.MaxPosition.DownMaxPositionY;
+			FatherFishPrefab.transform.position = position;
 			turnAngleLow = 0;
 			turnAngleMax = 20;
 		}
@@ -118,21 +114,15 @@ public class Fatherfish : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void spawnNoobFishLvL2()
 	{
-		UnityEngine.Vector3 position = fishpos1.transform.position;
-		float x = position.x;
-		UnityEngine.Vector3 position2 = fishpos1.transform.position;
-		vector = new UnityEngine.Vector2(x, position2.y);
+		vector = new UnityEngine.Vector2(fishpos1.transform.position.x, fishpos1.transform.position.y);
 		instanceNoobFish = (UnityEngine.Transform)UnityEngine.Object.Instantiate(prefabNoobFish, vector, UnityEngine.Quaternion.identity);
-		UnityEngine.Vector3 position3 = instanceNoobFish.position;
-		position3.z = 0;
-		instanceNoobFish.position = position3;
-		UnityEngine.Vector3 position4 = fishpos2.transform.position;
-		float x2 = position4.x;
-		UnityEngine.Vector3 position5 = fishpos2.transform.position;
-		vector = new UnityEngine.Vector2(x2, position5.y);
+		UnityEngine.Vector3 fishPosition = instanceNoobFish.position;
+		fishPosition.z = 0;
+		instanceNoobFish.position = fishPosition;
+		vector = new UnityEngine.Vector2(fishpos2.transform.position.x, fishpos2.transform.position.y);
 		instanceNoobFish = (UnityEngine.Transform)UnityEngine.Object.Instantiate(prefabNoobFish, vector, UnityEngine.Quaternion.identity);
-		UnityEngine.Vector3 position6 = instanceNoobFish.position;
-		position6.z = 0;
-		instanceNoobFish.position = position6;
+		fishPosition = instanceNoobFish.position;
+		fishPosition.z = 0;
+		instanceNoobFish.position = fishPosition;
 	}
 }

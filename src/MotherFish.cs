@@ -26,17 +26,17 @@ public class MotherFish : UnityEngine.MonoBehaviour
 	public virtual void Start()
 	{
 		// Bounds are the same as in Fatherfish: left screen edge, right edge, 40% height and top.
-		vector = new UnityEngine.Vector2((float)0, 0.8f);
-		vector = (UnityEngine.Vector2)UnityEngine.Camera.main.ViewportToWorldPoint(vector);
+		vector = new UnityEngine.Vector2(0, 0.8f);
+		vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
 		this.MaxPosition.DownMaxPositionX = vector.x;
-		vector = new UnityEngine.Vector2((float)1, (float)0);
-		vector = (UnityEngine.Vector2)UnityEngine.Camera.main.ViewportToWorldPoint(vector);
+		vector = new UnityEngine.Vector2(1, 0);
+		vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
 		this.MaxPosition.UpMaxPositionX = vector.x;
-		vector = new UnityEngine.Vector2((float)0, 0.4f);
-		vector = (UnityEngine.Vector2)UnityEngine.Camera.main.ViewportToWorldPoint(vector);
+		vector = new UnityEngine.Vector2(0, 0.4f);
+		vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
 		this.MaxPosition.DownMaxPositionY = vector.y;
-		vector = new UnityEngine.Vector2((float)0, (float)1);
-		vector = (UnityEngine.Vector2)UnityEngine.Camera.main.ViewportToWorldPoint(vector);
+		vector = new UnityEngine.Vector2(0, 1);
+		vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
 		this.MaxPosition.UpMaxPositionY = vector.y;
 	}
 
@@ -46,54 +46,46 @@ public class MotherFish : UnityEngine.MonoBehaviour
 		spawnNoobFishTimer += UnityEngine.Time.deltaTime;
 		// With a cooldown of 0 this fires on any frame with positive deltaTime; the timer resets
 		// to 0, dropping the overshoot.
-		if (spawnNoobFishTimer > (float)spawnNoobFishCooldown)
+		if (spawnNoobFishTimer > spawnNoobFishCooldown)
 		{
-			UnityEngine.Vector3 position = MotherFishPrefab.transform.position;
-			float x1 = position.x;
-			UnityEngine.Vector3 position2 = MotherFishPrefab.transform.position;
-			float y1 = position2.y;
-			vector = new UnityEngine.Vector2(x1, y1);
+			vector = new UnityEngine.Vector2(MotherFishPrefab.transform.position.x, MotherFishPrefab.transform.position.y);
 			// vector holds the mother's position at this moment and is read later by
 			// spawnNoobFish.
 			UnityEngine.Object.Instantiate(prefabMotherFishEffect, vector, UnityEngine.Quaternion.identity);
 			StartCoroutine(spawnNoobFish());
-			spawnNoobFishTimer = (float)0;
+			spawnNoobFishTimer = 0;
 		}
-		MotherFishPrefab.Translate(new UnityEngine.Vector3(RandomX, (float)0, (float)0) * moveSpeed * UnityEngine.Time.deltaTime);
-		transform.Rotate(new UnityEngine.Vector3((float)0, (float)0, (float)randomRotate) * turnSpeed * UnityEngine.Time.deltaTime);
+		MotherFishPrefab.Translate(new UnityEngine.Vector3(RandomX, 0, 0) * moveSpeed * UnityEngine.Time.deltaTime);
+		transform.Rotate(new UnityEngine.Vector3(0, 0, randomRotate) * turnSpeed * UnityEngine.Time.deltaTime);
 		// Edge handling matches Fatherfish: 0.3 margin on the sides and top, turn ranges biased
 		// away from the top and bottom.
 		if (MotherFishPrefab.transform.position.x > this.MaxPosition.UpMaxPositionX - 0.3f)
 		{
-			float num = this.MaxPosition.UpMaxPositionX - 0.3f;
-			UnityEngine.Vector3 position3 = MotherFishPrefab.transform.position;
-			position3.x = num;
-			MotherFishPrefab.transform.position = position3;
+			UnityEngine.Vector3 position = MotherFishPrefab.transform.position;
+			position.x = this.MaxPosition.UpMaxPositionX - 0.3f;
+			MotherFishPrefab.transform.position = position;
 			transform.RotateAround(UnityEngine.Vector3.up, UnityEngine.Mathf.PI);
 		}
 		else if (MotherFishPrefab.transform.position.x < this.MaxPosition.DownMaxPositionX + 0.3f)
 		{
-			float num3 = this.MaxPosition.DownMaxPositionX + 0.3f;
-			UnityEngine.Vector3 position4 = MotherFishPrefab.transform.position;
-			position4.x = num3;
-			MotherFishPrefab.transform.position = position4;
+			UnityEngine.Vector3 position = MotherFishPrefab.transform.position;
+			position.x = this.MaxPosition.DownMaxPositionX + 0.3f;
+			MotherFishPrefab.transform.position = position;
 			transform.RotateAround(UnityEngine.Vector3.up, UnityEngine.Mathf.PI);
 		}
 		if (MotherFishPrefab.transform.position.y > this.MaxPosition.UpMaxPositionY - 0.3f)
 		{
-			float num5 = this.MaxPosition.UpMaxPositionY - 0.3f;
-			UnityEngine.Vector3 position5 = MotherFishPrefab.transform.position;
-			position5.y = num5;
-			MotherFishPrefab.transform.position = position5;
+			UnityEngine.Vector3 position = MotherFishPrefab.transform.position;
+			position.y = this.MaxPosition.UpMaxPositionY - 0.3f;
+			MotherFishPrefab.transform.position = position;
 			turnAngleMax = 0;
 			turnAngleLow = -20;
 		}
 		else if (MotherFishPrefab.transform.position.y < this.MaxPosition.DownMaxPositionY)
 		{
-			float y2 = this.MaxPosition.DownMaxPositionY;
-			UnityEngine.Vector3 position6 = MotherFishPrefab.transform.position;
-			position6.y = y2;
-			MotherFishPrefab.transform.position = position6;
+			UnityEngine.Vector3 position = MotherFishPrefab.transform.position;
+			position.y = this.MaxPosition.DownMaxPositionY;
+			MotherFishPrefab.transform.position = position;
 			turnAngleLow = 0;
 			turnAngleMax = 20;
 		}
@@ -120,12 +112,11 @@ public class MotherFish : UnityEngine.MonoBehaviour
 	public virtual System.Collections.IEnumerator spawnNoobFish()
 	{
 		UnityEngine.Object.Instantiate(prefabSpawnFishEffect, vector, UnityEngine.Quaternion.identity);
-		yield return new UnityEngine.WaitForSeconds((float)0.3f);
+		yield return new UnityEngine.WaitForSeconds(0.3f);
 		instanceNoobFish = (UnityEngine.Transform)UnityEngine.Object.Instantiate(prefabNoobFish, vector, UnityEngine.Quaternion.identity);
 		// z is forced to 0 so the young fish sits on the play plane.
-		int num = 0;
 		UnityEngine.Vector3 position = instanceNoobFish.position;
-		position.z = num;
+		position.z = 0;
 		instanceNoobFish.position = position;
 	}
 }

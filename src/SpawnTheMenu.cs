@@ -221,10 +221,9 @@ public class SpawnTheMenu : MonoBehaviour
 		// matches, thisIsLevel stays 0 and rewardType stays at its inspector value.
 		if(PlayerPrefs.GetString("WhatLevelToLoad").Equals("Level1") == true){
 			instanceprefabGameControllerLevel1 = Instantiate(prefabGameControllerLevel1, vector, Quaternion.identity);
-			var pos1 = -3;
-			var new_position1 = instanceprefabGameControllerLevel1.position;
-			new_position1.z = pos1; 
-			instanceprefabGameControllerLevel1.position = new_position1;
+			var controllerPosition = instanceprefabGameControllerLevel1.position;
+			controllerPosition.z = -3;
+			instanceprefabGameControllerLevel1.position = controllerPosition;
 
 			thisIsLevel = 1;
 			// rewardType groups levels into tiers: 1–4 give 1, 5–9 give 2, 10–14 give 3, 15–17
@@ -234,10 +233,9 @@ public class SpawnTheMenu : MonoBehaviour
 		}
 		if(PlayerPrefs.GetString("WhatLevelToLoad").Equals("Level2") == true){
 			instanceprefabGameControllerLevel2 = Instantiate(prefabGameControllerLevel2, vector, Quaternion.identity);
-			var pos2 = -3;
-			var new_position2 = instanceprefabGameControllerLevel2.position;
-			new_position2.z = pos2; 
-			instanceprefabGameControllerLevel2.position = new_position2;
+			var controllerPosition = instanceprefabGameControllerLevel2.position;
+			controllerPosition.z = -3;
+			instanceprefabGameControllerLevel2.position = controllerPosition;
 
 			thisIsLevel = 2;
 			rewardType = 1;
@@ -245,170 +243,153 @@ public class SpawnTheMenu : MonoBehaviour
 		
 		if(PlayerPrefs.GetString("WhatLevelToLoad").Equals("Level3") == true){
 			instanceprefabGameControllerLevel3 = Instantiate(prefabGameControllerLevel3, vector, Quaternion.identity);
-			var pos3 = -3;
-			var new_position3 = instanceprefabGameControllerLevel3.position;
-			new_position3.z = pos3; 
-			instanceprefabGameControllerLevel3.position = new_position3;
+			var controllerPosition = instanceprefabGameControllerLevel3.position;
+			controllerPosition.z = -3;
+			instanceprefabGameControllerLevel3.position = controllerPosition;
 
 			thisIsLevel = 3;
 			rewardType = 1;
 		}
 		if(PlayerPrefs.GetString("WhatLevelToLoad").Equals("Level4") == true){
 			instanceprefabGameControllerLevel4 = Instantiate(prefabGameControllerLevel4, vector, Quaternion.identity);
-			var pos4 = -3;
-			var new_position4 = instanceprefabGameControllerLevel4.position;
-			new_position4.z = pos4; 
-			instanceprefabGameControllerLevel4.position = new_position4;
+			var controllerPosition = instanceprefabGameControllerLevel4.position;
+			controllerPosition.z = -3;
+			instanceprefabGameControllerLevel4.position = controllerPosition;
 
 			thisIsLevel = 4;
 			rewardType = 1;
 		}
 		if(PlayerPrefs.GetString("WhatLevelToLoad").Equals("Level5") == true){
 			instanceprefabGameControllerLevel5 = Instantiate(prefabGameControllerLevel5, vector, Quaternion.identity);
-			var pos5 = -3;
-			var new_position5 = instanceprefabGameControllerLevel5.position;
-			new_position5.z = pos5; 
-			instanceprefabGameControllerLevel5.position = new_position5;
+			var controllerPosition = instanceprefabGameControllerLevel5.position;
+			controllerPosition.z = -3;
+			instanceprefabGameControllerLevel5.position = controllerPosition;
 
 			thisIsLevel = 5;
 			rewardType = 2;
 		}
 		if(PlayerPrefs.GetString("WhatLevelToLoad").Equals("Level6") == true){
 			instanceprefabGameControllerLevel6 = Instantiate(prefabGameControllerLevel6, vector, Quaternion.identity);
-			var pos6 = -3;
-			var new_position6 = instanceprefabGameControllerLevel6.position;
-			new_position6.z = pos6; 
-			instanceprefabGameControllerLevel6.position = new_position6;
+			var controllerPosition = instanceprefabGameControllerLevel6.position;
+			controllerPosition.z = -3;
+			instanceprefabGameControllerLevel6.position = controllerPosition;
 
 			thisIsLevel = 6;
 			rewardType = 2;
 		}
 		if(PlayerPrefs.GetString("WhatLevelToLoad").Equals("Level7") == true){
 			instanceprefabGameControllerLevel7 = Instantiate(prefabGameControllerLevel7, vector, Quaternion.identity);
-			var pos7 = -3;
-			var new_position7 = instanceprefabGameControllerLevel7.position;
-			new_position7.z = pos7; 
-			instanceprefabGameControllerLevel7.position = new_position7;
+			var controllerPosition = instanceprefabGameControllerLevel7.position;
+			controllerPosition.z = -3;
+			instanceprefabGameControllerLevel7.position = controllerPosition;
 
 			thisIsLevel = 7;
 			rewardType = 2;
 		}
 		if(PlayerPrefs.GetString("WhatLevelToLoad").Equals("Level8") == true){
 			instanceprefabGameControllerLevel8 = Instantiate(prefabGameControllerLevel8, vector, Quaternion.identity);
-			var pos8 = -3;
-			var new_position8 = instanceprefabGameControllerLevel8.position;
-			new_position8.z = pos8; 
-			instanceprefabGameControllerLevel8.position = new_position8;
+			var controllerPosition = instanceprefabGameControllerLevel8.position;
+			controllerPosition.z = -3;
+			instanceprefabGameControllerLevel8.position = controllerPosition;
 
 			thisIsLevel = 8;
 			rewardType = 2;
 		}
 		if(PlayerPrefs.GetString("WhatLevelToLoad").Equals("Level9") == true){
 			instanceprefabGameControllerLevel9 = Instantiate(prefabGameControllerLevel9, vector, Quaternion.identity);
-			var pos9 = -3;
-			var new_position9 = instanceprefabGameControllerLevel9.position;
-			new_position9.z = pos9; 
-			instanceprefabGameControllerLevel9.position = new_position9;
+			var controllerPosition = instanceprefabGameControllerLevel9.position;
+			controllerPosition.z = -3;
+			instanceprefabGameControllerLevel9.position = controllerPosition;
 
 			thisIsLevel = 9;
 			rewardType = 2;
 		}
 		if(PlayerPrefs.GetString("WhatLevelToLoad").Equals("Level10") == true){
 			instanceprefabGameControllerLevel10 = Instantiate(prefabGameControllerLevel10, vector, Quaternion.identity);
-			var pos10 = -3;
-			var new_position10 = instanceprefabGameControllerLevel10.position;
-			new_position10.z = pos10; 
-			instanceprefabGameControllerLevel10.position = new_position10;
+			var controllerPosition = instanceprefabGameControllerLevel10.position;
+			controllerPosition.z = -3;
+			instanceprefabGameControllerLevel10.position = controllerPosition;
 
 			thisIsLevel = 10;
 			rewardType = 3;
 		}
 		if(PlayerPrefs.GetString("WhatLevelToLoad").Equals("Level11") == true){
 			instanceprefabGameControllerLevel11 = Instantiate(prefabGameControllerLevel11, vector, Quaternion.identity);
-			var pos11 = -3;
-			var new_position11 = instanceprefabGameControllerLevel11.position;
-			new_position11.z = pos11; 
-			instanceprefabGameControllerLevel11.position = new_position11;
+			var controllerPosition = instanceprefabGameControllerLevel11.position;
+			controllerPosition.z = -3;
+			instanceprefabGameControllerLevel11.position = controllerPosition;
 
 			thisIsLevel = 11;
 			rewardType = 3;
 		}
 		if(PlayerPrefs.GetString("WhatLevelToLoad").Equals("Level12") == true){
 			instanceprefabGameControllerLevel12 = Instantiate(prefabGameControllerLevel12, vector, Quaternion.identity);
-			var pos12 = -3;
-			var new_position12 = instanceprefabGameControllerLevel12.position;
-			new_position12.z = pos12; 
-			instanceprefabGameControllerLevel12.position = new_position12;
+			var controllerPosition = instanceprefabGameControllerLevel12.position;
+			controllerPosition.z = -3;
+			instanceprefabGameControllerLevel12.position = controllerPosition;
 
 			thisIsLevel = 12;
 			rewardType = 3;
 		}
 		if(PlayerPrefs.GetString("WhatLevelToLoad").Equals("Level13") == true){
 			instanceprefabGameControllerLevel13 = Instantiate(prefabGameControllerLevel13, vector, Quaternion.identity);
-			var pos13 = -3;
-			var new_position13 = instanceprefabGameControllerLevel13.position;
-			new_position13.z = pos13; 
-			instanceprefabGameControllerLevel13.position = new_position13;
+			var controllerPosition = instanceprefabGameControllerLevel13.position;
+			controllerPosition.z = -3;
+			instanceprefabGameControllerLevel13.position = controllerPosition;
 
 			thisIsLevel = 13;
 			rewardType = 3;
 		}
 		if(PlayerPrefs.GetString("WhatLevelToLoad").Equals("Level14") == true){
 			instanceprefabGameControllerLevel14 = Instantiate(prefabGameControllerLevel14, vector, Quaternion.identity);
-			var pos14 = -3;
-			var new_position14 = instanceprefabGameControllerLevel14.position;
-			new_position14.z = pos14; 
-			instanceprefabGameControllerLevel14.position = new_position14;
+			var controllerPosition = instanceprefabGameControllerLevel14.position;
+			controllerPosition.z = -3;
+			instanceprefabGameControllerLevel14.position = controllerPosition;
 
 			thisIsLevel = 14;
 			rewardType = 3;
 		}
 		if(PlayerPrefs.GetString("WhatLevelToLoad").Equals("Level15") == true){
 			instanceprefabGameControllerLevel15 = Instantiate(prefabGameControllerLevel15, vector, Quaternion.identity);
-			var pos15 = -3;
-			var new_position15 = instanceprefabGameControllerLevel15.position;
-			new_position15.z = pos15; 
-			instanceprefabGameControllerLevel15.position = new_position15;
+			var controllerPosition = instanceprefabGameControllerLevel15.position;
+			controllerPosition.z = -3;
+			instanceprefabGameControllerLevel15.position = controllerPosition;
 
 			thisIsLevel = 15;
 			rewardType = 4;
 		}
 		if(PlayerPrefs.GetString("WhatLevelToLoad").Equals("Level16") == true){
 			instanceprefabGameControllerLevel16 = Instantiate(prefabGameControllerLevel16, vector, Quaternion.identity);
-			var pos16 = -3;
-			var new_position16 = instanceprefabGameControllerLevel16.position;
-			new_position16.z = pos16; 
-			instanceprefabGameControllerLevel16.position = new_position16;
+			var controllerPosition = instanceprefabGameControllerLevel16.position;
+			controllerPosition.z = -3;
+			instanceprefabGameControllerLevel16.position = controllerPosition;
 
 			thisIsLevel = 16;
 			rewardType = 4;
 		}
 		if(PlayerPrefs.GetString("WhatLevelToLoad").Equals("Level17") == true){
 			instanceprefabGameControllerLevel17 = Instantiate(prefabGameControllerLevel17, vector, Quaternion.identity);
-			var pos17 = -3;
-			var new_position17 = instanceprefabGameControllerLevel17.position;
-			new_position17.z = pos17; 
-			instanceprefabGameControllerLevel17.position = new_position17;
+			var controllerPosition = instanceprefabGameControllerLevel17.position;
+			controllerPosition.z = -3;
+			instanceprefabGameControllerLevel17.position = controllerPosition;
 
 			thisIsLevel = 17;
 			rewardType = 4;
 		}
 		if(PlayerPrefs.GetString("WhatLevelToLoad").Equals("Level18") == true){
 			instanceprefabGameControllerLevel18 = Instantiate(prefabGameControllerLevel18, vector, Quaternion.identity);
-			var pos18 = -3;
-			var new_position18 = instanceprefabGameControllerLevel18.position;
-			new_position18.z = pos18; 
-			instanceprefabGameControllerLevel18.position = new_position18;
+			var controllerPosition = instanceprefabGameControllerLevel18.position;
+			controllerPosition.z = -3;
+			instanceprefabGameControllerLevel18.position = controllerPosition;
 
 			thisIsLevel = 18;
 			rewardType = 5;
 		}
 		if(PlayerPrefs.GetString("WhatLevelToLoad").Equals("Level19") == true){
 			instanceprefabGameControllerLevel19 = Instantiate(prefabGameControllerLevel19, vector, Quaternion.identity);
-			var pos19 = -3;
-			var new_position19 = instanceprefabGameControllerLevel19.position;
-			new_position19.z = pos19; 
-			instanceprefabGameControllerLevel19.position = new_position19;
+			var controllerPosition = instanceprefabGameControllerLevel19.position;
+			controllerPosition.z = -3;
+			instanceprefabGameControllerLevel19.position = controllerPosition;
 
 			thisIsLevel = 19;
 			rewardType = 6;
@@ -419,26 +400,23 @@ public class SpawnTheMenu : MonoBehaviour
 		InstanceupgradeFoodButton = Instantiate(upgradeFoodButton, vector, Quaternion.identity);
 		// The buttons sit at z=-4, in front of the level controller at z=-3, so the tap raycast
 		// hits the button first.
-		var pos20 = -4;
-		var  new_position20 = InstanceupgradeFoodButton.position;
-		new_position20.z = pos20; 
-		InstanceupgradeFoodButton.position = new_position20;
+		var foodButtonPosition = InstanceupgradeFoodButton.position;
+		foodButtonPosition.z = -4;
+		InstanceupgradeFoodButton.position = foodButtonPosition;
 
 		vector = new Vector2(0.43f,0.85f);
 		vector = Camera.main.ViewportToWorldPoint(vector);
 		InstanceupgradeWepButton = Instantiate(upgradeWepButton,vector, Quaternion.identity);
-		var pos21 = -4;
-		var  new_position21 = InstanceupgradeWepButton.position;
-		new_position21.z = pos21; 
-		InstanceupgradeWepButton.position = new_position21;
+		var wepButtonPosition = InstanceupgradeWepButton.position;
+		wepButtonPosition.z = -4;
+		InstanceupgradeWepButton.position = wepButtonPosition;
 
 		vector = new Vector2(0.55f,0.85f);
 		vector = Camera.main.ViewportToWorldPoint(vector);
 		InstancepirayaButton = Instantiate(pirayaButton, vector, Quaternion.identity);
-		var pos23 = -4;
-		var  new_position23 = InstancepirayaButton.position;
-		new_position23.z = pos23; 
-		InstancepirayaButton.position = new_position23;
+		var pirayaButtonPosition = InstancepirayaButton.position;
+		pirayaButtonPosition.z = -4;
+		InstancepirayaButton.position = pirayaButtonPosition;
 
 		// Two copies of the bottom prefab are placed below (y=-0.2) and above (y=1.2) the visible
 		// viewport. Only the second one is kept in instanceBottom.
@@ -454,28 +432,25 @@ public class SpawnTheMenu : MonoBehaviour
 		vector = Camera.main.ViewportToWorldPoint(vector);
 		InstancewaterSoundLoop = (Instantiate(waterSoundLoop, vector, Quaternion.identity));
 		// The water loop is pushed back to z=15, behind everything else.
-		var zpos = 15;
-		var  nz = InstancewaterSoundLoop.position;
-		nz.z = zpos; 
-		InstancewaterSoundLoop.position = nz;
+		var waterSoundPosition = InstancewaterSoundLoop.position;
+		waterSoundPosition.z = 15;
+		InstancewaterSoundLoop.position = waterSoundPosition;
 
 		vector = new Vector2(0.5f,0.7f);
 		vector = Camera.main.ViewportToWorldPoint(vector);
 		instanceFoodGrid = (Instantiate(prefabFoodGrid,vector, Quaternion.identity));
 		// The food grid is placed at z=4, behind the gameplay objects, so taps on fish, coins and
 		// enemies are hit before it.
-		var pos24 = 4;
-		var  new_position24 = instanceFoodGrid.position;
-		new_position24.z = pos24; 
-		instanceFoodGrid.position = new_position24;
+		var foodGridPosition = instanceFoodGrid.position;
+		foodGridPosition.z = 4;
+		instanceFoodGrid.position = foodGridPosition;
 
 		vector = new Vector2(0.1f, 0.17f);
 		vector = Camera.main.ViewportToWorldPoint(vector);
 		instanceKiste = (Instantiate(prefabKiste,vector, Quaternion.identity));
-		var pos25 = 9;
-		var  new_position25 = instanceKiste.position;
-		new_position25.z = pos25; 
-		instanceKiste.position = new_position25;
+		var kistePosition = instanceKiste.position;
+		kistePosition.z = 9;
+		instanceKiste.position = kistePosition;
 
 
 
@@ -557,7 +532,7 @@ public class SpawnTheMenu : MonoBehaviour
 					if(PlayerPrefs.HasKey("Foodlvl3")){
 						InstanceupgradeFoodButton.gameObject.GetComponentInChildren(typeof(SpriteRenderer)).GetComponent<SpriteRenderer>().sprite = FoodUpgAvaiableSprite2;
 					}else{
-						Destroy((BoxCollider)InstanceupgradeFoodButton.gameObject.GetComponent(typeof(BoxCollider)));
+						Destroy(InstanceupgradeFoodButton.gameObject.GetComponent(typeof(BoxCollider)));
 						InstanceupgradeFoodButton.gameObject.GetComponentInChildren(typeof(SpriteRenderer)).GetComponent<SpriteRenderer>().sprite = FoodUpgedSprite;
 					}
 					GoldScore.playersGold -= 300;
@@ -566,7 +541,7 @@ public class SpawnTheMenu : MonoBehaviour
 				else if(hit.transform.tag == "UpgradeFoodButton" && foodLevel == 2 && GoldScore.playersGold >= 400){
 
 					AudioSource.PlayClipAtPoint(onUpgradeClickSound,hit.transform.position);
-					Destroy((BoxCollider)InstanceupgradeFoodButton.gameObject.GetComponent(typeof(BoxCollider)));
+					Destroy(InstanceupgradeFoodButton.gameObject.GetComponent(typeof(BoxCollider)));
 					InstanceupgradeFoodButton.gameObject.GetComponentInChildren(typeof(SpriteRenderer)).GetComponent<SpriteRenderer>().sprite = FoodUpgedSprite2;
 					GoldScore.playersGold -= 400;
 					foodLevel = 3;
@@ -583,7 +558,7 @@ public class SpawnTheMenu : MonoBehaviour
 				else if(hit.transform.tag == "UpgradeWepButton1" && wepLvl == 2 && GoldScore.playersGold >= 10000){
 
 					AudioSource.PlayClipAtPoint(onUpgradeClickSound,hit.transform.position);
-					Destroy((BoxCollider)InstanceupgradeWepButton.gameObject.GetComponent(typeof(BoxCollider)));
+					Destroy(InstanceupgradeWepButton.gameObject.GetComponent(typeof(BoxCollider)));
 					InstanceupgradeWepButton.gameObject.GetComponentInChildren(typeof(SpriteRenderer)).GetComponent<SpriteRenderer>().sprite = WepUpgdASprite;
 					GoldScore.playersGold -= 10000;
 					wepLvl = 3;
@@ -612,10 +587,9 @@ public class SpawnTheMenu : MonoBehaviour
 					}
 					// Food is placed at z=0, the same depth plane the pets are set to in
 					// spawnPets.
-					var pos = 0; 
-					var  new_position = instanceFood.position;
-					new_position.z = pos; 
-					instanceFood.position = new_position;
+					var foodPosition = instanceFood.position;
+					foodPosition.z = 0;
+					instanceFood.position = foodPosition;
 
 
 						
@@ -693,19 +667,17 @@ public class SpawnTheMenu : MonoBehaviour
 						instancesharkHit = Instantiate(sharkHitprefab, vector, Quaternion.identity);
 						// The hit effect sits at z=-8.3 for sharks but at z=-6 for cannonballs and
 						// rockets.
-						var pos1 = -8.3f;
-						var new_position1 = instancesharkHit.transform.position;
-						new_position1.z = pos1; 
-						instancesharkHit.transform.position = new_position1;
+						var hitPosition = instancesharkHit.transform.position;
+						hitPosition.z = -8.3f;
+						instancesharkHit.transform.position = hitPosition;
 						hit.transform.parent.SendMessage("decreaseHealthBy1");
 					}
 					if(wepLvl == 2){
 						AudioSource.PlayClipAtPoint(enemyhitlvl2sound, hit.transform.position);
 						instancesharkHit = Instantiate(sharkHitprefabLvL2, vector, Quaternion.identity);
-						var pos2 = -8.3f;
-						var new_position2 = instancesharkHit.transform.position;
-						new_position2.z = pos2; 
-						instancesharkHit.transform.position = new_position2;
+						var hitPosition = instancesharkHit.transform.position;
+						hitPosition.z = -8.3f;
+						instancesharkHit.transform.position = hitPosition;
 						hit.transform.parent.SendMessage("decreaseHealthBy2");
 					}
 					if(wepLvl == 3){
@@ -713,10 +685,9 @@ public class SpawnTheMenu : MonoBehaviour
 						// the damage differ.
 						AudioSource.PlayClipAtPoint(enemyhitlvl2sound, hit.transform.position);
 						instancesharkHit = Instantiate(sharkHitprefabLvL3, vector, Quaternion.identity);
-						var pos3 = -8.3f;
-						var new_position3 = instancesharkHit.transform.position;
-						new_position3.z = pos3; 
-						instancesharkHit.transform.position = new_position3;
+						var hitPosition = instancesharkHit.transform.position;
+						hitPosition.z = -8.3f;
+						instancesharkHit.transform.position = hitPosition;
 						hit.transform.parent.SendMessage("decreaseHealthBy3");
 					}
 					
@@ -727,28 +698,25 @@ public class SpawnTheMenu : MonoBehaviour
 					if(wepLvl == 1){
 						AudioSource.PlayClipAtPoint(enemyhitlvl1sound, hit.transform.position);
 						instancesharkHit = Instantiate(sharkHitprefab, vector, Quaternion.identity);
-						var pos1 = -6;
-						var new_position1 = instancesharkHit.transform.position;
-						new_position1.z = pos1; 
-						instancesharkHit.transform.position = new_position1;
+						var hitPosition = instancesharkHit.transform.position;
+						hitPosition.z = -6;
+						instancesharkHit.transform.position = hitPosition;
 						hit.transform.parent.SendMessage("decreaseHealthBy1");
 					}
 					if(wepLvl == 2){
 						AudioSource.PlayClipAtPoint(enemyhitlvl2sound, hit.transform.position);
 						instancesharkHit = Instantiate(sharkHitprefabLvL2, vector, Quaternion.identity);
-						var pos2 = -6;
-						var new_position2 = instancesharkHit.transform.position;
-						new_position2.z = pos2; 
-						instancesharkHit.transform.position = new_position2;
+						var hitPosition = instancesharkHit.transform.position;
+						hitPosition.z = -6;
+						instancesharkHit.transform.position = hitPosition;
 						hit.transform.parent.SendMessage("decreaseHealthBy2");
 					}
 					if(wepLvl == 3){
 						AudioSource.PlayClipAtPoint(enemyhitlvl2sound, hit.transform.position);
 						instancesharkHit = Instantiate(sharkHitprefabLvL3, vector, Quaternion.identity);
-						var pos3 = -6;
-						var new_position3 = instancesharkHit.transform.position;
-						new_position3.z = pos3; 
-						instancesharkHit.transform.position = new_position3;
+						var hitPosition = instancesharkHit.transform.position;
+						hitPosition.z = -6;
+						instancesharkHit.transform.position = hitPosition;
 						hit.transform.parent.SendMessage("decreaseHealthBy3");
 					}
 					
@@ -759,28 +727,25 @@ public class SpawnTheMenu : MonoBehaviour
 					if(wepLvl == 1){
 						AudioSource.PlayClipAtPoint(enemyhitlvl1sound, hit.transform.position);
 						instancesharkHit = Instantiate(sharkHitprefab, vector, Quaternion.identity);
-						var pos1 = -6;
-						var new_position1 = instancesharkHit.transform.position;
-						new_position1.z = pos1; 
-						instancesharkHit.transform.position = new_position1;
+						var hitPosition = instancesharkHit.transform.position;
+						hitPosition.z = -6;
+						instancesharkHit.transform.position = hitPosition;
 						hit.transform.parent.SendMessage("decreaseHealthBy1");
 					}
 					if(wepLvl == 2){
 						AudioSource.PlayClipAtPoint(enemyhitlvl2sound, hit.transform.position);
 						instancesharkHit = Instantiate(sharkHitprefabLvL2, vector, Quaternion.identity);
-						var pos2 = -6;
-						var new_position2 = instancesharkHit.transform.position;
-						new_position2.z = pos2; 
-						instancesharkHit.transform.position = new_position2;
+						var hitPosition = instancesharkHit.transform.position;
+						hitPosition.z = -6;
+						instancesharkHit.transform.position = hitPosition;
 						hit.transform.parent.SendMessage("decreaseHealthBy2");
 					}
 					if(wepLvl == 3){
 						AudioSource.PlayClipAtPoint(enemyhitlvl2sound, hit.transform.position);
 						instancesharkHit = Instantiate(sharkHitprefabLvL3, vector, Quaternion.identity);
-						var pos3 = -6;
-						var new_position3 = instancesharkHit.transform.position;
-						new_position3.z = pos3; 
-						instancesharkHit.transform.position = new_position3;
+						var hitPosition = instancesharkHit.transform.position;
+						hitPosition.z = -6;
+						instancesharkHit.transform.position = hitPosition;
 						hit.transform.parent.SendMessage("decreaseHealthBy3");
 					}
 				}
@@ -788,9 +753,8 @@ public class SpawnTheMenu : MonoBehaviour
 					// The pearl is destroyed first so a second tap on the following frames cannot
 					// claim the reward twice.
 					Destroy(hit.transform.gameObject);
-					var currentLevel = new int();
 					Debug.Log(PlayerPrefs.GetInt("CurrentLevel"));
-					currentLevel = PlayerPrefs.GetInt("CurrentLevel");
+					var currentLevel = PlayerPrefs.GetInt("CurrentLevel");
 					var totalGems = PlayerPrefs.GetInt("TotalGems");
 					PlayerPrefs.SetInt("TotalGems", totalGems + rewardType );
 					if(currentLevel == thisIsLevel)
@@ -816,56 +780,50 @@ public class SpawnTheMenu : MonoBehaviour
 			vector = new Vector2(0.34f,0.5f);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			InstanceFatherfishPrefab = Instantiate(FatherfishPrefab, vector, Quaternion.identity);
-			var pos1 = 0;
-			var new_position1 = InstanceFatherfishPrefab.position;
-			new_position1.z = pos1; 
-			InstanceFatherfishPrefab.position = new_position1;
+			var petPosition = InstanceFatherfishPrefab.position;
+			petPosition.z = 0;
+			InstanceFatherfishPrefab.position = petPosition;
 		}
 		if(PlayerPrefs.GetInt("ArmorTurtle") == 1){
 			vector = new Vector2(0.01f,0.8f);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			InstanceArmorturtlePrefab = Instantiate(ArmorturtlePrefab, vector, Quaternion.identity);
-			var pos11 = 0;
-			var new_position11 = InstanceArmorturtlePrefab.position;
-			new_position11.z = pos11; 
-			InstanceArmorturtlePrefab.position = new_position11;
+			var petPosition = InstanceArmorturtlePrefab.position;
+			petPosition.z = 0;
+			InstanceArmorturtlePrefab.position = petPosition;
 		}
 		
 		if(PlayerPrefs.GetInt("Twinhorses") == 1){
 			vector = new Vector2(0.6f,0.32f);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			InstanceTwinhorse1Prefab = Instantiate(Twinhorse1Prefab, vector, Quaternion.identity);
-			var pos2 = 0;
-			var new_position2 = InstanceTwinhorse1Prefab.position;
-			new_position2.z = pos2; 
-			InstanceTwinhorse1Prefab.position = new_position2;
+			var horse1Position = InstanceTwinhorse1Prefab.position;
+			horse1Position.z = 0;
+			InstanceTwinhorse1Prefab.position = horse1Position;
 
 			vector = new Vector2(0.7f,0.32f);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			InstanceTwinhorse2Prefab = Instantiate(Twinhorse2Prefab, vector, Quaternion.identity);
-			var pos21 = 0;
-			var new_position21 = InstanceTwinhorse2Prefab.position;
-			new_position21.z = pos21; 
-			InstanceTwinhorse2Prefab.position = new_position21;
+			var horse2Position = InstanceTwinhorse2Prefab.position;
+			horse2Position.z = 0;
+			InstanceTwinhorse2Prefab.position = horse2Position;
 		}
 		if(PlayerPrefs.GetInt("Diamondfish") == 1){
 			vector = new Vector2(0.9f,0.6f);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			InstanceDiamondfishPrefab = Instantiate(DiamondfishPrefab, vector, Quaternion.identity);
-			var pos22 = 0;
-			var new_position22 = InstanceDiamondfishPrefab.position;
-			new_position22.z = pos22; 
-			InstanceDiamondfishPrefab.position = new_position22;
+			var petPosition = InstanceDiamondfishPrefab.position;
+			petPosition.z = 0;
+			InstanceDiamondfishPrefab.position = petPosition;
 		}
 
 		if(PlayerPrefs.GetInt("Boat") == 1 && !PlayerPrefs.HasKey("BoatLvl2")){
 			vector = new Vector2(0.01f,1.004f);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			InstanceboatPrefab = Instantiate(boatPrefab, vector, Quaternion.identity);
-			var pos3 = 0;
-			var new_position3 = InstanceboatPrefab.position;
-			new_position3.z = pos3; 
-			InstanceboatPrefab.position = new_position3;
+			var petPosition = InstanceboatPrefab.position;
+			petPosition.z = 0;
+			InstanceboatPrefab.position = petPosition;
 		}
 		// "BoatLvl2" and "BoatLvl3" are not exclusive of each other. If both are 1, both boats
 		// spawn at the same point.
@@ -874,20 +832,18 @@ public class SpawnTheMenu : MonoBehaviour
 			vector = new Vector2(0.01f,1.004f);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			Instanceboatlvl2Prefab = Instantiate(boatlvl2Prefab, vector, Quaternion.identity);
-			var pos32 = 0;
-			var new_position32 = Instanceboatlvl2Prefab.position;
-			new_position32.z = pos32; 
-			Instanceboatlvl2Prefab.position = new_position32;
+			var petPosition = Instanceboatlvl2Prefab.position;
+			petPosition.z = 0;
+			Instanceboatlvl2Prefab.position = petPosition;
 		}
 		if(PlayerPrefs.GetInt("BoatLvl3") == 1){
 			Debug.Log("SS");
 			vector = new Vector2(0.01f,1.004f);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			Instanceboatlvl3Prefab = Instantiate(boatlvl3Prefab, vector, Quaternion.identity);
-			var pos33 = 0;
-			var new_position33 = Instanceboatlvl3Prefab.position;
-			new_position33.z = pos33; 
-			Instanceboatlvl3Prefab.position = new_position33;
+			var petPosition = Instanceboatlvl3Prefab.position;
+			petPosition.z = 0;
+			Instanceboatlvl3Prefab.position = petPosition;
 		}
 
 
@@ -897,20 +853,18 @@ public class SpawnTheMenu : MonoBehaviour
 			vector = new Vector2(0.7f,0.4f);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			InstanceeelPrefab = Instantiate(eelPrefab, vector, Quaternion.identity);
-			var pos4 = 0;
-			var new_position4 = InstanceeelPrefab.position;
-			new_position4.z = pos4; 
-			InstanceeelPrefab.position = new_position4;
+			var petPosition = InstanceeelPrefab.position;
+			petPosition.z = 0;
+			InstanceeelPrefab.position = petPosition;
 		}
 
 		if(PlayerPrefs.GetInt("Crab") == 1 && !PlayerPrefs.HasKey("Twincrabs")){
 			vector = new Vector2(0.2f,0.1f);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			InstancecrabPrefab = Instantiate(crabPrefab, vector, Quaternion.identity);
-			var pos5 = 0;
-			var new_position5 = InstancecrabPrefab.position;
-			new_position5.z = pos5; 
-			InstancecrabPrefab.position = new_position5;
+			var petPosition = InstancecrabPrefab.position;
+			petPosition.z = 0;
+			InstancecrabPrefab.position = petPosition;
 		}
 		// Twin crabs reuse crabPrefab for the first crab at a different x, together with
 		// crab2Prefab.
@@ -918,28 +872,25 @@ public class SpawnTheMenu : MonoBehaviour
 			vector = new Vector2(0.1f,0.1f);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			InstancecrabPrefab = Instantiate(crabPrefab, vector, Quaternion.identity);
-			var pos51 = 0;
-			var new_position51 = InstancecrabPrefab.position;
-			new_position51.z = pos51; 
-			InstancecrabPrefab.position = new_position51;
+			var crab1Position = InstancecrabPrefab.position;
+			crab1Position.z = 0;
+			InstancecrabPrefab.position = crab1Position;
 
 			vector = new Vector2(0.45f,0.1f);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			Instancecrab2Prefab = Instantiate(crab2Prefab, vector, Quaternion.identity);
-			var pos52 = 0;
-			var new_position52 = Instancecrab2Prefab.position;
-			new_position52.z = pos52; 
-			Instancecrab2Prefab.position = new_position52;
+			var crab2Position = Instancecrab2Prefab.position;
+			crab2Position.z = 0;
+			Instancecrab2Prefab.position = crab2Position;
 		}
 
 		if(PlayerPrefs.GetInt("Turtle") == 1){
 			vector = new Vector2(0.1f,0.67f);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			InstanceturtlePrefab = Instantiate(turtlePrefab, vector, Quaternion.identity);
-			var pos6 = 0;
-			var new_position6 = InstanceturtlePrefab.position;
-			new_position6.z = pos6; 
-			InstanceturtlePrefab.position = new_position6;
+			var petPosition = InstanceturtlePrefab.position;
+			petPosition.z = 0;
+			InstanceturtlePrefab.position = petPosition;
 		
 		}
 
@@ -947,39 +898,35 @@ public class SpawnTheMenu : MonoBehaviour
 			vector = new Vector2(0.2f,0.8f);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			InstanceSeahorsePrefab = Instantiate(SeahorsePrefab, vector, Quaternion.identity);
-			var pos7 = 0;
-			var new_position7 = InstanceSeahorsePrefab.position;
-			new_position7.z = pos7; 
-			InstanceSeahorsePrefab.position = new_position7;
+			var petPosition = InstanceSeahorsePrefab.position;
+			petPosition.z = 0;
+			InstanceSeahorsePrefab.position = petPosition;
 		}
 		if(PlayerPrefs.GetInt("Motherfish") == 1){
 			vector = new Vector2(0.94f,0.5f);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			InstanceMotherFishPrefab = Instantiate(MotherFishPrefab, vector, Quaternion.identity);
-			var pos8 = 0;
-			var new_position8 = InstanceMotherFishPrefab.position;
-			new_position8.z = pos8; 
-			InstanceMotherFishPrefab.position = new_position8;
+			var petPosition = InstanceMotherFishPrefab.position;
+			petPosition.z = 0;
+			InstanceMotherFishPrefab.position = petPosition;
 		}
 	
 		if(PlayerPrefs.GetInt("Goldfish") == 1 ){
 			vector = new Vector2(0.7f,0.21f);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			InstancegoldFishPrefab = Instantiate(goldFishPrefab, vector, Quaternion.identity);
-			var pos9 = 0;
-			var new_position9 = InstancegoldFishPrefab.position; 
-			new_position9.z = pos9; 
-			InstancegoldFishPrefab.position = new_position9;
+			var petPosition = InstancegoldFishPrefab.position;
+			petPosition.z = 0;
+			InstancegoldFishPrefab.position = petPosition;
 		}
 
 		if(PlayerPrefs.GetInt("Angelfish") == 1 ){
 			vector = new Vector2(0.02f,0.9f);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			InstanceAngelFishPrefab = Instantiate(AngelFishPrefab, vector, Quaternion.identity);
-			var pos12 = 0;
-			var new_position12 = InstanceAngelFishPrefab.position; 
-			new_position12.z = pos12; 
-			InstanceAngelFishPrefab.position = new_position12;
+			var petPosition = InstanceAngelFishPrefab.position;
+			petPosition.z = 0;
+			InstanceAngelFishPrefab.position = petPosition;
 		}
 	}
 
@@ -988,10 +935,9 @@ public class SpawnTheMenu : MonoBehaviour
 		Vector2 vector = new Vector2(0.5f,0.7f);
 		vector = Camera.main.ViewportToWorldPoint(vector);
 		instancePiraya = (Instantiate(PirayaPrefab,vector, Quaternion.identity));
-		var pos = 0;
-		var new_position = instancePiraya.position;
-		new_position.z = pos; 
-		instancePiraya.position = new_position;
+		var pirayaPosition = instancePiraya.position;
+		pirayaPosition.z = 0;
+		instancePiraya.position = pirayaPosition;
 	}
 
 	 /// <summary>
@@ -1023,17 +969,15 @@ public class SpawnTheMenu : MonoBehaviour
 		var position = new Vector3(0.5f,0.65f);
 		position = Camera.main.ViewportToWorldPoint(position); 
 		 InstancegameoverScreen = Instantiate(gameoverScreen, position, Quaternion.identity);
-		var pos0 = -8.6f;
-		var new_position0 = InstancegameoverScreen.position;
-		new_position0.z = pos0; 
-		InstancegameoverScreen.position = new_position0;
+		var screenPosition = InstancegameoverScreen.position;
+		screenPosition.z = -8.6f;
+		InstancegameoverScreen.position = screenPosition;
 		var position2 = new Vector3(0.23f,0.2f);
 		position2 = Camera.main.ViewportToWorldPoint(position2); 
 		InstancevictorygameOverMenu = Instantiate(gameOverMenu, position2, Quaternion.identity);
-		var pos01 = -8.6f;
-		var new_position01 = InstancevictorygameOverMenu.position;
-		new_position01.z = pos01; 
-		InstancevictorygameOverMenu.position = new_position01;
+		var menuPosition = InstancevictorygameOverMenu.position;
+		menuPosition.z = -8.6f;
+		InstancevictorygameOverMenu.position = menuPosition;
 	}
 
     
@@ -1062,10 +1006,9 @@ public class SpawnTheMenu : MonoBehaviour
 
 		// If rewardType is outside 1–6, no screen was created and InstancevictoryScreen is null
 		// here.
-		var pos1 = -8.1f;
-		var new_position1 = InstancevictoryScreen.position;
-		new_position1.z = pos1; 
-		InstancevictoryScreen.position = new_position1;
+		var screenPosition = InstancevictoryScreen.position;
+		screenPosition.z = -8.1f;
+		InstancevictoryScreen.position = screenPosition;
 
 		AudioSource.PlayClipAtPoint(victorySound, vector);
 
@@ -1074,10 +1017,9 @@ public class SpawnTheMenu : MonoBehaviour
 			vector = new Vector2(0.24f, 0.15f);
 			vector = Camera.main.ViewportToWorldPoint (vector);
 			InstancevictoryMenu = Instantiate (victoryMenu, vector, Quaternion.identity);
-			var pos2 = -8.2f;
-			var new_position2 = InstancevictoryMenu.position;
-			new_position2.z = pos2; 
-			InstancevictoryMenu.position = new_position2;
+			var menuPosition = InstancevictoryMenu.position;
+			menuPosition.z = -8.2f;
+			InstancevictoryMenu.position = menuPosition;
 		}
 		for (int i = 0; i < 60; i++) {
 			yield return new WaitForSeconds(0.3f);

@@ -111,7 +111,7 @@ public class levelSelectManager : UnityEngine.MonoBehaviour {
     public virtual void Start() {
         this.setUpMenu();
         this.currentLevel = UnityEngine.PlayerPrefs.GetInt("CurrentLevel");
-        UnityEngine.Debug.Log((object)this.currentLevel);
+        UnityEngine.Debug.Log(this.currentLevel);
         // Any PetCount above zero sends a level click through the pet-selection scene. Zero or a
         // missing key goes straight to the level.
         if (UnityEngine.PlayerPrefs.GetInt("PetCount") > 0) this.goToPetScene = true; else this.goToPetScene = false;
@@ -119,8 +119,8 @@ public class levelSelectManager : UnityEngine.MonoBehaviour {
         // are unlocked and 8–19 keep the locked sprite and no collider. Values above 19 unlock
         // everything, and values of 0 or below unlock nothing.
         if (this.currentLevel >= 1) {
-            ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel1).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl1;
-            ((UnityEngine.Component)this.InstanceLevel1).gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
+            ((UnityEngine.SpriteRenderer)this.InstanceLevel1.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl1;
+            this.InstanceLevel1.gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
         }
         // Reaching level 2 also shows the level-select info panel, once per install.
         if (this.currentLevel >= 2) {
@@ -131,34 +131,34 @@ public class levelSelectManager : UnityEngine.MonoBehaviour {
                 // Viewport (0.5, 0.5) is the screen centre, and the z of 0 is replaced just below.
                 UnityEngine.Vector3 viewportCenter = new UnityEngine.Vector3(0.5f, 0.5f);
                 UnityEngine.Vector3 panelPoint = UnityEngine.Camera.main.ViewportToWorldPoint(viewportCenter);
-                this.InstanceinfoPanel = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.infoPanel, panelPoint, UnityEngine.Quaternion.identity);
+                this.InstanceinfoPanel = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.infoPanel, panelPoint, UnityEngine.Quaternion.identity);
                 UnityEngine.Vector3 panelPosition = this.InstanceinfoPanel.position;
                 // The z values separate the layers: info panels at -7, buttons at 0 and the
                 // background at 10. Keep this ordering if any of them changes.
                 panelPosition.z = -7;
                 this.InstanceinfoPanel.position = panelPosition;
             }
-            ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel2).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl2;
-            ((UnityEngine.Component)this.InstanceLevel2).gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
+            ((UnityEngine.SpriteRenderer)this.InstanceLevel2.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl2;
+            this.InstanceLevel2.gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
         }
         if (this.currentLevel >= 3) {
-            ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel3).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl3;
-            ((UnityEngine.Component)this.InstanceLevel3).gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
+            ((UnityEngine.SpriteRenderer)this.InstanceLevel3.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl3;
+            this.InstanceLevel3.gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
         }
         // Each unlock swaps in the level's own sprite and adds a fresh BoxCollider so the raycast
         // in Update can hit the button. The collider removed in setUpMenu is destroyed at the end
         // of the frame, but this new one is a separate component and stays.
         if (this.currentLevel >= 4) {
-            ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel4).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl4;
-            ((UnityEngine.Component)this.InstanceLevel4).gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
+            ((UnityEngine.SpriteRenderer)this.InstanceLevel4.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl4;
+            this.InstanceLevel4.gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
         }
         if (this.currentLevel >= 5) {
-            ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel5).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl5;
-            ((UnityEngine.Component)this.InstanceLevel5).gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
+            ((UnityEngine.SpriteRenderer)this.InstanceLevel5.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl5;
+            this.InstanceLevel5.gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
         }
         if (this.currentLevel >= 6) {
-            ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel6).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl6;
-            ((UnityEngine.Component)this.InstanceLevel6).gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
+            ((UnityEngine.SpriteRenderer)this.InstanceLevel6.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl6;
+            this.InstanceLevel6.gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
         }
         // Reaching level 7 shows the second, weapon info panel, under its own one-time key,
         // independent of the first panel.
@@ -167,61 +167,61 @@ public class levelSelectManager : UnityEngine.MonoBehaviour {
                 UnityEngine.PlayerPrefs.SetString("InfoPanelWeapon", string.Empty);
                 UnityEngine.Vector3 viewportCenter = new UnityEngine.Vector3(0.5f, 0.5f);
                 UnityEngine.Vector3 panelPoint = UnityEngine.Camera.main.ViewportToWorldPoint(viewportCenter);
-                this.InstanceinfoPanelW = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.infoPanelW, panelPoint, UnityEngine.Quaternion.identity);
+                this.InstanceinfoPanelW = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.infoPanelW, panelPoint, UnityEngine.Quaternion.identity);
                 UnityEngine.Vector3 panelPosition = this.InstanceinfoPanelW.position;
                 panelPosition.z = -7;
                 this.InstanceinfoPanelW.position = panelPosition;
             }
-            ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel7).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl7;
-            ((UnityEngine.Component)this.InstanceLevel7).gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
+            ((UnityEngine.SpriteRenderer)this.InstanceLevel7.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl7;
+            this.InstanceLevel7.gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
         }
         if (this.currentLevel >= 8) {
-            ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel8).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl8;
-            ((UnityEngine.Component)this.InstanceLevel8).gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
+            ((UnityEngine.SpriteRenderer)this.InstanceLevel8.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl8;
+            this.InstanceLevel8.gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
         }
         if (this.currentLevel >= 9) {
-            ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel9).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl9;
-            ((UnityEngine.Component)this.InstanceLevel9).gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
+            ((UnityEngine.SpriteRenderer)this.InstanceLevel9.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl9;
+            this.InstanceLevel9.gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
         }
         if (this.currentLevel >= 10) {
-            ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel10).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl10;
-            ((UnityEngine.Component)this.InstanceLevel10).gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
+            ((UnityEngine.SpriteRenderer)this.InstanceLevel10.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl10;
+            this.InstanceLevel10.gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
         }
         if (this.currentLevel >= 11) {
-            ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel11).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl11;
-            ((UnityEngine.Component)this.InstanceLevel11).gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
+            ((UnityEngine.SpriteRenderer)this.InstanceLevel11.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl11;
+            this.InstanceLevel11.gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
         }
         if (this.currentLevel >= 12) {
-            ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel12).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl12;
-            ((UnityEngine.Component)this.InstanceLevel12).gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
+            ((UnityEngine.SpriteRenderer)this.InstanceLevel12.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl12;
+            this.InstanceLevel12.gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
         }
         if (this.currentLevel >= 13) {
-            ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel13).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl13;
-            ((UnityEngine.Component)this.InstanceLevel13).gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
+            ((UnityEngine.SpriteRenderer)this.InstanceLevel13.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl13;
+            this.InstanceLevel13.gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
         }
         if (this.currentLevel >= 14) {
-            ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel14).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl14;
-            ((UnityEngine.Component)this.InstanceLevel14).gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
+            ((UnityEngine.SpriteRenderer)this.InstanceLevel14.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl14;
+            this.InstanceLevel14.gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
         }
         if (this.currentLevel >= 15) {
-            ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel15).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl15;
-            ((UnityEngine.Component)this.InstanceLevel15).gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
+            ((UnityEngine.SpriteRenderer)this.InstanceLevel15.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl15;
+            this.InstanceLevel15.gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
         }
         if (this.currentLevel >= 16) {
-            ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel16).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl16;
-            ((UnityEngine.Component)this.InstanceLevel16).gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
+            ((UnityEngine.SpriteRenderer)this.InstanceLevel16.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl16;
+            this.InstanceLevel16.gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
         }
         if (this.currentLevel >= 17) {
-            ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel17).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl17;
-            ((UnityEngine.Component)this.InstanceLevel17).gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
+            ((UnityEngine.SpriteRenderer)this.InstanceLevel17.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl17;
+            this.InstanceLevel17.gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
         }
         if (this.currentLevel >= 18) {
-            ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel18).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl18;
-            ((UnityEngine.Component)this.InstanceLevel18).gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
+            ((UnityEngine.SpriteRenderer)this.InstanceLevel18.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl18;
+            this.InstanceLevel18.gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
         }
         if (this.currentLevel >= 19) {
-            ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel19).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl19;
-            ((UnityEngine.Component)this.InstanceLevel19).gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
+            ((UnityEngine.SpriteRenderer)this.InstanceLevel19.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.availbeSpriteLvl19;
+            this.InstanceLevel19.gameObject.AddComponent(typeof(UnityEngine.BoxCollider));
         }
     }
     /// <summary>
@@ -230,20 +230,20 @@ public class levelSelectManager : UnityEngine.MonoBehaviour {
     public virtual void Update() {
         if (!UnityEngine.Input.GetMouseButtonDown(0)) return;
         // Camera.main must exist and be tagged MainCamera, or this line throws on every click.
-        this.ray = UnityEngine.Camera.main.ScreenPointToRay((UnityEngine.Vector3)UnityEngine.Input.mousePosition);
+        this.ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
         // Only objects with colliders are hit. Locked level buttons have none, so clicks on them
         // do nothing and make no sound.
-        if (UnityEngine.Physics.Raycast((UnityEngine.Ray)this.ray, out this.hit)) {
+        if (UnityEngine.Physics.Raycast(this.ray, out this.hit)) {
             // The click sound plays for anything hit, including objects whose tag matches none of
             // the checks below.
-            UnityEngine.AudioSource.PlayClipAtPoint(this.buttonsSound, (UnityEngine.Vector3)this.hit.transform.position);
+            UnityEngine.AudioSource.PlayClipAtPoint(this.buttonsSound, this.hit.transform.position);
             // Application.LoadLevel takes effect after this frame, so the tag checks that follow
             // still run for this click.
             if (this.hit.transform.tag == "Backtomenubutton") UnityEngine.Application.LoadLevel("MainMenu");
             // InstanceinfoPanel is only set when the panel was created this session. The OK button
             // with this tag is part of that panel, so it can only be hit while the panel exists.
-            if (this.hit.transform.tag == "Okbutton") UnityEngine.Object.Destroy((UnityEngine.Object)this.InstanceinfoPanel.gameObject);
-            if (this.hit.transform.tag == "Okbutton2") UnityEngine.Object.Destroy((UnityEngine.Object)this.InstanceinfoPanelW.gameObject); else {
+            if (this.hit.transform.tag == "Okbutton") UnityEngine.Object.Destroy(this.InstanceinfoPanel.gameObject);
+            if (this.hit.transform.tag == "Okbutton2") UnityEngine.Object.Destroy(this.InstanceinfoPanelW.gameObject); else {
                 if (this.hit.transform.tag == "Level1") {
                     // Both branches save the target level name first and call Save before loading.
                     // The next scene reads "WhatLevelToLoad", and saving explicitly keeps it if
@@ -514,7 +514,7 @@ public class levelSelectManager : UnityEngine.MonoBehaviour {
         // overwritten afterwards anyway.
         UnityEngine.Vector3 viewportPoint = new UnityEngine.Vector3(this.currentButtonPositionX, this.currentButtonPositionY);
         UnityEngine.Vector3 worldPoint = UnityEngine.Camera.main.ViewportToWorldPoint(viewportPoint);
-        this.InstanceLevel1 = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.Level1, worldPoint, UnityEngine.Quaternion.identity);
+        this.InstanceLevel1 = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.Level1, worldPoint, UnityEngine.Quaternion.identity);
         UnityEngine.Vector3 position = this.InstanceLevel1.position;
         position.z = 0;
         this.InstanceLevel1.position = position;
@@ -522,8 +522,8 @@ public class levelSelectManager : UnityEngine.MonoBehaviour {
         // disturb the running X/Y cursor.
         viewportPoint = new UnityEngine.Vector3(0.5f, 0.5f);
         worldPoint = UnityEngine.Camera.main.ViewportToWorldPoint(viewportPoint);
-        this.instanceBG = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.prefabBG, worldPoint, UnityEngine.Quaternion.identity);
-        ((UnityEngine.Component)this.instanceBG).transform.Translate((float)0, (float)0, (float)10);
+        this.instanceBG = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.prefabBG, worldPoint, UnityEngine.Quaternion.identity);
+        this.instanceBG.transform.Translate(0, 0, 10);
         position = this.instanceBG.position;
         // The background is placed at z 10, behind the buttons at z 0.
         position.z = 10;
@@ -533,28 +533,28 @@ public class levelSelectManager : UnityEngine.MonoBehaviour {
         this.currentButtonPositionX = this.currentButtonPositionX + this.addValueX;
         viewportPoint = new UnityEngine.Vector3(this.currentButtonPositionX, this.currentButtonPositionY);
         worldPoint = UnityEngine.Camera.main.ViewportToWorldPoint(viewportPoint);
-        this.InstanceLevel2 = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.Level2, worldPoint, UnityEngine.Quaternion.identity);
+        this.InstanceLevel2 = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.Level2, worldPoint, UnityEngine.Quaternion.identity);
         position = this.InstanceLevel2.position;
         position.z = 0;
         this.InstanceLevel2.position = position;
         this.currentButtonPositionX = this.currentButtonPositionX + this.addValueX;
         viewportPoint = new UnityEngine.Vector3(this.currentButtonPositionX, this.currentButtonPositionY);
         worldPoint = UnityEngine.Camera.main.ViewportToWorldPoint(viewportPoint);
-        this.InstanceLevel3 = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.Level3, worldPoint, UnityEngine.Quaternion.identity);
+        this.InstanceLevel3 = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.Level3, worldPoint, UnityEngine.Quaternion.identity);
         position = this.InstanceLevel3.position;
         position.z = 0;
         this.InstanceLevel3.position = position;
         this.currentButtonPositionX = this.currentButtonPositionX + this.addValueX;
         viewportPoint = new UnityEngine.Vector3(this.currentButtonPositionX, this.currentButtonPositionY);
         worldPoint = UnityEngine.Camera.main.ViewportToWorldPoint(viewportPoint);
-        this.InstanceLevel4 = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.Level4, worldPoint, UnityEngine.Quaternion.identity);
+        this.InstanceLevel4 = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.Level4, worldPoint, UnityEngine.Quaternion.identity);
         position = this.InstanceLevel4.position;
         position.z = 0;
         this.InstanceLevel4.position = position;
         this.currentButtonPositionX = this.currentButtonPositionX + this.addValueX;
         viewportPoint = new UnityEngine.Vector3(this.currentButtonPositionX, this.currentButtonPositionY);
         worldPoint = UnityEngine.Camera.main.ViewportToWorldPoint(viewportPoint);
-        this.InstanceLevel5 = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.Level5, worldPoint, UnityEngine.Quaternion.identity);
+        this.InstanceLevel5 = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.Level5, worldPoint, UnityEngine.Quaternion.identity);
         position = this.InstanceLevel5.position;
         position.z = 0;
         this.InstanceLevel5.position = position;
@@ -564,35 +564,35 @@ public class levelSelectManager : UnityEngine.MonoBehaviour {
         this.currentButtonPositionY = this.currentButtonPositionY - this.addValueY;
         viewportPoint = new UnityEngine.Vector3(this.currentButtonPositionX, this.currentButtonPositionY);
         worldPoint = UnityEngine.Camera.main.ViewportToWorldPoint(viewportPoint);
-        this.InstanceLevel6 = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.Level6, worldPoint, UnityEngine.Quaternion.identity);
+        this.InstanceLevel6 = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.Level6, worldPoint, UnityEngine.Quaternion.identity);
         position = this.InstanceLevel6.position;
         position.z = 0;
         this.InstanceLevel6.position = position;
         this.currentButtonPositionX = this.currentButtonPositionX + this.addValueX;
         viewportPoint = new UnityEngine.Vector3(this.currentButtonPositionX, this.currentButtonPositionY);
         worldPoint = UnityEngine.Camera.main.ViewportToWorldPoint(viewportPoint);
-        this.InstanceLevel7 = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.Level7, worldPoint, UnityEngine.Quaternion.identity);
+        this.InstanceLevel7 = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.Level7, worldPoint, UnityEngine.Quaternion.identity);
         position = this.InstanceLevel7.position;
         position.z = 0;
         this.InstanceLevel7.position = position;
         this.currentButtonPositionX = this.currentButtonPositionX + this.addValueX;
         viewportPoint = new UnityEngine.Vector3(this.currentButtonPositionX, this.currentButtonPositionY);
         worldPoint = UnityEngine.Camera.main.ViewportToWorldPoint(viewportPoint);
-        this.InstanceLevel8 = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.Level8, worldPoint, UnityEngine.Quaternion.identity);
+        this.InstanceLevel8 = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.Level8, worldPoint, UnityEngine.Quaternion.identity);
         position = this.InstanceLevel8.position;
         position.z = 0;
         this.InstanceLevel8.position = position;
         this.currentButtonPositionX = this.currentButtonPositionX + this.addValueX;
         viewportPoint = new UnityEngine.Vector3(this.currentButtonPositionX, this.currentButtonPositionY);
         worldPoint = UnityEngine.Camera.main.ViewportToWorldPoint(viewportPoint);
-        this.InstanceLevel9 = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.Level9, worldPoint, UnityEngine.Quaternion.identity);
+        this.InstanceLevel9 = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.Level9, worldPoint, UnityEngine.Quaternion.identity);
         position = this.InstanceLevel9.position;
         position.z = 0;
         this.InstanceLevel9.position = position;
         this.currentButtonPositionX = this.currentButtonPositionX + this.addValueX;
         viewportPoint = new UnityEngine.Vector3(this.currentButtonPositionX, this.currentButtonPositionY);
         worldPoint = UnityEngine.Camera.main.ViewportToWorldPoint(viewportPoint);
-        this.InstanceLevel10 = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.Level10, worldPoint, UnityEngine.Quaternion.identity);
+        this.InstanceLevel10 = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.Level10, worldPoint, UnityEngine.Quaternion.identity);
         position = this.InstanceLevel10.position;
         position.z = 0;
         this.InstanceLevel10.position = position;
@@ -600,35 +600,35 @@ public class levelSelectManager : UnityEngine.MonoBehaviour {
         this.currentButtonPositionY = this.currentButtonPositionY - this.addValueY;
         viewportPoint = new UnityEngine.Vector3(this.currentButtonPositionX, this.currentButtonPositionY);
         worldPoint = UnityEngine.Camera.main.ViewportToWorldPoint(viewportPoint);
-        this.InstanceLevel11 = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.Level11, worldPoint, UnityEngine.Quaternion.identity);
+        this.InstanceLevel11 = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.Level11, worldPoint, UnityEngine.Quaternion.identity);
         position = this.InstanceLevel11.position;
         position.z = 0;
         this.InstanceLevel11.position = position;
         this.currentButtonPositionX = this.currentButtonPositionX + this.addValueX;
         viewportPoint = new UnityEngine.Vector3(this.currentButtonPositionX, this.currentButtonPositionY);
         worldPoint = UnityEngine.Camera.main.ViewportToWorldPoint(viewportPoint);
-        this.InstanceLevel12 = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.Level12, worldPoint, UnityEngine.Quaternion.identity);
+        this.InstanceLevel12 = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.Level12, worldPoint, UnityEngine.Quaternion.identity);
         position = this.InstanceLevel12.position;
         position.z = 0;
         this.InstanceLevel12.position = position;
         this.currentButtonPositionX = this.currentButtonPositionX + this.addValueX;
         viewportPoint = new UnityEngine.Vector3(this.currentButtonPositionX, this.currentButtonPositionY);
         worldPoint = UnityEngine.Camera.main.ViewportToWorldPoint(viewportPoint);
-        this.InstanceLevel13 = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.Level13, worldPoint, UnityEngine.Quaternion.identity);
+        this.InstanceLevel13 = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.Level13, worldPoint, UnityEngine.Quaternion.identity);
         position = this.InstanceLevel13.position;
         position.z = 0;
         this.InstanceLevel13.position = position;
         this.currentButtonPositionX = this.currentButtonPositionX + this.addValueX;
         viewportPoint = new UnityEngine.Vector3(this.currentButtonPositionX, this.currentButtonPositionY);
         worldPoint = UnityEngine.Camera.main.ViewportToWorldPoint(viewportPoint);
-        this.InstanceLevel14 = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.Level14, worldPoint, UnityEngine.Quaternion.identity);
+        this.InstanceLevel14 = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.Level14, worldPoint, UnityEngine.Quaternion.identity);
         position = this.InstanceLevel14.position;
         position.z = 0;
         this.InstanceLevel14.position = position;
         this.currentButtonPositionX = this.currentButtonPositionX + this.addValueX;
         viewportPoint = new UnityEngine.Vector3(this.currentButtonPositionX, this.currentButtonPositionY);
         worldPoint = UnityEngine.Camera.main.ViewportToWorldPoint(viewportPoint);
-        this.InstanceLevel15 = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.Level15, worldPoint, UnityEngine.Quaternion.identity);
+        this.InstanceLevel15 = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.Level15, worldPoint, UnityEngine.Quaternion.identity);
         position = this.InstanceLevel15.position;
         position.z = 0;
         this.InstanceLevel15.position = position;
@@ -638,79 +638,79 @@ public class levelSelectManager : UnityEngine.MonoBehaviour {
         // second column.
         viewportPoint = new UnityEngine.Vector3(this.currentButtonPositionX, this.currentButtonPositionY);
         worldPoint = UnityEngine.Camera.main.ViewportToWorldPoint(viewportPoint);
-        this.instancemenuButton = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.menuButton, worldPoint, UnityEngine.Quaternion.identity);
+        this.instancemenuButton = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.menuButton, worldPoint, UnityEngine.Quaternion.identity);
         position = this.instancemenuButton.position;
         position.z = 0;
         this.instancemenuButton.position = position;
         this.currentButtonPositionX = this.currentButtonPositionX + this.addValueX;
         viewportPoint = new UnityEngine.Vector3(this.currentButtonPositionX, this.currentButtonPositionY);
         worldPoint = UnityEngine.Camera.main.ViewportToWorldPoint(viewportPoint);
-        this.InstanceLevel16 = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.Level16, worldPoint, UnityEngine.Quaternion.identity);
+        this.InstanceLevel16 = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.Level16, worldPoint, UnityEngine.Quaternion.identity);
         position = this.InstanceLevel16.position;
         position.z = 0;
         this.InstanceLevel16.position = position;
         this.currentButtonPositionX = this.currentButtonPositionX + this.addValueX;
         viewportPoint = new UnityEngine.Vector3(this.currentButtonPositionX, this.currentButtonPositionY);
         worldPoint = UnityEngine.Camera.main.ViewportToWorldPoint(viewportPoint);
-        this.InstanceLevel17 = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.Level17, worldPoint, UnityEngine.Quaternion.identity);
+        this.InstanceLevel17 = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.Level17, worldPoint, UnityEngine.Quaternion.identity);
         position = this.InstanceLevel17.position;
         position.z = 0;
         this.InstanceLevel17.position = position;
         this.currentButtonPositionX = this.currentButtonPositionX + this.addValueX;
         viewportPoint = new UnityEngine.Vector3(this.currentButtonPositionX, this.currentButtonPositionY);
         worldPoint = UnityEngine.Camera.main.ViewportToWorldPoint(viewportPoint);
-        this.InstanceLevel18 = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.Level18, worldPoint, UnityEngine.Quaternion.identity);
+        this.InstanceLevel18 = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.Level18, worldPoint, UnityEngine.Quaternion.identity);
         position = this.InstanceLevel18.position;
         position.z = 0;
         this.InstanceLevel18.position = position;
         this.currentButtonPositionX = this.currentButtonPositionX + this.addValueX;
         viewportPoint = new UnityEngine.Vector3(this.currentButtonPositionX, this.currentButtonPositionY);
         worldPoint = UnityEngine.Camera.main.ViewportToWorldPoint(viewportPoint);
-        this.InstanceLevel19 = (UnityEngine.Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.Level19, worldPoint, UnityEngine.Quaternion.identity);
+        this.InstanceLevel19 = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.Level19, worldPoint, UnityEngine.Quaternion.identity);
         position = this.InstanceLevel19.position;
         position.z = 0;
         this.InstanceLevel19.position = position;
-        ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel1).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
-        ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel2).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
-        ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel3).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
-        ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel4).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
-        ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel5).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
-        ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel6).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
-        ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel7).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
-        ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel8).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
-        ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel9).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
-        ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel10).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
-        ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel11).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
-        ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel12).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
-        ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel13).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
-        ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel14).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
-        ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel15).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
-        ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel16).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
-        ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel17).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
-        ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel18).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
-        ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this.InstanceLevel19).GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
+        ((UnityEngine.SpriteRenderer)this.InstanceLevel1.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
+        ((UnityEngine.SpriteRenderer)this.InstanceLevel2.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
+        ((UnityEngine.SpriteRenderer)this.InstanceLevel3.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
+        ((UnityEngine.SpriteRenderer)this.InstanceLevel4.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
+        ((UnityEngine.SpriteRenderer)this.InstanceLevel5.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
+        ((UnityEngine.SpriteRenderer)this.InstanceLevel6.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
+        ((UnityEngine.SpriteRenderer)this.InstanceLevel7.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
+        ((UnityEngine.SpriteRenderer)this.InstanceLevel8.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
+        ((UnityEngine.SpriteRenderer)this.InstanceLevel9.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
+        ((UnityEngine.SpriteRenderer)this.InstanceLevel10.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
+        ((UnityEngine.SpriteRenderer)this.InstanceLevel11.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
+        ((UnityEngine.SpriteRenderer)this.InstanceLevel12.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
+        ((UnityEngine.SpriteRenderer)this.InstanceLevel13.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
+        ((UnityEngine.SpriteRenderer)this.InstanceLevel14.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
+        ((UnityEngine.SpriteRenderer)this.InstanceLevel15.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
+        ((UnityEngine.SpriteRenderer)this.InstanceLevel16.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
+        ((UnityEngine.SpriteRenderer)this.InstanceLevel17.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
+        ((UnityEngine.SpriteRenderer)this.InstanceLevel18.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
+        ((UnityEngine.SpriteRenderer)this.InstanceLevel19.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = this.levelLockedSprite;
         // Removes any collider the button prefabs carry, so locked buttons cannot be hit by the
         // raycast. Destroy is deferred until the end of the frame, and Start then adds new
         // colliders only to unlocked buttons.
-        UnityEngine.Object.Destroy((UnityEngine.Object)(UnityEngine.BoxCollider)((UnityEngine.Component)this.InstanceLevel1).gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
-        UnityEngine.Object.Destroy((UnityEngine.Object)(UnityEngine.BoxCollider)((UnityEngine.Component)this.InstanceLevel2).gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
-        UnityEngine.Object.Destroy((UnityEngine.Object)(UnityEngine.BoxCollider)((UnityEngine.Component)this.InstanceLevel3).gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
-        UnityEngine.Object.Destroy((UnityEngine.Object)(UnityEngine.BoxCollider)((UnityEngine.Component)this.InstanceLevel4).gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
-        UnityEngine.Object.Destroy((UnityEngine.Object)(UnityEngine.BoxCollider)((UnityEngine.Component)this.InstanceLevel5).gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
-        UnityEngine.Object.Destroy((UnityEngine.Object)(UnityEngine.BoxCollider)((UnityEngine.Component)this.InstanceLevel6).gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
-        UnityEngine.Object.Destroy((UnityEngine.Object)(UnityEngine.BoxCollider)((UnityEngine.Component)this.InstanceLevel7).gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
-        UnityEngine.Object.Destroy((UnityEngine.Object)(UnityEngine.BoxCollider)((UnityEngine.Component)this.InstanceLevel8).gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
-        UnityEngine.Object.Destroy((UnityEngine.Object)(UnityEngine.BoxCollider)((UnityEngine.Component)this.InstanceLevel9).gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
-        UnityEngine.Object.Destroy((UnityEngine.Object)(UnityEngine.BoxCollider)((UnityEngine.Component)this.InstanceLevel10).gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
-        UnityEngine.Object.Destroy((UnityEngine.Object)(UnityEngine.BoxCollider)((UnityEngine.Component)this.InstanceLevel11).gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
-        UnityEngine.Object.Destroy((UnityEngine.Object)(UnityEngine.BoxCollider)((UnityEngine.Component)this.InstanceLevel12).gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
-        UnityEngine.Object.Destroy((UnityEngine.Object)(UnityEngine.BoxCollider)((UnityEngine.Component)this.InstanceLevel13).gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
-        UnityEngine.Object.Destroy((UnityEngine.Object)(UnityEngine.BoxCollider)((UnityEngine.Component)this.InstanceLevel14).gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
-        UnityEngine.Object.Destroy((UnityEngine.Object)(UnityEngine.BoxCollider)((UnityEngine.Component)this.InstanceLevel15).gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
-        UnityEngine.Object.Destroy((UnityEngine.Object)(UnityEngine.BoxCollider)((UnityEngine.Component)this.InstanceLevel16).gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
-        UnityEngine.Object.Destroy((UnityEngine.Object)(UnityEngine.BoxCollider)((UnityEngine.Component)this.InstanceLevel17).gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
-        UnityEngine.Object.Destroy((UnityEngine.Object)(UnityEngine.BoxCollider)((UnityEngine.Component)this.InstanceLevel18).gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
-        UnityEngine.Object.Destroy((UnityEngine.Object)(UnityEngine.BoxCollider)((UnityEngine.Component)this.InstanceLevel19).gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
+        UnityEngine.Object.Destroy(this.InstanceLevel1.gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
+        UnityEngine.Object.Destroy(this.InstanceLevel2.gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
+        UnityEngine.Object.Destroy(this.InstanceLevel3.gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
+        UnityEngine.Object.Destroy(this.InstanceLevel4.gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
+        UnityEngine.Object.Destroy(this.InstanceLevel5.gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
+        UnityEngine.Object.Destroy(this.InstanceLevel6.gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
+        UnityEngine.Object.Destroy(this.InstanceLevel7.gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
+        UnityEngine.Object.Destroy(this.InstanceLevel8.gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
+        UnityEngine.Object.Destroy(this.InstanceLevel9.gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
+        UnityEngine.Object.Destroy(this.InstanceLevel10.gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
+        UnityEngine.Object.Destroy(this.InstanceLevel11.gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
+        UnityEngine.Object.Destroy(this.InstanceLevel12.gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
+        UnityEngine.Object.Destroy(this.InstanceLevel13.gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
+        UnityEngine.Object.Destroy(this.InstanceLevel14.gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
+        UnityEngine.Object.Destroy(this.InstanceLevel15.gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
+        UnityEngine.Object.Destroy(this.InstanceLevel16.gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
+        UnityEngine.Object.Destroy(this.InstanceLevel17.gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
+        UnityEngine.Object.Destroy(this.InstanceLevel18.gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
+        UnityEngine.Object.Destroy(this.InstanceLevel19.gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
     }
     public virtual void Main() {
     }

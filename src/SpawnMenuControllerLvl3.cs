@@ -99,47 +99,47 @@ public class SpawnMenuControllerLvl3 : UnityEngine.MonoBehaviour
         randomBubbleTimer = 0;
         // Resets the shared fish count at the start of this level.
         SpawnTheMenu.fishCount = 0;
-        vector = ((UnityEngine.Vector2)(new UnityEngine.Vector3(0.5f, 0.5f)));
+        vector = new UnityEngine.Vector3(0.5f, 0.5f);
         // ViewportToWorldPoint maps (0.5, 0.5) to the centre of the camera view; the z it returns
-        // is dropped by the cast to Vector2.
-        vector = ((UnityEngine.Vector2)(UnityEngine.Camera.main.ViewportToWorldPoint(((UnityEngine.Vector3)(vector)))));
-        instanceBG = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(prefabBG)), ((UnityEngine.Vector3)(vector)), UnityEngine.Quaternion.identity)));
+        // is dropped when it is stored in the Vector2 field.
+        vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
+        instanceBG = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(prefabBG, vector, UnityEngine.Quaternion.identity));
         // Moves the background 10 units further along z so it sits behind the buttons, which use
         // negative z values.
-        instanceBG.transform.Translate(((float)(0)), ((float)(0)), ((float)(10)));
+        instanceBG.transform.Translate(0, 0, 10);
         animationBG = ((UnityEngine.Animator)(instanceBG.GetComponentInChildren(typeof(UnityEngine.Animator))));
-        vector = ((UnityEngine.Vector2)(new UnityEngine.Vector3(0.07f, 0.85f)));
-        vector = ((UnityEngine.Vector2)(UnityEngine.Camera.main.ViewportToWorldPoint(((UnityEngine.Vector3)(vector)))));
-        InstancenoobifshButton = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(noobifshButton)), ((UnityEngine.Vector3)(vector)), UnityEngine.Quaternion.identity)));
-        int x = -4;
-        UnityEngine.Vector3 y = InstancenoobifshButton.position;
+        vector = new UnityEngine.Vector3(0.07f, 0.85f);
+        vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
+        InstancenoobifshButton = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(noobifshButton, vector, UnityEngine.Quaternion.identity));
+        UnityEngine.Vector3 noobifshButtonPosition = InstancenoobifshButton.position;
         // Only z is changed here; the x and y set from the viewport point are kept. Lower z values
         // are closer to the camera in this layout.
-        InstancenoobifshButton.position = (y = (new UnityEngine.Vector3(y.x, y.y, y.z = x)));
-        vector = ((UnityEngine.Vector2)(new UnityEngine.Vector3(0.31f, 0.85f)));
-        vector = ((UnityEngine.Vector2)(UnityEngine.Camera.main.ViewportToWorldPoint(((UnityEngine.Vector3)(vector)))));
-        InstanceclammisButton = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(clammisButton)), ((UnityEngine.Vector3)(vector)), UnityEngine.Quaternion.identity)));
-        int z = -6;
-        UnityEngine.Vector3 __ = InstanceclammisButton.position;
-        InstanceclammisButton.position = (__ = (new UnityEngine.Vector3(__.x, __.y, __.z = z)));
-        vector = ((UnityEngine.Vector2)(new UnityEngine.Vector3(0.31f, 0.96f)));
-        vector = ((UnityEngine.Vector2)(UnityEngine.Camera.main.ViewportToWorldPoint(((UnityEngine.Vector3)(vector)))));
-        InstanceclammisPriceTag1 = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(clammisPriceTag1)), ((UnityEngine.Vector3)(vector)), UnityEngine.Quaternion.identity)));
-        int by = -6;
-        UnityEngine.Vector3 _ = InstanceclammisPriceTag1.position;
-        InstanceclammisPriceTag1.position = (_ = (new UnityEngine.Vector3(_.x, _.y, _.z = by)));
+        noobifshButtonPosition.z = -4;
+        InstancenoobifshButton.position = noobifshButtonPosition;
+        vector = new UnityEngine.Vector3(0.31f, 0.85f);
+        vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
+        InstanceclammisButton = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(clammisButton, vector, UnityEngine.Quaternion.identity));
+        UnityEngine.Vector3 clammisButtonPosition = InstanceclammisButton.position;
+        clammisButtonPosition.z = -6;
+        InstanceclammisButton.position = clammisButtonPosition;
+        vector = new UnityEngine.Vector3(0.31f, 0.96f);
+        vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
+        InstanceclammisPriceTag1 = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(clammisPriceTag1, vector, UnityEngine.Quaternion.identity));
+        UnityEngine.Vector3 priceTag1Position = InstanceclammisPriceTag1.position;
+        priceTag1Position.z = -6;
+        InstanceclammisPriceTag1.position = priceTag1Position;
         // Each timer gets a random due time between its Inspector min and max; Random.Range with
         // floats may return either bound.
         RandomSharkSpawnTime = UnityEngine.Random.Range(minSharkSpawn, maxSharkSpawn);
         RandomPufferfishSpawnTime = UnityEngine.Random.Range(minPufferfishSpawn, maxPufferfishSpawn);
         RandomSquidSpawnTime = UnityEngine.Random.Range(minSquidSpawn, maxSquidSpawn);
         vector = new UnityEngine.Vector2(0.7f, 0.1f);
-        vector = ((UnityEngine.Vector2)(UnityEngine.Camera.main.ViewportToWorldPoint(((UnityEngine.Vector3)(vector)))));
-        instanceClammis = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(prefabClammis)), ((UnityEngine.Vector3)(vector)), UnityEngine.Quaternion.identity)));
-        int @as = 6;
-        UnityEngine.Vector3 dl = instanceClammis.position;
+        vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
+        instanceClammis = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(prefabClammis, vector, UnityEngine.Quaternion.identity));
+        UnityEngine.Vector3 clammisPosition = instanceClammis.position;
         // The clam gets z 6, behind the buttons and enemies but in front of the background.
-        instanceClammis.position = (dl = (new UnityEngine.Vector3(dl.x, dl.y, dl.z = @as)));
+        clammisPosition.z = 6;
+        instanceClammis.position = clammisPosition;
     }
     
     public virtual void Update() {
@@ -154,18 +154,18 @@ public class SpawnMenuControllerLvl3 : UnityEngine.MonoBehaviour
             animationBG.SetInteger("Danger", 1);
             // The null checks keep a single warning text and a single loop sound alive while the
             // condition stays true across frames.
-            if (((UnityEngine.Object)(instanceDangerText)) == null) {
+            if (instanceDangerText == null) {
                 vector = new UnityEngine.Vector2(0.5f, 0.3f);
-                vector = ((UnityEngine.Vector2)(UnityEngine.Camera.main.ViewportToWorldPoint(((UnityEngine.Vector3)(vector)))));
-                instanceDangerText = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(DangerText)), ((UnityEngine.Vector3)(vector)), UnityEngine.Quaternion.identity)));
-                int dm = -7;
-                UnityEngine.Vector3 dn = instanceDangerText.position;
-                instanceDangerText.position = (dn = (new UnityEngine.Vector3(dn.x, dn.y, dn.z = dm)));
+                vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
+                instanceDangerText = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(DangerText, vector, UnityEngine.Quaternion.identity));
+                UnityEngine.Vector3 dangerTextPosition = instanceDangerText.position;
+                dangerTextPosition.z = -7;
+                instanceDangerText.position = dangerTextPosition;
             }
-            if (((UnityEngine.Object)(instancedangerLoopSound)) == null) {
+            if (instancedangerLoopSound == null) {
                 vector = new UnityEngine.Vector2(0.5f, 0.5f);
-                vector = ((UnityEngine.Vector2)(UnityEngine.Camera.main.ViewportToWorldPoint(((UnityEngine.Vector3)(vector)))));
-                instancedangerLoopSound = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(dangerLoopSound)), ((UnityEngine.Vector3)(vector)), UnityEngine.Quaternion.identity)));
+                vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
+                instancedangerLoopSound = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(dangerLoopSound, vector, UnityEngine.Quaternion.identity));
             }
         }
         // The danger check above is shared by all three enemy timers, so whichever timer fires
@@ -210,7 +210,7 @@ public class SpawnMenuControllerLvl3 : UnityEngine.MonoBehaviour
             float x = UnityEngine.Random.Range(0.2f, 0.8f);
             float y = UnityEngine.Random.Range(0.15f, 0.25f);
             vector = new UnityEngine.Vector2(x, y);
-            vector = ((UnityEngine.Vector2)(UnityEngine.Camera.main.ViewportToWorldPoint(((UnityEngine.Vector3)(vector)))));
+            vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
             // spawnRandomBubbles takes no position argument and uses vector as set just above, so
             // the vector must be assigned before this call.
             spawnRandomBubbles();
@@ -221,7 +221,7 @@ public class SpawnMenuControllerLvl3 : UnityEngine.MonoBehaviour
             ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
             if (UnityEngine.Physics.Raycast(ray, out hit)) {
                 if (hit.transform.tag == "UpgradeClam") {
-                    UnityEngine.Debug.Log(((object)(sceneLevel)));
+                    UnityEngine.Debug.Log(sceneLevel);
                     // The gold check uses the price of the current stage; goldScoreLimit is
                     // replaced with the Lvl2 and then the Lvl3 price after each purchase, so the
                     // first price comes from the Inspector value.
@@ -234,51 +234,51 @@ public class SpawnMenuControllerLvl3 : UnityEngine.MonoBehaviour
                         // pays the old stage's price, not the next one.
                         GoldScore.playersGold -= goldScoreLimit;
                         if (sceneLevel == 1) {
-                            ((UnityEngine.SpriteRenderer)((UnityEngine.SpriteRenderer)(InstanceclammisButton.gameObject.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))))).sprite = clammisButtonLvl2;
+                            ((UnityEngine.SpriteRenderer)InstanceclammisButton.gameObject.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = clammisButtonLvl2;
                             goldScoreLimit = goldScoreLimitLvl2;
                             UnityEngine.Object.Destroy(InstanceclammisPriceTag1.gameObject);
-                            vector = ((UnityEngine.Vector2)(new UnityEngine.Vector3(0.31f, 0.96f)));
-                            vector = ((UnityEngine.Vector2)(UnityEngine.Camera.main.ViewportToWorldPoint(((UnityEngine.Vector3)(vector)))));
-                            InstanceclammisPriceTag2 = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(clammisPriceTag2)), ((UnityEngine.Vector3)(vector)), UnityEngine.Quaternion.identity)));
-                            int by = -5;
-                            UnityEngine.Vector3 _ = InstanceclammisPriceTag2.position;
-                            InstanceclammisPriceTag2.position = (_ = (new UnityEngine.Vector3(_.x, _.y, _.z = by)));
+                            vector = new UnityEngine.Vector3(0.31f, 0.96f);
+                            vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
+                            InstanceclammisPriceTag2 = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(clammisPriceTag2, vector, UnityEngine.Quaternion.identity));
+                            UnityEngine.Vector3 priceTag2Position = InstanceclammisPriceTag2.position;
+                            priceTag2Position.z = -5;
+                            InstanceclammisPriceTag2.position = priceTag2Position;
                         } else if (sceneLevel == 2) {
-                            ((UnityEngine.SpriteRenderer)((UnityEngine.SpriteRenderer)(InstanceclammisButton.gameObject.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))))).sprite = clammisButtonLvl3;
-                            ((UnityEngine.SpriteRenderer)((UnityEngine.SpriteRenderer)(instanceClammis.gameObject.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))))).sprite = clammislvl2;
+                            ((UnityEngine.SpriteRenderer)InstanceclammisButton.gameObject.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = clammisButtonLvl3;
+                            ((UnityEngine.SpriteRenderer)instanceClammis.gameObject.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = clammislvl2;
                             goldScoreLimit = goldScoreLimitLvl3;
                             UnityEngine.Object.Destroy(InstanceclammisPriceTag2.gameObject);
-                            vector = ((UnityEngine.Vector2)(new UnityEngine.Vector3(0.31f, 0.96f)));
-                            vector = ((UnityEngine.Vector2)(UnityEngine.Camera.main.ViewportToWorldPoint(((UnityEngine.Vector3)(vector)))));
-                            InstanceclammisPriceTag3 = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(clammisPriceTag3)), ((UnityEngine.Vector3)(vector)), UnityEngine.Quaternion.identity)));
-                            int dm = -5;
-                            UnityEngine.Vector3 dn = InstanceclammisPriceTag3.position;
-                            InstanceclammisPriceTag3.position = (dn = (new UnityEngine.Vector3(dn.x, dn.y, dn.z = dm)));
+                            vector = new UnityEngine.Vector3(0.31f, 0.96f);
+                            vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
+                            InstanceclammisPriceTag3 = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(clammisPriceTag3, vector, UnityEngine.Quaternion.identity));
+                            UnityEngine.Vector3 priceTag3Position = InstanceclammisPriceTag3.position;
+                            priceTag3Position.z = -5;
+                            InstanceclammisPriceTag3.position = priceTag3Position;
                         }
-                        UnityEngine.Debug.Log(((object)(sceneLevel)));
+                        UnityEngine.Debug.Log(sceneLevel);
                         // This check comes after the stage 1 and 2 branches, so the third purchase
                         // skips both and only runs this block. The price tag from stage 2 is left
                         // in place.
                         if (sceneLevel == 3) {
-                            ((UnityEngine.SpriteRenderer)((UnityEngine.SpriteRenderer)(instanceClammis.gameObject.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))))).sprite = clammislvl3;
+                            ((UnityEngine.SpriteRenderer)instanceClammis.gameObject.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = clammislvl3;
                             // Removing the BoxCollider stops the raycast from hitting the clam
                             // button, so no fourth purchase can happen and sceneLevel stays at 3.
-                            UnityEngine.Object.Destroy(((UnityEngine.BoxCollider)(UnityEngine.BoxCollider)(InstanceclammisButton.gameObject.GetComponent(typeof(UnityEngine.BoxCollider)))));
-                            vector = ((UnityEngine.Vector2)(new UnityEngine.Vector3(0.7f, -0.02f)));
-                            vector = ((UnityEngine.Vector2)(UnityEngine.Camera.main.ViewportToWorldPoint(((UnityEngine.Vector3)(vector)))));
-                            instanceendOflevelLight = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(endOflevelLightprefab)), ((UnityEngine.Vector3)(vector)), UnityEngine.Quaternion.identity)));
+                            UnityEngine.Object.Destroy(InstanceclammisButton.gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
+                            vector = new UnityEngine.Vector3(0.7f, -0.02f);
+                            vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
+                            instanceendOflevelLight = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(endOflevelLightprefab, vector, UnityEngine.Quaternion.identity));
                             // The end-of-level light is turned 90 degrees about x after it is
                             // created, at a viewport y of -0.02, just below the bottom edge of the
                             // screen.
-                            instanceendOflevelLight.Rotate(((float)(90)), ((float)(0)), ((float)(0)));
-                            UnityEngine.AudioSource.PlayClipAtPoint(perlAppearSound, ((UnityEngine.Vector3)(vector)));
+                            instanceendOflevelLight.Rotate(90, 0, 0);
+                            UnityEngine.AudioSource.PlayClipAtPoint(perlAppearSound, vector);
                             // The pearl is placed 0.02 world units below the clam's centre and
                             // given z 4, in front of the clam at z 6.
-                            vector = ((UnityEngine.Vector2)(new UnityEngine.Vector3(instanceClammis.transform.position.x, instanceClammis.transform.position.y - 0.02f)));
-                            InstancePerlPrefab = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(perlPrefab)), ((UnityEngine.Vector3)(vector)), UnityEngine.Quaternion.identity)));
-                            int @as = 4;
-                            UnityEngine.Vector3 dl = InstancePerlPrefab.position;
-                            InstancePerlPrefab.position = (dl = (new UnityEngine.Vector3(dl.x, dl.y, dl.z = @as)));
+                            vector = new UnityEngine.Vector3(instanceClammis.transform.position.x, instanceClammis.transform.position.y - 0.02f);
+                            InstancePerlPrefab = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(perlPrefab, vector, UnityEngine.Quaternion.identity));
+                            UnityEngine.Vector3 perlPosition = InstancePerlPrefab.position;
+                            perlPosition.z = 4;
+                            InstancePerlPrefab.position = perlPosition;
                         }
                     }
                 } else if (hit.transform.tag == "vicshopbutton") {
@@ -304,11 +304,11 @@ public class SpawnMenuControllerLvl3 : UnityEngine.MonoBehaviour
         randomXSharkSpawn = UnityEngine.Random.Range(MinRandomXSharkSpawn, MaxRandomXSharkSpawn);
         randomYSharkSpawn = UnityEngine.Random.Range(MinRandomYSharkSpawn, MaxRandomYSharkSpawn);
         vector = new UnityEngine.Vector2(randomXSharkSpawn, randomYSharkSpawn);
-        vector = ((UnityEngine.Vector2)(UnityEngine.Camera.main.ViewportToWorldPoint(((UnityEngine.Vector3)(vector)))));
-        instanceGreatShark = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(prefabGreatShark)), ((UnityEngine.Vector3)(vector)), UnityEngine.Quaternion.identity)));
-        int x = 0;
-        UnityEngine.Vector3 y = instanceGreatShark.position;
-        instanceGreatShark.position = (y = (new UnityEngine.Vector3(y.x, y.y, y.z = x)));
+        vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
+        instanceGreatShark = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(prefabGreatShark, vector, UnityEngine.Quaternion.identity));
+        UnityEngine.Vector3 sharkPosition = instanceGreatShark.position;
+        sharkPosition.z = 0;
+        instanceGreatShark.position = sharkPosition;
     }
     
     /// <summary>
@@ -320,22 +320,22 @@ public class SpawnMenuControllerLvl3 : UnityEngine.MonoBehaviour
             randomXSquidhSpawn = UnityEngine.Random.Range(MinRandomXSquidSpawn, MaxRandomXSquidSpawn);
             randomYSquidSpawn = UnityEngine.Random.Range(MinRandomYSquidfishSpawn, MaxRandomYSquidfishSpawn);
             vector = new UnityEngine.Vector2(randomXSquidhSpawn, randomYSquidSpawn);
-            vector = ((UnityEngine.Vector2)(UnityEngine.Camera.main.ViewportToWorldPoint(((UnityEngine.Vector3)(vector)))));
-            instanceprefabEvilSquid = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(prefabEvilSquid)), ((UnityEngine.Vector3)(vector)), UnityEngine.Quaternion.identity)));
-            int x = -5;
-            UnityEngine.Vector3 y = instanceprefabEvilSquid.position;
-            instanceprefabEvilSquid.position = (y = (new UnityEngine.Vector3(y.x, y.y, y.z = x)));
-            instanceprefabEvilSquid.Rotate(((float)(0)), ((float)(0)), ((float)(90)));
+            vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
+            instanceprefabEvilSquid = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(prefabEvilSquid, vector, UnityEngine.Quaternion.identity));
+            UnityEngine.Vector3 extraSquidPosition = instanceprefabEvilSquid.position;
+            extraSquidPosition.z = -5;
+            instanceprefabEvilSquid.position = extraSquidPosition;
+            instanceprefabEvilSquid.Rotate(0, 0, 90);
         }
         randomXSquidhSpawn = UnityEngine.Random.Range(MinRandomXSquidSpawn, MaxRandomXSquidSpawn);
         randomYSquidSpawn = UnityEngine.Random.Range(MinRandomYSquidfishSpawn, MaxRandomYSquidfishSpawn);
         vector = new UnityEngine.Vector2(randomXSquidhSpawn, randomYSquidSpawn);
-        vector = ((UnityEngine.Vector2)(UnityEngine.Camera.main.ViewportToWorldPoint(((UnityEngine.Vector3)(vector)))));
-        instanceprefabEvilSquid = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(prefabEvilSquid)), ((UnityEngine.Vector3)(vector)), UnityEngine.Quaternion.identity)));
-        int z = -5;
-        UnityEngine.Vector3 @as = instanceprefabEvilSquid.position;
-        instanceprefabEvilSquid.position = (@as = (new UnityEngine.Vector3(@as.x, @as.y, @as.z = z)));
-        instanceprefabEvilSquid.Rotate(((float)(0)), ((float)(0)), ((float)(90)));
+        vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
+        instanceprefabEvilSquid = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(prefabEvilSquid, vector, UnityEngine.Quaternion.identity));
+        UnityEngine.Vector3 squidPosition = instanceprefabEvilSquid.position;
+        squidPosition.z = -5;
+        instanceprefabEvilSquid.position = squidPosition;
+        instanceprefabEvilSquid.Rotate(0, 0, 90);
     }
     
     /// <summary>
@@ -345,18 +345,18 @@ public class SpawnMenuControllerLvl3 : UnityEngine.MonoBehaviour
         randomXPufferfishSpawn = UnityEngine.Random.Range(MinRandomXPufferfishSpawn, MaxRandomXPufferfishSpawn);
         randomYPufferfishSpawn = UnityEngine.Random.Range(MinRandomYPufferfishfishSpawn, MaxRandomYPufferfishfishSpawn);
         vector = new UnityEngine.Vector2(randomXPufferfishSpawn, randomYPufferfishSpawn);
-        vector = ((UnityEngine.Vector2)(UnityEngine.Camera.main.ViewportToWorldPoint(((UnityEngine.Vector3)(vector)))));
-        instanceprefabPufferfish = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(prefabPufferfish)), ((UnityEngine.Vector3)(vector)), UnityEngine.Quaternion.identity)));
-        int x = -5;
-        UnityEngine.Vector3 y = instanceprefabPufferfish.position;
-        instanceprefabPufferfish.position = (y = (new UnityEngine.Vector3(y.x, y.y, y.z = x)));
+        vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
+        instanceprefabPufferfish = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(prefabPufferfish, vector, UnityEngine.Quaternion.identity));
+        UnityEngine.Vector3 pufferfishPosition = instanceprefabPufferfish.position;
+        pufferfishPosition.z = -5;
+        instanceprefabPufferfish.position = pufferfishPosition;
     }
     
     /// <summary>
     /// Creates bubbles at the current vector field, which Update sets just before this call.
     /// </summary>
     public virtual void spawnRandomBubbles() {
-        UnityEngine.Object.Instantiate(((UnityEngine.Object)(prefabBubbles)), ((UnityEngine.Vector3)(vector)), UnityEngine.Quaternion.identity);
+        UnityEngine.Object.Instantiate(prefabBubbles, vector, UnityEngine.Quaternion.identity);
     }
     
     public virtual void Main() {

@@ -197,52 +197,44 @@ public class SpawnMenuControllerLevel16 : MonoBehaviour
 		randomBubbleTimer = 0;
 		SpawnTheMenu.fishCount = 0;
 		vector = new Vector2(0.5f, 0.5f);
-		// ViewportToWorldPoint takes a Vector3; the cast from Vector2 gives z 0, measured from the
-		// camera. The z is then overwritten on each instance to set the draw depth, with negative
+		// ViewportToWorldPoint takes a Vector3; the Vector2 converts to one with z 0, measured from
+		// the camera. The z is then overwritten on each instance to set the draw depth, with negative
 		// values nearer the camera.
-		vector = Camera.main.ViewportToWorldPoint( (Vector3)vector );
-		instanceBG = (Transform)Instantiate( prefabBG, (Vector3)vector, Quaternion.identity );
+		vector = Camera.main.ViewportToWorldPoint( vector );
+		instanceBG = (Transform)Instantiate( prefabBG, vector, Quaternion.identity );
 		instanceBG.transform.Translate( 0f, 0f, 10f );
 		animationBG = (Animator)instanceBG.GetComponentInChildren( typeof(Animator) );
 		vector = new Vector2(0.07f, 0.85f);
-		vector = Camera.main.ViewportToWorldPoint( (Vector3)vector );
-		InstancenoobifshButton = (Transform)Instantiate( noobifshButton, (Vector3)vector, Quaternion.identity );
+		vector = Camera.main.ViewportToWorldPoint( vector );
+		InstancenoobifshButton = (Transform)Instantiate( noobifshButton, vector, Quaternion.identity );
 		// The position is copied, changed and written back because Transform.position returns a
 		// struct copy. Setting z on it directly would not change the object.
-		int num = -8;
-		Vector3 position = InstancenoobifshButton.position;
-		float num2 = (position.z = (float)num);
-		Vector3 vector2;
-		InstancenoobifshButton.position = vector2 = position;
+		Vector3 noobifshButtonPosition = InstancenoobifshButton.position;
+		noobifshButtonPosition.z = -8;
+		InstancenoobifshButton.position = noobifshButtonPosition;
 		vector = new Vector2(0.31f, 0.85f);
-		vector = Camera.main.ViewportToWorldPoint( (Vector3)vector );
-		InstanceclammisButton = (Transform)Instantiate( clammisButton, (Vector3)vector, Quaternion.identity );
-		num = -8;
-		Vector3 position2 = InstanceclammisButton.position;
-		float num3 = (position2.z = (float)num);
-		Vector3 vector3;
-		InstanceclammisButton.position = vector3 = position2;
+		vector = Camera.main.ViewportToWorldPoint( vector );
+		InstanceclammisButton = (Transform)Instantiate( clammisButton, vector, Quaternion.identity );
+		Vector3 clammisButtonPosition = InstanceclammisButton.position;
+		clammisButtonPosition.z = -8;
+		InstanceclammisButton.position = clammisButtonPosition;
 		vector = new Vector2(0.31f, 0.96f);
-		vector = Camera.main.ViewportToWorldPoint( (Vector3)vector );
-		InstanceclammisPriceTag1 = (Transform)Instantiate( clammisPriceTag1, (Vector3)vector, Quaternion.identity );
-		num = -8;
-		Vector3 position3 = InstanceclammisPriceTag1.position;
-		float num4 = (position3.z = (float)num);
-		Vector3 vector4;
-		InstanceclammisPriceTag1.position = vector4 = position3;
+		vector = Camera.main.ViewportToWorldPoint( vector );
+		InstanceclammisPriceTag1 = (Transform)Instantiate( clammisPriceTag1, vector, Quaternion.identity );
+		Vector3 priceTag1Position = InstanceclammisPriceTag1.position;
+		priceTag1Position.z = -8;
+		InstanceclammisPriceTag1.position = priceTag1Position;
 		// Only the squid, bomber and deepfish timers are drawn here. The tiger shark fields are
 		// never used by this class.
 		RandomSquidSpawnTime = UnityEngine.Random.Range( minSquidSpawn, maxSquidSpawn );
 		RandomBomberSharkSpawnTime = UnityEngine.Random.Range( minBomberSharkSpawn, maxBomberSharkSpawn );
 		RandomDeepfishBlackSpawnTime = UnityEngine.Random.Range( minDeepfishBlackSpawn, maxDeepfishBlackSpawn );
 		vector = new Vector2(0.7f, 0.1f);
-		vector = Camera.main.ViewportToWorldPoint( (Vector3)vector );
-		instanceClammis = (Transform)Instantiate( prefabClammis, (Vector3)vector, Quaternion.identity );
-		num = 6;
-		Vector3 position4 = instanceClammis.position;
-		float num5 = (position4.z = (float)num);
-		Vector3 vector5;
-		instanceClammis.position = vector5 = position4;
+		vector = Camera.main.ViewportToWorldPoint( vector );
+		instanceClammis = (Transform)Instantiate( prefabClammis, vector, Quaternion.identity );
+		Vector3 clammisPosition = instanceClammis.position;
+		clammisPosition.z = 6;
+		instanceClammis.position = clammisPosition;
 	}
 
 	/// <summary>
@@ -258,14 +250,10 @@ public class SpawnMenuControllerLevel16 : MonoBehaviour
 		randomBubbleTimer += Time.deltaTime;
 		float x;
 		float y;
-		int num;
-		int num2;
-		int num3;
-		int num4;
 		// The warning starts 3 seconds before any of the three wave timers is due. For example, a
 		// squid time of 70 raises it once the squid counter reaches 67. It stays up until one of
 		// the waves actually spawns.
-		if ((double)RandomBomberSharkSpawnCounter >= (double)RandomBomberSharkSpawnTime - 3 || (double)RandomDeepfishBlackSpawnCounter >= (double)RandomDeepfishBlackSpawnTime - 3 || (double)RandomSquidSpawnCounter >= (double)RandomSquidSpawnTime - 3)
+		if (RandomBomberSharkSpawnCounter >= RandomBomberSharkSpawnTime - 3 || RandomDeepfishBlackSpawnCounter >= RandomDeepfishBlackSpawnTime - 3 || RandomSquidSpawnCounter >= RandomSquidSpawnTime - 3)
 		{
 			animationBG.SetInteger("Danger", 1);
 			// The null checks keep the warning text and loop sound to a single instance while the
@@ -274,26 +262,24 @@ public class SpawnMenuControllerLevel16 : MonoBehaviour
 			if (instanceDangerText == null)
 			{
 				vector = new Vector2(0.5f, 0.3f);
-				vector = Camera.main.ViewportToWorldPoint( (Vector3)vector );
-				instanceDangerText = (Transform)Instantiate( DangerText, (Vector3)vector, Quaternion.identity );
-				num = -7;
-				Vector3 position5 = instanceDangerText.position;
-				float num5 = (position5.z = (float)num);
-				Vector3 vector5;
-				instanceDangerText.position = vector5 = position5;
+				vector = Camera.main.ViewportToWorldPoint( vector );
+				instanceDangerText = (Transform)Instantiate( DangerText, vector, Quaternion.identity );
+				Vector3 dangerTextPosition = instanceDangerText.position;
+				dangerTextPosition.z = -7;
+				instanceDangerText.position = dangerTextPosition;
 			}
 			if (instancedangerLoopSound == null)
 			{
 				vector = new Vector2(0.5f, 0.5f);
-				vector = Camera.main.ViewportToWorldPoint( (Vector3)vector );
-				instancedangerLoopSound = (Transform)Instantiate( dangerLoopSound, (Vector3)vector, Quaternion.identity );
+				vector = Camera.main.ViewportToWorldPoint( vector );
+				instancedangerLoopSound = (Transform)Instantiate( dangerLoopSound, vector, Quaternion.identity );
 			}
 		}
 		// Each wave check below destroys the warning text and loop sound, which exist only if the
 		// warning block above ran this frame or earlier. A spawn time of 3 seconds or less still
 		// works, because the warning condition is reached first in the same frame. Two waves due
 		// in the same frame both call Destroy on the same objects.
-		if ((double)RandomBomberSharkSpawnCounter >= (double)RandomBomberSharkSpawnTime)
+		if (RandomBomberSharkSpawnCounter >= RandomBomberSharkSpawnTime)
 		{
 			animationBG.SetInteger("Danger", 0);
 			Destroy( instanceDangerText.gameObject );
@@ -319,7 +305,7 @@ public class SpawnMenuControllerLevel16 : MonoBehaviour
 			RandomBomberSharkSpawnTime = UnityEngine.Random.Range( minBomberSharkSpawn, maxBomberSharkSpawn );
 			RandomBomberSharkSpawnCounter = 0f;
 		}
-		if ((double)RandomDeepfishBlackSpawnCounter >= (double)RandomDeepfishBlackSpawnTime)
+		if (RandomDeepfishBlackSpawnCounter >= RandomDeepfishBlackSpawnTime)
 		{
 			animationBG.SetInteger("Danger", 0);
 			Destroy( instanceDangerText.gameObject );
@@ -339,7 +325,7 @@ public class SpawnMenuControllerLevel16 : MonoBehaviour
 			RandomDeepfishBlackSpawnTime = UnityEngine.Random.Range( minDeepfishBlackSpawn, maxDeepfishBlackSpawn );
 			RandomDeepfishBlackSpawnCounter = 0f;
 		}
-		if ((double)RandomSquidSpawnCounter >= (double)RandomSquidSpawnTime)
+		if (RandomSquidSpawnCounter >= RandomSquidSpawnTime)
 		{
 			animationBG.SetInteger("Danger", 0);
 			Destroy( instanceDangerText.gameObject );
@@ -366,13 +352,13 @@ public class SpawnMenuControllerLevel16 : MonoBehaviour
 		// A bubble spawns every 10 seconds at a random viewport point across the lower part of the
 		// screen. spawnRandomBubbles reads the shared vector field, so this field has to be set
 		// just before the call.
-		if ((double)randomBubbleTimer >= 10.0)
+		if (randomBubbleTimer >= 10)
 		{
 			randomBubbleTimer = 0;
 			x = UnityEngine.Random.Range( 0.2f, 0.8f );
 			y = UnityEngine.Random.Range( 0.15f, 0.25f );
 			vector = new Vector2(x, y);
-			vector = Camera.main.ViewportToWorldPoint( (Vector3)vector );
+			vector = Camera.main.ViewportToWorldPoint( vector );
 			spawnRandomBubbles();
 		}
 		if (Input.GetMouseButtonDown( 0 ))
@@ -392,34 +378,30 @@ public class SpawnMenuControllerLevel16 : MonoBehaviour
 						GoldScore.playersGold -= goldScoreLimit;
 						if (sceneLevel == 1)
 						{
-							(((SpriteRenderer)((Component)InstanceclammisButton).gameObject.GetComponentInChildren(typeof(SpriteRenderer)))).sprite = clammisButtonLvl2;
+							((SpriteRenderer)InstanceclammisButton.gameObject.GetComponentInChildren(typeof(SpriteRenderer))).sprite = clammisButtonLvl2;
 							goldScoreLimit = goldScoreLimitLvl2;
-							Destroy( ((Component)InstanceclammisPriceTag1).gameObject );
+							Destroy( InstanceclammisPriceTag1.gameObject );
 							vector = new Vector2(0.31f, 0.96f);
-							vector = Camera.main.ViewportToWorldPoint( (Vector3)vector );
-							InstanceclammisPriceTag2 = (Transform)Instantiate( clammisPriceTag2, (Vector3)vector, Quaternion.identity );
-							num2 = -4;
-							Vector3 position6 = InstanceclammisPriceTag2.position;
-							float num6 = (position6.z = (float)num2);
-							Vector3 vector6;
-							InstanceclammisPriceTag2.position = vector6 = position6;
+							vector = Camera.main.ViewportToWorldPoint( vector );
+							InstanceclammisPriceTag2 = (Transform)Instantiate( clammisPriceTag2, vector, Quaternion.identity );
+							Vector3 priceTag2Position = InstanceclammisPriceTag2.position;
+							priceTag2Position.z = -4;
+							InstanceclammisPriceTag2.position = priceTag2Position;
 						}
 						else
 						{
 							if (sceneLevel == 2)
 							{
-								(((SpriteRenderer)((Component)InstanceclammisButton).gameObject.GetComponentInChildren(typeof(SpriteRenderer)))).sprite = clammisButtonLvl3;
-								(((SpriteRenderer)((Component)instanceClammis).gameObject.GetComponentInChildren(typeof(SpriteRenderer)))).sprite = clammislvl2;
+								((SpriteRenderer)InstanceclammisButton.gameObject.GetComponentInChildren(typeof(SpriteRenderer))).sprite = clammisButtonLvl3;
+								((SpriteRenderer)instanceClammis.gameObject.GetComponentInChildren(typeof(SpriteRenderer))).sprite = clammislvl2;
 								goldScoreLimit = goldScoreLimitLvl3;
-								Destroy( ((Component)InstanceclammisPriceTag2).gameObject );
+								Destroy( InstanceclammisPriceTag2.gameObject );
 								vector = new Vector2(0.31f, 0.96f);
-								vector = Camera.main.ViewportToWorldPoint( (Vector3)vector );
-								InstanceclammisPriceTag3 = (Transform)Instantiate( clammisPriceTag3, (Vector3)vector, Quaternion.identity );
-								num3 = -4;
-								Vector3 position7 = InstanceclammisPriceTag3.position;
-								float num7 = (position7.z = (float)num3);
-								Vector3 vector7;
-								InstanceclammisPriceTag3.position = vector7 = position7;
+								vector = Camera.main.ViewportToWorldPoint( vector );
+								InstanceclammisPriceTag3 = (Transform)Instantiate( clammisPriceTag3, vector, Quaternion.identity );
+								Vector3 priceTag3Position = InstanceclammisPriceTag3.position;
+								priceTag3Position.z = -4;
+								InstanceclammisPriceTag3.position = priceTag3Position;
 							}
 						}
 						Debug.Log( sceneLevel );
@@ -429,22 +411,20 @@ public class SpawnMenuControllerLevel16 : MonoBehaviour
 						// at 3.
 						if (sceneLevel == 3)
 						{
-							(((SpriteRenderer)((Component)instanceClammis).gameObject.GetComponentInChildren(typeof(SpriteRenderer)))).sprite = clammislvl3;
-							Destroy( (BoxCollider)((Component)InstanceclammisButton).gameObject.GetComponent(typeof(BoxCollider)) );
+							((SpriteRenderer)instanceClammis.gameObject.GetComponentInChildren(typeof(SpriteRenderer))).sprite = clammislvl3;
+							Destroy( InstanceclammisButton.gameObject.GetComponent(typeof(BoxCollider)) );
 							vector = new Vector2(0.7f, -0.02f);
-							vector = Camera.main.ViewportToWorldPoint( (Vector3)vector );
-							instanceendOflevelLight = (Transform)Instantiate( endOflevelLightprefab, (Vector3)vector, Quaternion.identity );
+							vector = Camera.main.ViewportToWorldPoint( vector );
+							instanceendOflevelLight = (Transform)Instantiate( endOflevelLightprefab, vector, Quaternion.identity );
 							instanceendOflevelLight.Rotate( 90f, 0f, 0f );
 							// The pearl is placed just below the clam's current world position
 							// rather than at a viewport point, so it follows wherever the clam was
 							// placed. The z value of 4 puts it in front of the clam at z 6.
-							vector = new Vector2(((Component)instanceClammis).transform.position.x, ((Component)instanceClammis).transform.position.y - 0.02f);
-							InstancePerlPrefab = (Transform)Instantiate( perlPrefab, (Vector3)vector, Quaternion.identity );
-							num4 = 4;
-							Vector3 position8 = InstancePerlPrefab.position;
-							float num8 = (position8.z = (float)num4);
-							Vector3 vector8;
-							InstancePerlPrefab.position = vector8 = position8;
+							vector = new Vector2(instanceClammis.transform.position.x, instanceClammis.transform.position.y - 0.02f);
+							InstancePerlPrefab = (Transform)Instantiate( perlPrefab, vector, Quaternion.identity );
+							Vector3 perlPosition = InstancePerlPrefab.position;
+							perlPosition.z = 4;
+							InstancePerlPrefab.position = perlPosition;
 						}
 					}
 				}
@@ -490,26 +470,20 @@ public class SpawnMenuControllerLevel16 : MonoBehaviour
 		randomXDeepfishBlackSpawn = UnityEngine.Random.Range( MinRandomXDeepfishBlackSpawn, MaxRandomXDeepfishBlackSpawn );
 		randomYDeepfishBlackSpawn = UnityEngine.Random.Range( MinRandomYDeepfishBlackSpawn, MaxRandomYDeepfishBlackSpawn );
 		vector = new Vector2(randomXDeepfishBlackSpawn, randomYDeepfishBlackSpawn);
-		vector = Camera.main.ViewportToWorldPoint( (Vector3)vector );
-		int num;
-		int num2;
+		vector = Camera.main.ViewportToWorldPoint( vector );
 		if (deepfishBlackType >= 2)
 		{
-			instanceprefabDeepfishBlack = (Transform)Instantiate( prefabDeepfishBlack2, (Vector3)vector, Quaternion.identity );
-			num = -8;
-			Vector3 position3 = instanceprefabDeepfishBlack.position;
-			float num3 = (position3.z = (float)num);
-			Vector3 vector3;
-			instanceprefabDeepfishBlack.position = vector3 = position3;
+			instanceprefabDeepfishBlack = (Transform)Instantiate( prefabDeepfishBlack2, vector, Quaternion.identity );
+			Vector3 deepfishPosition = instanceprefabDeepfishBlack.position;
+			deepfishPosition.z = -8;
+			instanceprefabDeepfishBlack.position = deepfishPosition;
 		}
 		else
 		{
-			instanceprefabDeepfishBlack = (Transform)Instantiate( prefabDeepfishBlack, (Vector3)vector, Quaternion.identity );
-			num2 = -8;
-			Vector3 position4 = instanceprefabDeepfishBlack.position;
-			float num4 = (position4.z = (float)num2);
-			Vector3 vector4;
-			instanceprefabDeepfishBlack.position = vector4 = position4;
+			instanceprefabDeepfishBlack = (Transform)Instantiate( prefabDeepfishBlack, vector, Quaternion.identity );
+			Vector3 deepfishPosition = instanceprefabDeepfishBlack.position;
+			deepfishPosition.z = -8;
+			instanceprefabDeepfishBlack.position = deepfishPosition;
 		}
 	}
 
@@ -519,70 +493,56 @@ public class SpawnMenuControllerLevel16 : MonoBehaviour
 	/// </summary>
 	public virtual void spawnEvilSquid()
 	{
-		int num;
-		int num2;
-		int num3;
-		int num4;
 		if (SquidType == 2 || SquidType == 3)
 		{
 			randomXSquidhSpawn = UnityEngine.Random.Range( MinRandomXSquidSpawn, MaxRandomXSquidSpawn );
 			randomYSquidSpawn = UnityEngine.Random.Range( MinRandomYSquidfishSpawn, MaxRandomYSquidfishSpawn );
 			vector = new Vector2(randomXSquidhSpawn, randomYSquidSpawn);
-			vector = Camera.main.ViewportToWorldPoint( (Vector3)vector );
-			instanceprefabEvilSquid = (Transform)Instantiate( prefabEvilSquid, (Vector3)vector, Quaternion.identity );
-			num = -5;
-			Vector3 position6 = instanceprefabEvilSquid.position;
-			float num7 = (position6.z = (float)num);
-			Vector3 vector6;
-			instanceprefabEvilSquid.position = vector6 = position6;
+			vector = Camera.main.ViewportToWorldPoint( vector );
+			instanceprefabEvilSquid = (Transform)Instantiate( prefabEvilSquid, vector, Quaternion.identity );
+			Vector3 extraSquidPosition = instanceprefabEvilSquid.position;
+			extraSquidPosition.z = -5;
+			instanceprefabEvilSquid.position = extraSquidPosition;
 			instanceprefabEvilSquid.Rotate( 0f, 0f, 90f );
 		}
 		if (SquidType == 4 || SquidType == 5 || SquidType == 6)
 		{
-			num = 0;
-			for (; num < 2; num++)
+			for (int i = 0; i < 2; i++)
 			{
 				randomXSquidhSpawn = UnityEngine.Random.Range( MinRandomXSquidSpawn, MaxRandomXSquidSpawn );
 				randomYSquidSpawn = UnityEngine.Random.Range( MinRandomYSquidfishSpawn, MaxRandomYSquidfishSpawn );
 				vector = new Vector2(randomXSquidhSpawn, randomYSquidSpawn);
-				vector = Camera.main.ViewportToWorldPoint( (Vector3)vector );
-				instanceprefabEvilSquid = (Transform)Instantiate( prefabEvilSquid, (Vector3)vector, Quaternion.identity );
-				num2 = -5;
-				Vector3 position7 = instanceprefabEvilSquid.position;
-				float num9 = (position7.z = (float)num2);
-				Vector3 vector7;
-				instanceprefabEvilSquid.position = vector7 = position7;
+				vector = Camera.main.ViewportToWorldPoint( vector );
+				instanceprefabEvilSquid = (Transform)Instantiate( prefabEvilSquid, vector, Quaternion.identity );
+				Vector3 extraSquidPosition = instanceprefabEvilSquid.position;
+				extraSquidPosition.z = -5;
+				instanceprefabEvilSquid.position = extraSquidPosition;
 				instanceprefabEvilSquid.Rotate( 0f, 0f, 90f );
 			}
 		}
 		if (SquidType >= 7)
 		{
-			num = 0;
-			for (; num < 4; num++)
+			for (int i = 0; i < 4; i++)
 			{
 				randomXSquidhSpawn = UnityEngine.Random.Range( MinRandomXSquidSpawn, MaxRandomXSquidSpawn );
 				randomYSquidSpawn = UnityEngine.Random.Range( MinRandomYSquidfishSpawn, MaxRandomYSquidfishSpawn );
 				vector = new Vector2(randomXSquidhSpawn, randomYSquidSpawn);
-				vector = Camera.main.ViewportToWorldPoint( (Vector3)vector );
-				instanceprefabEvilSquid = (Transform)Instantiate( prefabEvilSquid, (Vector3)vector, Quaternion.identity );
-				num3 = -5;
-				Vector3 position8 = instanceprefabEvilSquid.position;
-				float num11 = (position8.z = (float)num3);
-				Vector3 vector8;
-				instanceprefabEvilSquid.position = vector8 = position8;
+				vector = Camera.main.ViewportToWorldPoint( vector );
+				instanceprefabEvilSquid = (Transform)Instantiate( prefabEvilSquid, vector, Quaternion.identity );
+				Vector3 extraSquidPosition = instanceprefabEvilSquid.position;
+				extraSquidPosition.z = -5;
+				instanceprefabEvilSquid.position = extraSquidPosition;
 				instanceprefabEvilSquid.Rotate( 0f, 0f, 90f );
 			}
 		}
 		randomXSquidhSpawn = UnityEngine.Random.Range( MinRandomXSquidSpawn, MaxRandomXSquidSpawn );
 		randomYSquidSpawn = UnityEngine.Random.Range( MinRandomYSquidfishSpawn, MaxRandomYSquidfishSpawn );
 		vector = new Vector2(randomXSquidhSpawn, randomYSquidSpawn);
-		vector = Camera.main.ViewportToWorldPoint( (Vector3)vector );
-		instanceprefabEvilSquid = (Transform)Instantiate( prefabEvilSquid, (Vector3)vector, Quaternion.identity );
-		num4 = -5;
-		Vector3 position9 = instanceprefabEvilSquid.position;
-		float num12 = (position9.z = (float)num4);
-		Vector3 vector9;
-		instanceprefabEvilSquid.position = vector9 = position9;
+		vector = Camera.main.ViewportToWorldPoint( vector );
+		instanceprefabEvilSquid = (Transform)Instantiate( prefabEvilSquid, vector, Quaternion.identity );
+		Vector3 squidPosition = instanceprefabEvilSquid.position;
+		squidPosition.z = -5;
+		instanceprefabEvilSquid.position = squidPosition;
 		instanceprefabEvilSquid.Rotate( 0f, 0f, 90f );
 	}
 
@@ -591,19 +551,17 @@ public class SpawnMenuControllerLevel16 : MonoBehaviour
 		randomXBomberSharkSpawn = UnityEngine.Random.Range( MinRandomXBomberSharkSpawn, MaxRandomXBomberSharkSpawn );
 		randomYBomberSharkSpawn = UnityEngine.Random.Range( MinRandomYBomberSharkSpawn, MaxRandomYBomberSharkSpawn );
 		vector = new Vector2(randomXBomberSharkSpawn, randomYBomberSharkSpawn);
-		vector = Camera.main.ViewportToWorldPoint( (Vector3)vector );
-		instanceBomberShark = (Transform)Instantiate( BomberShark, (Vector3)vector, Quaternion.identity );
+		vector = Camera.main.ViewportToWorldPoint( vector );
+		instanceBomberShark = (Transform)Instantiate( BomberShark, vector, Quaternion.identity );
 		// The bomber shark is placed at z 0, unlike the other enemies at negative z.
-		int num = 0;
-		Vector3 position = instanceBomberShark.position;
-		float num2 = (position.z = (float)num);
-		Vector3 vector2;
-		instanceBomberShark.position = vector2 = position;
+		Vector3 bomberPosition = instanceBomberShark.position;
+		bomberPosition.z = 0;
+		instanceBomberShark.position = bomberPosition;
 	}
 
 	public virtual void spawnRandomBubbles()
 	{
-		Instantiate( prefabBubbles, (Vector3)vector, Quaternion.identity );
+		Instantiate( prefabBubbles, vector, Quaternion.identity );
 	}
 
 	/// <summary>

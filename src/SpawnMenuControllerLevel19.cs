@@ -238,18 +238,17 @@ public class SpawnMenuControllerLevel19 : MonoBehaviour {
 		// Subtracting (z - (-8)) from the position sets z to exactly -8 whatever the prefab
 		// carried. A spawn at z 10 becomes 10 - (10 + 8) = -8. The same pattern elsewhere pins
 		// objects to -7, -5, -4 or 6 so they layer in front of or behind the background.
-		InstancenoobifshButton.position = (
-			(((Vector3)(InstancenoobifshButton.position)) - new Vector3(0, 0, InstancenoobifshButton.position.z - (-8))));
+		InstancenoobifshButton.position = InstancenoobifshButton.position - new Vector3(0, 0, InstancenoobifshButton.position.z - (-8));
 		
 		vector = new Vector3(0.31f, 0.85f);
 		vector = Camera.main.ViewportToWorldPoint(vector);
 		InstanceclammisButton = Instantiate(clammisButton, vector, Quaternion.identity);
-		InstanceclammisButton.position = ((((Vector3)(InstanceclammisButton.position)) - new Vector3(0, 0, InstanceclammisButton.position.z - (-8))));
+		InstanceclammisButton.position = InstanceclammisButton.position - new Vector3(0, 0, InstanceclammisButton.position.z - (-8));
 		
 		vector = new Vector3(0.31f, 0.96f);
 		vector = Camera.main.ViewportToWorldPoint(vector);
 		InstanceclammisPriceTag1 = Instantiate(clammisPriceTag1, vector, Quaternion.identity);
-		InstanceclammisPriceTag1.position = ((((Vector3)(InstanceclammisPriceTag1.position)) - new Vector3(0, 0, InstanceclammisPriceTag1.position.z - (-8))));
+		InstanceclammisPriceTag1.position = InstanceclammisPriceTag1.position - new Vector3(0, 0, InstanceclammisPriceTag1.position.z - (-8));
 		
 		// Each wave type gets its first random delay within its own min and max range from the
 		// Inspector.
@@ -262,7 +261,7 @@ public class SpawnMenuControllerLevel19 : MonoBehaviour {
 		vector = Camera.main.ViewportToWorldPoint(vector);
 		instanceClammis = Instantiate(prefabClammis, vector, Quaternion.identity);
 		// The clam sits near the bottom right of the view, with z pinned to 6.
-		instanceClammis.position = ((((Vector3)(instanceClammis.position)) - new Vector3(0, 0, instanceClammis.position.z - (6))));
+		instanceClammis.position = instanceClammis.position - new Vector3(0, 0, instanceClammis.position.z - (6));
 	}
 	public virtual void  Update (){
 		
@@ -292,7 +291,7 @@ public class SpawnMenuControllerLevel19 : MonoBehaviour {
 		vector = new Vector2(0.5f, 0.3f);
 		vector = Camera.main.ViewportToWorldPoint(vector);
 		instanceDangerText = Instantiate(DangerText, vector, Quaternion.identity);
-		instanceDangerText.position = ((((Vector3)(instanceDangerText.position)) - new Vector3(0, 0, instanceDangerText.position.z -(-7))));
+		instanceDangerText.position = instanceDangerText.position - new Vector3(0, 0, instanceDangerText.position.z -(-7));
 		}
 		if( instancedangerLoopSound == null){
 		vector = new Vector2(0.5f, 0.5f);
@@ -436,7 +435,7 @@ public class SpawnMenuControllerLevel19 : MonoBehaviour {
 								vector = new Vector3(0.31f, 0.96f);
 								vector = Camera.main.ViewportToWorldPoint(vector);
 								InstanceclammisPriceTag2 = Instantiate(clammisPriceTag2, vector, Quaternion.identity);
-								InstanceclammisPriceTag2.position = ((((Vector3)(InstanceclammisPriceTag2.position)) - new Vector3(0, 0, InstanceclammisPriceTag2.position.z - (-4))));
+								InstanceclammisPriceTag2.position = InstanceclammisPriceTag2.position - new Vector3(0, 0, InstanceclammisPriceTag2.position.z - (-4));
 							}
 							else if (sceneLevel == 2)
 							{
@@ -449,7 +448,7 @@ public class SpawnMenuControllerLevel19 : MonoBehaviour {
 								vector = new Vector3(0.31f, 0.96f);
 								vector = Camera.main.ViewportToWorldPoint(vector);
 								InstanceclammisPriceTag3 = Instantiate(clammisPriceTag3, vector, Quaternion.identity);
-								InstanceclammisPriceTag3.position = ((((Vector3)(InstanceclammisPriceTag3.position)) - new Vector3(0, 0, InstanceclammisPriceTag3.position.z - (-4))));
+								InstanceclammisPriceTag3.position = InstanceclammisPriceTag3.position - new Vector3(0, 0, InstanceclammisPriceTag3.position.z - (-4));
 								
 							}
 							Debug.Log (sceneLevel);
@@ -473,7 +472,7 @@ public class SpawnMenuControllerLevel19 : MonoBehaviour {
 									// with z pinned to 4.
 									vector = new Vector3(instanceClammis.transform.position.x, (instanceClammis.transform.position.y - 0.02f) );
 									InstancePerlPrefab = Instantiate(perlPrefab, vector, Quaternion.identity);
-									InstancePerlPrefab.position = ( ((Vector3)InstancePerlPrefab.position) - new Vector3(0, 0, InstancePerlPrefab.position.z - 4));
+									InstancePerlPrefab.position = InstancePerlPrefab.position - new Vector3(0, 0, InstancePerlPrefab.position.z - 4);
 
 							}
 						}
@@ -515,8 +514,8 @@ public class SpawnMenuControllerLevel19 : MonoBehaviour {
 				vector = new Vector2(randomXPufferfishSpawn, randomYPufferfishSpawn);
 				vector = Camera.main.ViewportToWorldPoint(vector);
 				instanceprefabPufferfish = Instantiate(prefabPufferfish4, vector, Quaternion.identity);
-				instanceprefabPufferfish.position = ((((Vector3)(instanceprefabPufferfish.position)) 
-					- new Vector3(0, 0, instanceprefabPufferfish.position.z - (-5))));
+				instanceprefabPufferfish.position = instanceprefabPufferfish.position
+					- new Vector3(0, 0, instanceprefabPufferfish.position.z - (-5));
 			}
 			if (pufferType == 3 || pufferType == 4 || pufferType == 5 )
 			{
@@ -525,8 +524,8 @@ public class SpawnMenuControllerLevel19 : MonoBehaviour {
 				vector = new Vector2(randomXPufferfishSpawn, randomYPufferfishSpawn);
 				vector = Camera.main.ViewportToWorldPoint(vector);
 				instanceprefabPufferfish = Instantiate(prefabPufferfish3, vector, Quaternion.identity);
-				instanceprefabPufferfish.position = ((((Vector3)(instanceprefabPufferfish.position)) 
-					- new Vector3(0, 0, instanceprefabPufferfish.position.z - (-5))));
+				instanceprefabPufferfish.position = instanceprefabPufferfish.position
+					- new Vector3(0, 0, instanceprefabPufferfish.position.z - (-5));
 			}
 			if (pufferType == 2)
 			{
@@ -535,7 +534,7 @@ public class SpawnMenuControllerLevel19 : MonoBehaviour {
 				vector = new Vector2(randomXPufferfishSpawn, randomYPufferfishSpawn);
 				vector = Camera.main.ViewportToWorldPoint(vector);
 				instanceprefabPufferfish = Instantiate(prefabPufferfish2, vector, Quaternion.identity);
-				instanceprefabPufferfish.position = ((((Vector3)(instanceprefabPufferfish.position)) - new Vector3(0, 0, instanceprefabPufferfish.position.z - (-5))));
+				instanceprefabPufferfish.position = instanceprefabPufferfish.position - new Vector3(0, 0, instanceprefabPufferfish.position.z - (-5));
 			}
 			if (pufferType == 1)
 			{
@@ -544,8 +543,8 @@ public class SpawnMenuControllerLevel19 : MonoBehaviour {
 				vector = new Vector2(randomXPufferfishSpawn, randomYPufferfishSpawn);
 				vector = Camera.main.ViewportToWorldPoint(vector);
 				instanceprefabPufferfish = Instantiate(prefabPufferfish, vector, Quaternion.identity);
-				instanceprefabPufferfish.position = ((((Vector3)(instanceprefabPufferfish.position)) 
-					- new Vector3(0, 0, instanceprefabPufferfish.position.z - (-5))));
+				instanceprefabPufferfish.position = instanceprefabPufferfish.position
+					- new Vector3(0, 0, instanceprefabPufferfish.position.z - (-5));
 			}
 		}
 	
@@ -560,10 +559,10 @@ public class SpawnMenuControllerLevel19 : MonoBehaviour {
 			// one.
 			if (deepfishBlackType >= 2){
 			instanceprefabDeepfishBlack = Instantiate(prefabDeepfishBlack2, vector, Quaternion.identity);
-			instanceprefabDeepfishBlack.position = ((((Vector3)(instanceprefabDeepfishBlack.position)) - new Vector3(0, 0, instanceprefabDeepfishBlack.position.z - (-8))));
+			instanceprefabDeepfishBlack.position = instanceprefabDeepfishBlack.position - new Vector3(0, 0, instanceprefabDeepfishBlack.position.z - (-8));
 		}else{
 			instanceprefabDeepfishBlack = Instantiate(prefabDeepfishBlack, vector, Quaternion.identity);
-			instanceprefabDeepfishBlack.position = ((((Vector3)(instanceprefabDeepfishBlack.position)) - new Vector3(0, 0, instanceprefabDeepfishBlack.position.z - (-8))));
+			instanceprefabDeepfishBlack.position = instanceprefabDeepfishBlack.position - new Vector3(0, 0, instanceprefabDeepfishBlack.position.z - (-8));
 		}
 	}
 		public virtual void spawnTigerShark(){
@@ -576,23 +575,23 @@ public class SpawnMenuControllerLevel19 : MonoBehaviour {
 				instanceTigerShark = Instantiate(prefabTigerShark, vector, Quaternion.identity);
 				// Subtracting the full z leaves the shark at z 0, between the background and the
 				// upgrade buttons.
-				instanceTigerShark.position = ((((Vector3)(instanceTigerShark.position)) - new Vector3(0, 0, instanceTigerShark.position.z)));
+				instanceTigerShark.position = instanceTigerShark.position - new Vector3(0, 0, instanceTigerShark.position.z);
 				
 			} 
 			if( sharkTypeT == 2){
 				instanceTigerShark = Instantiate(prefabTigerShark2, vector, Quaternion.identity);
-					instanceTigerShark.position = ((((Vector3)(instanceTigerShark.position)) - new Vector3(0, 0, instanceTigerShark.position.z)));
+					instanceTigerShark.position = instanceTigerShark.position - new Vector3(0, 0, instanceTigerShark.position.z);
 			}
 			// Tiger shark counts 3 to 5 share the third prefab, and counts of 6 or more use the
 			// fourth.
 			if( sharkTypeT == 3 || sharkTypeT == 4 || sharkTypeT == 5){
 				instanceTigerShark = Instantiate(prefabTigerShark3, vector, Quaternion.identity);
-				instanceTigerShark.position = ((((Vector3)(instanceTigerShark.position)) - new Vector3(0, 0, instanceTigerShark.position.z)));
+				instanceTigerShark.position = instanceTigerShark.position - new Vector3(0, 0, instanceTigerShark.position.z);
 			}
 		
 			if( sharkTypeT >= 6){
 				instanceTigerShark = Instantiate(prefabTigerShark4, vector, Quaternion.identity);
-				instanceTigerShark.position = ((((Vector3)(instanceTigerShark.position)) - new Vector3(0, 0, instanceTigerShark.position.z)));
+				instanceTigerShark.position = instanceTigerShark.position - new Vector3(0, 0, instanceTigerShark.position.z);
 			}
 			
 	}
@@ -608,8 +607,8 @@ public class SpawnMenuControllerLevel19 : MonoBehaviour {
 				vector = new Vector2(randomXSquidhSpawn, randomYSquidSpawn);
 				vector = Camera.main.ViewportToWorldPoint(vector);
 				instanceprefabEvilSquid = Instantiate (prefabEvilSquid, vector, Quaternion.identity);
-				instanceprefabEvilSquid.position = ((((Vector3)(instanceprefabEvilSquid.position)) 
-				- new Vector3(0, 0, instanceprefabEvilSquid.position.z - (-5))));
+				instanceprefabEvilSquid.position = instanceprefabEvilSquid.position
+				- new Vector3(0, 0, instanceprefabEvilSquid.position.z - (-5));
 					// Each squid is turned 90 degrees about z after it is placed.
 					instanceprefabEvilSquid.Rotate(0, 0, 90);
 			}
@@ -621,8 +620,8 @@ public class SpawnMenuControllerLevel19 : MonoBehaviour {
 				vector = new Vector2(randomXSquidhSpawn, randomYSquidSpawn);
 				vector = Camera.main.ViewportToWorldPoint(vector);
 				instanceprefabEvilSquid = Instantiate (prefabEvilSquid, vector, Quaternion.identity);
-				instanceprefabEvilSquid.position = ((((Vector3)(instanceprefabEvilSquid.position)) 
-				- new Vector3(0, 0, instanceprefabEvilSquid.position.z - (-5))));
+				instanceprefabEvilSquid.position = instanceprefabEvilSquid.position
+				- new Vector3(0, 0, instanceprefabEvilSquid.position.z - (-5));
 					instanceprefabEvilSquid.Rotate(0, 0, 90);
 			}
 		}
@@ -633,8 +632,8 @@ public class SpawnMenuControllerLevel19 : MonoBehaviour {
 						vector = new Vector2(randomXSquidhSpawn, randomYSquidSpawn);
 						vector = Camera.main.ViewportToWorldPoint(vector);
 						instanceprefabEvilSquid = Instantiate (prefabEvilSquid, vector, Quaternion.identity);
-						instanceprefabEvilSquid.position = ((((Vector3)(instanceprefabEvilSquid.position)) 
-						- new Vector3(0, 0, instanceprefabEvilSquid.position.z - (-5))));
+						instanceprefabEvilSquid.position = instanceprefabEvilSquid.position
+						- new Vector3(0, 0, instanceprefabEvilSquid.position.z - (-5));
 						instanceprefabEvilSquid.Rotate(0, 0, 90);
 				}
 		}	
@@ -649,8 +648,8 @@ public class SpawnMenuControllerLevel19 : MonoBehaviour {
 			vector = new Vector2(randomXBomberSharkSpawn, randomYBomberSharkSpawn);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			instanceBomberShark = Instantiate(BomberShark, vector, Quaternion.identity);
-			instanceBomberShark.position = ((((Vector3)(instanceBomberShark.position)) 
-				- new Vector3(0, 0, instanceBomberShark.position.z)));
+			instanceBomberShark.position = instanceBomberShark.position
+				- new Vector3(0, 0, instanceBomberShark.position.z);
 			
 		} 
 		if (sharkType == 2){
@@ -660,8 +659,8 @@ public class SpawnMenuControllerLevel19 : MonoBehaviour {
 			vector = new Vector2(randomXBomberSharkSpawn, randomYBomberSharkSpawn);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			instanceBomberShark = Instantiate(BomberShark2, vector, Quaternion.identity);
-			instanceBomberShark.position = ((((Vector3)(instanceBomberShark.position)) 
-				- new Vector3(0, 0, instanceBomberShark.position.z)));
+			instanceBomberShark.position = instanceBomberShark.position
+				- new Vector3(0, 0, instanceBomberShark.position.z);
 			
 		}
 		// Bomber tiers mirror the tiger sharks: 1, then 2, then 3 to 5, then 6 or more.
@@ -672,8 +671,8 @@ public class SpawnMenuControllerLevel19 : MonoBehaviour {
 			vector = new Vector2(randomXBomberSharkSpawn, randomYBomberSharkSpawn);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			instanceBomberShark = Instantiate(BomberShark3, vector, Quaternion.identity);
-			instanceBomberShark.position = ((((Vector3)(instanceBomberShark.position)) 
-				- new Vector3(0, 0, instanceBomberShark.position.z)));
+			instanceBomberShark.position = instanceBomberShark.position
+				- new Vector3(0, 0, instanceBomberShark.position.z);
 			
 		}
 		if (sharkType >= 6){
@@ -683,8 +682,8 @@ public class SpawnMenuControllerLevel19 : MonoBehaviour {
 			vector = new Vector2(randomXBomberSharkSpawn, randomYBomberSharkSpawn);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			instanceBomberShark = Instantiate(BomberShark4, vector, Quaternion.identity);
-			instanceBomberShark.position = ((((Vector3)(instanceBomberShark.position)) 
-				- new Vector3(0, 0, instanceBomberShark.position.z)));
+			instanceBomberShark.position = instanceBomberShark.position
+				- new Vector3(0, 0, instanceBomberShark.position.z);
 			
 		}
 		

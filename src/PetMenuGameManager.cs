@@ -491,7 +491,7 @@ public class PetMenuGameManager : MonoBehaviour {
 						Destroy(InstanceturtleInfo.gameObject);
 						// Removing the pet's collider stops any further raycast hits on it. The
 						// marker objects created above are not affected by this Destroy.
-						Destroy(((BoxCollider)InstanceturtlePrefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+						Destroy(InstanceturtlePrefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 					
 				}
 				else if(hit.transform.tag == "TurtleCancelButton")
@@ -555,7 +555,7 @@ public class PetMenuGameManager : MonoBehaviour {
 						Destroy(InstanceboatInfo.gameObject);
 						// This removes the collider added in Start, so the boat can't be picked
 						// twice.
-						Destroy(((BoxCollider)InstanceboatPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+						Destroy(InstanceboatPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 				}
 				else if(hit.transform.tag == "BoatCancelButton")
 				{
@@ -614,7 +614,7 @@ public class PetMenuGameManager : MonoBehaviour {
 					numberOfPetsChosen = numberOfPetsChosen + 1;
 					menuWindowOpen = false;
 					Destroy(Instanceboat2Info.gameObject);
-					Destroy(((BoxCollider)Instanceboat2Prefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+					Destroy(Instanceboat2Prefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 				}
 				else if(hit.transform.tag == "Boat2CancelButton")
 				{
@@ -671,7 +671,7 @@ public class PetMenuGameManager : MonoBehaviour {
 						
 						menuWindowOpen = false;
 						Destroy(Instanceboat3Info.gameObject);
-						Destroy(((BoxCollider)Instanceboat3Prefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+						Destroy(Instanceboat3Prefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 				}
 				else if(hit.transform.tag == "Boat3CancelButton")
 				{
@@ -728,7 +728,7 @@ public class PetMenuGameManager : MonoBehaviour {
 					numberOfPetsChosen = numberOfPetsChosen + 1;
 					menuWindowOpen = false;
 					Destroy(InstancemotherFishInfo.gameObject);
-					Destroy(((BoxCollider)InstanceMotherFishPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+					Destroy(InstanceMotherFishPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 				}
 				else if(hit.transform.tag == "MotherFishCancelButton")
 				{
@@ -784,7 +784,7 @@ public class PetMenuGameManager : MonoBehaviour {
 						
 						menuWindowOpen = false;
 						Destroy(InstancecrabInfo.gameObject);
-						Destroy(((BoxCollider)InstancecrabPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+						Destroy(InstancecrabPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 				}
 				else if(hit.transform.tag == "CrabCancelButton")
 				{
@@ -860,8 +860,8 @@ public class PetMenuGameManager : MonoBehaviour {
 						Destroy(Instancecrab2Info.gameObject);
 						// Both crab colliders are removed, so neither crab can reopen the twin
 						// panel.
-						Destroy(((BoxCollider)Instancecrab2Prefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
-						Destroy(((BoxCollider)Instancecrab3Prefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+						Destroy(Instancecrab2Prefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
+						Destroy(Instancecrab3Prefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 				}
 				else if(hit.transform.tag == "twincrabCancelButton")
 				{
@@ -915,7 +915,7 @@ public class PetMenuGameManager : MonoBehaviour {
 						numberOfPetsChosen = numberOfPetsChosen + 1;
 						menuWindowOpen = false;
 						Destroy(InstanceseahorseInfo.gameObject);
-						Destroy(((BoxCollider)InstanceSeahorsePrefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+						Destroy(InstanceSeahorsePrefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 				}
 				else if(hit.transform.tag == "SeahorseCancelButton")
 				{
@@ -970,7 +970,7 @@ public class PetMenuGameManager : MonoBehaviour {
 						numberOfPetsChosen = numberOfPetsChosen + 1;
 						menuWindowOpen = false;
 						Destroy(InstancegoldfishInfo.gameObject);
-						Destroy(((BoxCollider)InstancegoldFishPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+						Destroy(InstancegoldFishPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 				}
 				else if(hit.transform.tag == "GoldFishCancelButton")
 				{
@@ -1026,7 +1026,7 @@ public class PetMenuGameManager : MonoBehaviour {
 						numberOfPetsChosen = numberOfPetsChosen + 1;
 						menuWindowOpen = false;
 						Destroy(InstanceangelInfo.gameObject);
-						Destroy(((BoxCollider)InstanceAngelFishPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+						Destroy(InstanceAngelFishPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 				}
 				else if(hit.transform.tag == "AngelFishCancelButton")
 				{
@@ -1082,7 +1082,7 @@ public class PetMenuGameManager : MonoBehaviour {
 						numberOfPetsChosen = numberOfPetsChosen + 1;
 						menuWindowOpen = false;
 						Destroy(InstanceeelInfo.gameObject);
-						Destroy(((BoxCollider)InstanceeelPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+						Destroy(InstanceeelPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 				}
 				else if(hit.transform.tag == "EelCancelButton")
 				{
@@ -1135,7 +1135,7 @@ public class PetMenuGameManager : MonoBehaviour {
 					numberOfPetsChosen = numberOfPetsChosen + 1;
 					menuWindowOpen = false;
 					Destroy(InstancefatherfishInfo.gameObject);
-					Destroy(((BoxCollider)InstanceFatherfishPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+					Destroy(InstanceFatherfishPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 				}
 				else if(hit.transform.tag == "FatherfishCancelButton")
 				{
@@ -1208,8 +1208,8 @@ public class PetMenuGameManager : MonoBehaviour {
 					menuWindowOpen = false;
 					Destroy(InstanceetwinhorsesInfo.gameObject);
 					// Both horse colliders are removed so neither horse can reopen the panel.
-					Destroy(((BoxCollider)InstanceTwinhorse1Prefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
-					Destroy(((BoxCollider)InstanceTwinhorse2Prefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+					Destroy(InstanceTwinhorse1Prefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
+					Destroy(InstanceTwinhorse2Prefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 				}
 				else if(hit.transform.tag == "TwinhorsesCancelButton")
 				{
@@ -1263,7 +1263,7 @@ public class PetMenuGameManager : MonoBehaviour {
 					numberOfPetsChosen = numberOfPetsChosen + 1;
 					menuWindowOpen = false;
 					Destroy(InstancearmorTurtleInfo.gameObject);
-					Destroy(((BoxCollider)InstanceArmorturtlePrefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+					Destroy(InstanceArmorturtlePrefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 				}
 				else if(hit.transform.tag == "ArmorturtleCancelButton")
 				{
@@ -1317,7 +1317,7 @@ public class PetMenuGameManager : MonoBehaviour {
 					numberOfPetsChosen = numberOfPetsChosen + 1;
 					menuWindowOpen = false;
 					Destroy(InstancediamondfisInfo.gameObject);
-					Destroy(((BoxCollider)InstanceDiamondfishPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+					Destroy(InstanceDiamondfishPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 				}
 				else if(hit.transform.tag == "DiamondfishCancelBuyButton")
 				{
@@ -1379,7 +1379,7 @@ public class PetMenuGameManager : MonoBehaviour {
 		InstanceFatherfishPrefab.position = new Vector3(InstanceFatherfishPrefab.position.x, InstanceFatherfishPrefab.position.y, 0);
 		// The prefab's collider is removed here. Start adds one back only when the pet is
 		// unlocked, which is always the case inside this block.
-		Destroy(((BoxCollider)InstanceFatherfishPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+		Destroy(InstanceFatherfishPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 		
 		}
 		
@@ -1397,7 +1397,7 @@ public class PetMenuGameManager : MonoBehaviour {
 		
 		InstanceArmorturtlePrefab = (Transform)Instantiate(ArmorturtlePrefab,currentPosition1, Quaternion.identity);
 		InstanceArmorturtlePrefab.position = new Vector3(InstanceArmorturtlePrefab.position.x, InstanceArmorturtlePrefab.position.y, 0);
-		Destroy(((BoxCollider)InstanceArmorturtlePrefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+		Destroy(InstanceArmorturtlePrefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 		
 		}
 		
@@ -1417,8 +1417,8 @@ public class PetMenuGameManager : MonoBehaviour {
 		
 		InstanceTwinhorse2Prefab = (Transform)Instantiate(Twinhorse2Prefab,currentPosition1, Quaternion.identity);
 		InstanceTwinhorse2Prefab.position = new Vector3(InstanceTwinhorse2Prefab.position.x, InstanceTwinhorse2Prefab.position.y, 0);
-		Destroy(((BoxCollider)InstanceTwinhorse1Prefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
-		Destroy(((BoxCollider)InstanceTwinhorse2Prefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+		Destroy(InstanceTwinhorse1Prefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
+		Destroy(InstanceTwinhorse2Prefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 		}
 		
 		
@@ -1430,7 +1430,7 @@ public class PetMenuGameManager : MonoBehaviour {
 		
 		InstanceDiamondfishPrefab = (Transform)Instantiate(DiamondfishPrefab,currentPosition1, Quaternion.identity);
 		InstanceDiamondfishPrefab.position = new Vector3(InstanceDiamondfishPrefab.position.x, InstanceDiamondfishPrefab.position.y, 0);
-		Destroy(((BoxCollider)InstanceDiamondfishPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+		Destroy(InstanceDiamondfishPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 		}
 		
 		
@@ -1450,7 +1450,7 @@ public class PetMenuGameManager : MonoBehaviour {
 		
 		InstanceboatPrefab = (Transform)Instantiate(boatPrefab,currentPosition1, Quaternion.identity);
 		InstanceboatPrefab.position = new Vector3(InstanceboatPrefab.position.x, InstanceboatPrefab.position.y, 0);
-		Destroy(((BoxCollider)InstanceboatPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+		Destroy(InstanceboatPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 		}
 		
 		}
@@ -1467,7 +1467,7 @@ public class PetMenuGameManager : MonoBehaviour {
 		//boat2
 		Instanceboat2Prefab = (Transform)Instantiate(boat2Prefab,currentPosition1, Quaternion.identity);
 		Instanceboat2Prefab.position = new Vector3(Instanceboat2Prefab.position.x, Instanceboat2Prefab.position.y, 0);
-		Destroy(((BoxCollider)Instanceboat2Prefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+		Destroy(Instanceboat2Prefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 		}
 		
 		}
@@ -1483,7 +1483,7 @@ public class PetMenuGameManager : MonoBehaviour {
 		//boat3
 		Instanceboat3Prefab = (Transform)Instantiate(boat3Prefab,currentPosition1, Quaternion.identity);
 		Instanceboat3Prefab.position = new Vector3(Instanceboat3Prefab.position.x, Instanceboat3Prefab.position.y, 0);
-		Destroy(((BoxCollider)Instanceboat3Prefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+		Destroy(Instanceboat3Prefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 				
 		}
 		//Instantiate Eel
@@ -1495,7 +1495,7 @@ public class PetMenuGameManager : MonoBehaviour {
 		
 		InstanceeelPrefab = (Transform)Instantiate(eelPrefab,currentPosition1, Quaternion.identity);
 		InstanceeelPrefab.position = new Vector3(InstanceeelPrefab.position.x, InstanceeelPrefab.position.y, 0);
-		Destroy(((BoxCollider)InstanceeelPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+		Destroy(InstanceeelPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 		}
 		
 		
@@ -1541,7 +1541,7 @@ public class PetMenuGameManager : MonoBehaviour {
 		
 		InstanceturtlePrefab = (Transform)Instantiate(turtlePrefab,currentPosition1, Quaternion.identity);
 		InstanceturtlePrefab.position = new Vector3(InstanceturtlePrefab.position.x, InstanceturtlePrefab.position.y, 0);
-		Destroy(((BoxCollider)InstanceturtlePrefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+		Destroy(InstanceturtlePrefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 		}
 		
 		//Instatiate Seahorse
@@ -1553,7 +1553,7 @@ public class PetMenuGameManager : MonoBehaviour {
 		
 		InstanceSeahorsePrefab = (Transform)Instantiate(SeahorsePrefab,currentPosition1, Quaternion.identity);
 		InstanceSeahorsePrefab.position = new Vector3(InstanceSeahorsePrefab.position.x, InstanceSeahorsePrefab.position.y, 0);
-		Destroy(((BoxCollider)InstanceSeahorsePrefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+		Destroy(InstanceSeahorsePrefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 		}
 		//Instantiate motherFish
 		if(PlayerPrefs.HasKey("Motherfish"))
@@ -1564,7 +1564,7 @@ public class PetMenuGameManager : MonoBehaviour {
 		
 		InstanceMotherFishPrefab = (Transform)Instantiate(MotherFishPrefab,currentPosition1, Quaternion.identity);
 		InstanceMotherFishPrefab.position = new Vector3(InstanceMotherFishPrefab.position.x, InstanceMotherFishPrefab.position.y, 0);
-		Destroy(((BoxCollider)InstanceMotherFishPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+		Destroy(InstanceMotherFishPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 		}
 		//Instantiate Goldfish
 		if(PlayerPrefs.HasKey("Goldfish"))
@@ -1574,7 +1574,7 @@ public class PetMenuGameManager : MonoBehaviour {
 		
 		InstancegoldFishPrefab = (Transform)Instantiate(goldFishPrefab,currentPosition1, Quaternion.identity);
 		InstancegoldFishPrefab.position = new Vector3(InstancegoldFishPrefab.position.x, InstancegoldFishPrefab.position.y, 0);
-		Destroy(((BoxCollider)InstancegoldFishPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+		Destroy(InstancegoldFishPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 		}
 		//instantiate angel
 		if(PlayerPrefs.HasKey("Angelfish"))
@@ -1584,7 +1584,7 @@ public class PetMenuGameManager : MonoBehaviour {
 		
 		InstanceAngelFishPrefab = (Transform)Instantiate(AngelFishPrefab,currentPosition1, Quaternion.identity);
 		InstanceAngelFishPrefab.position = new Vector3(InstanceAngelFishPrefab.position.x, InstanceAngelFishPrefab.position.y, 0);
-		Destroy(((BoxCollider)InstanceAngelFishPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider))));
+		Destroy(InstanceAngelFishPrefab.gameObject.GetComponentInChildren(typeof(BoxCollider)));
 		}
 		
 		

@@ -246,7 +246,7 @@ public class ShopMenu : MonoBehaviour
 		
 		// Removing the collider stops raycasts from hitting this cell. An owned item can then no
 		// longer open its purchase dialog.
-		Destroy((BoxCollider)Instanceboat.gameObject.GetComponent(typeof(BoxCollider)));
+		Destroy(Instanceboat.gameObject.GetComponent(typeof(BoxCollider)));
 		}
 		
 		
@@ -258,7 +258,7 @@ public class ShopMenu : MonoBehaviour
 		//ints are reset to zero because we dont need them anymore
 		PlayerPrefs.SetInt("Turtle",0);
 		
-		Destroy((BoxCollider)InstanceTurtle.gameObject.GetComponent(typeof(BoxCollider)));
+		Destroy(InstanceTurtle.gameObject.GetComponent(typeof(BoxCollider)));
 		}
 		
 		
@@ -270,7 +270,7 @@ public class ShopMenu : MonoBehaviour
 			PlayerPrefs.SetInt("Seahorse",0);
 			((SpriteRenderer)InstanceSeahorse.GetComponentInChildren(typeof(SpriteRenderer))).sprite = seahorseOwndSprite;
 		
-			Destroy((BoxCollider)InstanceSeahorse.gameObject.GetComponent(typeof(BoxCollider)));
+			Destroy(InstanceSeahorse.gameObject.GetComponent(typeof(BoxCollider)));
 		}
 		
 		if(PlayerPrefs.HasKey("Motherfish"))
@@ -278,7 +278,7 @@ public class ShopMenu : MonoBehaviour
 			PlayerPrefs.SetInt("Motherfish",0);
 			((SpriteRenderer)InstanceMotherFish.GetComponentInChildren(typeof(SpriteRenderer))).sprite = motherFishOwndSprite;
 		
-			Destroy((BoxCollider)InstanceMotherFish.gameObject.GetComponent(typeof(BoxCollider)));
+			Destroy(InstanceMotherFish.gameObject.GetComponent(typeof(BoxCollider)));
 		}
 		
 		if(PlayerPrefs.HasKey("Goldfish"))
@@ -287,7 +287,7 @@ public class ShopMenu : MonoBehaviour
 			PlayerPrefs.SetInt("Goldfish",0);
 			((SpriteRenderer)InstanceGoldfish.GetComponentInChildren(typeof(SpriteRenderer))).sprite = goldfishOwndSprite;
 		
-			Destroy((BoxCollider)InstanceGoldfish.gameObject.GetComponent(typeof(BoxCollider)));
+			Destroy(InstanceGoldfish.gameObject.GetComponent(typeof(BoxCollider)));
 		}
 		
 		if(PlayerPrefs.HasKey("Angelfish"))
@@ -296,7 +296,7 @@ public class ShopMenu : MonoBehaviour
 			PlayerPrefs.SetInt("Angelfish",0);
 			((SpriteRenderer)InstanceAngelfish.GetComponentInChildren(typeof(SpriteRenderer))).sprite = angelfishOwndSprite;
 		
-			Destroy((BoxCollider)InstanceAngelfish.gameObject.GetComponent(typeof(BoxCollider)));
+			Destroy(InstanceAngelfish.gameObject.GetComponent(typeof(BoxCollider)));
 		}
 		
 		if(PlayerPrefs.HasKey("Piraya"))
@@ -305,7 +305,7 @@ public class ShopMenu : MonoBehaviour
 			PlayerPrefs.SetInt("Piraya",0);
 			((SpriteRenderer)InstancePiraya.GetComponentInChildren(typeof(SpriteRenderer))).sprite = pirayaOwndSprite;
 		
-			Destroy((BoxCollider)InstancePiraya.gameObject.GetComponent(typeof(BoxCollider)));
+			Destroy(InstancePiraya.gameObject.GetComponent(typeof(BoxCollider)));
 		}
 		
 		if(PlayerPrefs.HasKey("Crab"))
@@ -314,7 +314,7 @@ public class ShopMenu : MonoBehaviour
 			PlayerPrefs.SetInt("Crab",0);
 			((SpriteRenderer)InstanceCrab.GetComponentInChildren(typeof(SpriteRenderer))).sprite = crabOwndSprite;
 		
-			Destroy((BoxCollider)InstanceCrab.gameObject.GetComponent(typeof(BoxCollider)));
+			Destroy(InstanceCrab.gameObject.GetComponent(typeof(BoxCollider)));
 		}
 		
 		
@@ -324,7 +324,7 @@ public class ShopMenu : MonoBehaviour
 			PlayerPrefs.SetInt("Foodlvl2",0);
 			((SpriteRenderer)Instancefoodlvl2.GetComponentInChildren(typeof(SpriteRenderer))).sprite = foodlvl2OwndSprite;
 		
-			Destroy((BoxCollider)Instancefoodlvl2.gameObject.GetComponent(typeof(BoxCollider)));
+			Destroy(Instancefoodlvl2.gameObject.GetComponent(typeof(BoxCollider)));
 		}
 		
 		if(PlayerPrefs.HasKey("Weplvl2"))
@@ -333,7 +333,7 @@ public class ShopMenu : MonoBehaviour
 			PlayerPrefs.SetInt("Weplvl2",0);
 			((SpriteRenderer)Instanceweplvl2.GetComponentInChildren(typeof(SpriteRenderer))).sprite = weplvl2OwndSprite;
 		
-			Destroy((BoxCollider)Instanceweplvl2.gameObject.GetComponent(typeof(BoxCollider)));
+			Destroy(Instanceweplvl2.gameObject.GetComponent(typeof(BoxCollider)));
 		}
 		
 		
@@ -470,7 +470,7 @@ public class ShopMenu : MonoBehaviour
 	
 		// Taking the collider off the grid cell matches what Start does for owned items. The item
 		// cannot be tapped again in this session.
-		Destroy((BoxCollider)InstanceTurtle.gameObject.GetComponent(typeof(BoxCollider)));
+		Destroy(InstanceTurtle.gameObject.GetComponent(typeof(BoxCollider)));
 		
 				//Destroy me out of your memory
 				Destroy(InstanceprefabTurtleMenu.gameObject);
@@ -551,7 +551,7 @@ public class ShopMenu : MonoBehaviour
 						PlayerPrefs.SetInt("PetCount", PlayerPrefs.GetInt("PetCount") + 1);
 					}
 			
-		Destroy((BoxCollider)InstanceMotherFish.gameObject.GetComponent(typeof(BoxCollider)));
+		Destroy(InstanceMotherFish.gameObject.GetComponent(typeof(BoxCollider)));
 		
 				//Destroy me out of your memory
 				Destroy(InstanceprefabMotherMenu.gameObject);
@@ -629,7 +629,7 @@ public class ShopMenu : MonoBehaviour
 						PlayerPrefs.SetInt("PetCount", PlayerPrefs.GetInt("PetCount") + 1);
 					}
 	
-		Destroy((BoxCollider)InstanceGoldfish.gameObject.GetComponent(typeof(BoxCollider)));
+		Destroy(InstanceGoldfish.gameObject.GetComponent(typeof(BoxCollider)));
 		
 				//Destroy me out of your memory
 				Destroy(InstanceprefabGoldfishMenu.gameObject);
@@ -705,7 +705,7 @@ public class ShopMenu : MonoBehaviour
 						PlayerPrefs.SetInt("PetCount", PlayerPrefs.GetInt("PetCount") + 1);
 					}
 		
-		Destroy((BoxCollider)InstanceAngelfish.gameObject.GetComponent(typeof(BoxCollider)));
+		Destroy(InstanceAngelfish.gameObject.GetComponent(typeof(BoxCollider)));
 		
 				//Destroy me out of your memory
 				Destroy(InstanceprefabAngelfishMenu.gameObject);
@@ -779,7 +779,7 @@ public class ShopMenu : MonoBehaviour
 						PlayerPrefs.SetInt("PetCount", PlayerPrefs.GetInt("PetCount") + 1);
 					}
 		
-			Destroy((BoxCollider)InstanceSeahorse.gameObject.GetComponent(typeof(BoxCollider)));
+			Destroy(InstanceSeahorse.gameObject.GetComponent(typeof(BoxCollider)));
 
 				//Destroy me out of your memory
 				Destroy(InstanceprefabSeahorseMenu.gameObject);
@@ -851,7 +851,7 @@ public class ShopMenu : MonoBehaviour
 					{
 						PlayerPrefs.SetInt("PetCount", PlayerPrefs.GetInt("PetCount") + 1);
 					}
-		Destroy((BoxCollider)InstanceCrab.gameObject.GetComponent(typeof(BoxCollider)));
+		Destroy(InstanceCrab.gameObject.GetComponent(typeof(BoxCollider)));
 		
 				//Destroy me out of your memory
 				Destroy(InstanceprefabCrabMenu.gameObject);
@@ -923,7 +923,7 @@ public class ShopMenu : MonoBehaviour
 		PlayerPrefs.SetInt("Piraya",0);
 		
 		// This branch has no PetCount step, so buying this item leaves the pet count unchanged.
-		Destroy((BoxCollider)InstancePiraya.gameObject.GetComponent(typeof(BoxCollider)));
+		Destroy(InstancePiraya.gameObject.GetComponent(typeof(BoxCollider)));
 		
 				//Destroy me out of your memory
 				Destroy(InstanceprefabPirayaMenu.gameObject);
@@ -996,7 +996,7 @@ public class ShopMenu : MonoBehaviour
 		
 		
 		// No PetCount step here either, so upgrades are not counted as pets.
-		Destroy((BoxCollider)Instancefoodlvl2.gameObject.GetComponent(typeof(BoxCollider)));
+		Destroy(Instancefoodlvl2.gameObject.GetComponent(typeof(BoxCollider)));
 		
 				//Destroy me out of your memory
 				Destroy(InstanceprefabFoodLvL2Menu.gameObject);
@@ -1065,7 +1065,7 @@ public class ShopMenu : MonoBehaviour
 		PlayerPrefs.SetInt("Weplvl2",0);
 		
 		
-		Destroy((BoxCollider)Instanceweplvl2.gameObject.GetComponent(typeof(BoxCollider)));
+		Destroy(Instanceweplvl2.gameObject.GetComponent(typeof(BoxCollider)));
 		
 				//Destroy me out of your memory
 				Destroy(InstanceprefabWepLvL2Menu.gameObject);
@@ -1141,7 +1141,7 @@ public class ShopMenu : MonoBehaviour
 					{
 						PlayerPrefs.SetInt("PetCount", PlayerPrefs.GetInt("PetCount") + 1);
 					}
-		Destroy((BoxCollider)Instanceboat.gameObject.GetComponent(typeof(BoxCollider)));
+		Destroy(Instanceboat.gameObject.GetComponent(typeof(BoxCollider)));
 		
 				//Destroy me out of your memory
 				Destroy(InstanceprefabBoatMenu.gameObject);

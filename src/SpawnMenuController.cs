@@ -87,26 +87,26 @@ public class SpawnMenuController : UnityEngine.MonoBehaviour {
         // Each placement below starts from viewport coordinates (0 to 1 across the screen) and
         // converts them with the main camera. The z value is then set separately, to control depth
         // order.
-        vector = ((UnityEngine.Vector2)new UnityEngine.Vector3(0.5f, 0.5f));
+        vector = new UnityEngine.Vector3(0.5f, 0.5f);
         vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
         instanceBG = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(prefabBG, vector, UnityEngine.Quaternion.identity));
         // The background is pushed 10 units back so that everything else draws in front of it.
         instanceBG.transform.Translate(0, 0, 10);
         animationBG = ((UnityEngine.Animator)instanceBG.GetComponentInChildren(typeof(UnityEngine.Animator)));
-        vector = ((UnityEngine.Vector2)new UnityEngine.Vector3(0.07f, 0.85f));
+        vector = new UnityEngine.Vector3(0.07f, 0.85f);
         vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
         InstancenoobifshButton = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(noobifshButton, vector, UnityEngine.Quaternion.identity));
         UnityEngine.Vector3 fishButtonPosition = InstancenoobifshButton.position;
         // The buttons and price tags sit at z = -4, in front of the clam and the background.
         fishButtonPosition.z = -4;
         InstancenoobifshButton.position = fishButtonPosition;
-        vector = ((UnityEngine.Vector2)new UnityEngine.Vector3(0.31f, 0.85f));
+        vector = new UnityEngine.Vector3(0.31f, 0.85f);
         vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
         InstanceclammisButton = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(clammisButton, vector, UnityEngine.Quaternion.identity));
         UnityEngine.Vector3 clammisButtonPosition = InstanceclammisButton.position;
         clammisButtonPosition.z = -4;
         InstanceclammisButton.position = clammisButtonPosition;
-        vector = ((UnityEngine.Vector2)new UnityEngine.Vector3(0.31f, 0.96f));
+        vector = new UnityEngine.Vector3(0.31f, 0.96f);
         vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
         InstanceclammisPriceTag1 = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(clammisPriceTag1, vector, UnityEngine.Quaternion.identity));
         UnityEngine.Vector3 priceTagPosition = InstanceclammisPriceTag1.position;
@@ -138,7 +138,7 @@ public class SpawnMenuController : UnityEngine.MonoBehaviour {
         if (GoldScore.playersGold >= 400 && (!UnityEngine.PlayerPrefs.HasKey("claminfo") && showClam)) {
             UnityEngine.PlayerPrefs.SetInt("claminfo", 1);
             showClam = false;
-            vector = ((UnityEngine.Vector2)new UnityEngine.Vector3(0.36f, 0.6f));
+            vector = new UnityEngine.Vector3(0.36f, 0.6f);
             vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
             instanceclamInfoPanel = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(clamInfoPanel, vector, UnityEngine.Quaternion.identity));
             UnityEngine.Vector3 clamInfoPanelPosition = instanceclamInfoPanel.position;
@@ -222,7 +222,7 @@ public class SpawnMenuController : UnityEngine.MonoBehaviour {
                             ((UnityEngine.SpriteRenderer)InstanceclammisButton.gameObject.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = clammisButtonLvl2;
                             goldScoreLimit = goldScoreLimitLvl2;
                             UnityEngine.Object.Destroy(InstanceclammisPriceTag1.gameObject);
-                            vector = ((UnityEngine.Vector2)new UnityEngine.Vector3(0.31f, 0.96f));
+                            vector = new UnityEngine.Vector3(0.31f, 0.96f);
                             vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
                             InstanceclammisPriceTag2 = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(clammisPriceTag2, vector, UnityEngine.Quaternion.identity));
                             UnityEngine.Vector3 priceTag2Position = InstanceclammisPriceTag2.position;
@@ -233,7 +233,7 @@ public class SpawnMenuController : UnityEngine.MonoBehaviour {
                             ((UnityEngine.SpriteRenderer)instanceClammis.gameObject.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = clammislvl2;
                             goldScoreLimit = goldScoreLimitLvl3;
                             UnityEngine.Object.Destroy(InstanceclammisPriceTag2.gameObject);
-                            vector = ((UnityEngine.Vector2)new UnityEngine.Vector3(0.31f, 0.96f));
+                            vector = new UnityEngine.Vector3(0.31f, 0.96f);
                             vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
                             InstanceclammisPriceTag3 = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(clammisPriceTag3, vector, UnityEngine.Quaternion.identity));
                             UnityEngine.Vector3 priceTag3Position = InstanceclammisPriceTag3.position;
@@ -247,10 +247,10 @@ public class SpawnMenuController : UnityEngine.MonoBehaviour {
                         // point.
                         if (sceneLevel == 3) {
                             ((UnityEngine.SpriteRenderer)instanceClammis.gameObject.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).sprite = clammislvl3;
-                            UnityEngine.Object.Destroy((UnityEngine.BoxCollider)InstanceclammisButton.gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
+                            UnityEngine.Object.Destroy(InstanceclammisButton.gameObject.GetComponent(typeof(UnityEngine.BoxCollider)));
                             // A y of -0.02 places the light slightly below the bottom edge of the
                             // screen.
-                            vector = ((UnityEngine.Vector2)new UnityEngine.Vector3(0.7f, -0.02f));
+                            vector = new UnityEngine.Vector3(0.7f, -0.02f);
                             vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
                             instanceendOflevelLight = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(endOflevelLightprefab, vector, UnityEngine.Quaternion.identity));
                             // The end-of-level light is tipped 90 degrees around x from the
@@ -259,7 +259,7 @@ public class SpawnMenuController : UnityEngine.MonoBehaviour {
                             // The pearl and its sound are placed just below the clam's current
                             // world position. This is in world units, not in viewport coordinates
                             // like the other placements.
-                            vector = ((UnityEngine.Vector2)new UnityEngine.Vector3(instanceClammis.transform.position.x, instanceClammis.transform.position.y - 0.02f));
+                            vector = new UnityEngine.Vector3(instanceClammis.transform.position.x, instanceClammis.transform.position.y - 0.02f);
                             UnityEngine.AudioSource.PlayClipAtPoint(perlAppearSound, vector);
                             InstancePerlPrefab = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(perlPrefab, vector, UnityEngine.Quaternion.identity));
                             UnityEngine.Vector3 perlPosition = InstancePerlPrefab.position;
@@ -299,7 +299,7 @@ public class SpawnMenuController : UnityEngine.MonoBehaviour {
         // later sessions.
         if (!UnityEngine.PlayerPrefs.HasKey("sharkPanel")) {
             UnityEngine.PlayerPrefs.SetInt("sharkPanel", 1);
-            vector = ((UnityEngine.Vector2)new UnityEngine.Vector3(0.5f, 0.5f));
+            vector = new UnityEngine.Vector3(0.5f, 0.5f);
             vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
             instancesharkInfoPanel = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(sharkInfoPanel, vector, UnityEngine.Quaternion.identity));
             UnityEngine.Vector3 panelPosition = instancesharkInfoPanel.position;
@@ -324,7 +324,7 @@ public class SpawnMenuController : UnityEngine.MonoBehaviour {
         // "hideSquid" click.
         if (!UnityEngine.PlayerPrefs.HasKey("squidPanel")) {
             UnityEngine.PlayerPrefs.SetInt("squidPanel", 1);
-            vector = ((UnityEngine.Vector2)new UnityEngine.Vector3(0.5f, 0.5f));
+            vector = new UnityEngine.Vector3(0.5f, 0.5f);
             vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
             instancesquidInfoPanel = ((UnityEngine.Transform)UnityEngine.Object.Instantiate(squidInfoPanel, vector, UnityEngine.Quaternion.identity));
             UnityEngine.Vector3 panelPosition = instancesquidInfoPanel.position;

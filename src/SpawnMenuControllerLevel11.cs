@@ -307,7 +307,7 @@ public class SpawnMenuControllerLevel11 : MonoBehaviour
 							((SpriteRenderer)instanceClammis.gameObject.GetComponentInChildren(typeof(SpriteRenderer))).sprite = clammislvl3;
 							// Removing the collider stops the raycast from hitting the clam
 							// button, so the level cannot go past 3.
-							Destroy((BoxCollider)(InstanceclammisButton.gameObject.GetComponent(typeof(BoxCollider))));
+							Destroy(InstanceclammisButton.gameObject.GetComponent(typeof(BoxCollider)));
 							vector = new Vector3 (70/100.0f,-2/100.0f,0);
 							vector = Camera.main.ViewportToWorldPoint(vector);
 							instanceendOflevelLight = Instantiate(endOflevelLightprefab, vector, Quaternion.identity) as Transform;

@@ -498,7 +498,7 @@ public class SpawnMenuControllerLevel14 : MonoBehaviour {
 					{
 						instanceClammis.gameObject.GetComponentInChildren(typeof(SpriteRenderer)).GetComponent<SpriteRenderer>().sprite = clammislvl3;
 						//Level up button removed
-						Destroy(((BoxCollider)InstanceclammisButton.gameObject.GetComponent(typeof(BoxCollider))));
+						Destroy(InstanceclammisButton.gameObject.GetComponent(typeof(BoxCollider)));
 						// A viewport y of -0.02 is just below the bottom edge of the screen.
 						vector = new Vector2(0.7f,-0.02f);
 					

@@ -459,7 +459,7 @@ public class SpawnMenuControllerLevel19 : MonoBehaviour {
 								(((SpriteRenderer)(instanceClammis.gameObject.GetComponentInChildren(typeof(SpriteRenderer))))).sprite = clammislvl3;
 								// Removing the button's BoxCollider stops later raycasts from
 								// hitting it, which ends further upgrades after the third.
-								Destroy((BoxCollider)(InstanceclammisButton.gameObject.GetComponent(typeof(BoxCollider))));
+								Destroy(InstanceclammisButton.gameObject.GetComponent(typeof(BoxCollider)));
 								
 									// A viewport y of -0.02 places the end-of-level light just
 									// below the bottom edge of the screen, and the rotation turns

@@ -267,7 +267,7 @@ public class SpawnMenuControllerLevel4 : MonoBehaviour {
 							((SpriteRenderer)instanceClammis.gameObject.GetComponentInChildren(typeof(SpriteRenderer))).sprite = clammislvl3;
 							// Removing the button's collider stops raycasts hitting it, so no
 							// stage past 3 can be bought.
-							Destroy((BoxCollider)InstanceclammisButton.gameObject.GetComponent(typeof(BoxCollider)));
+							Destroy(InstanceclammisButton.gameObject.GetComponent(typeof(BoxCollider)));
 							vector = new Vector2(0.7f,-0.02f);
 							vector = UnityEngine.Camera.main.ViewportToWorldPoint(vector);
 							instanceendOflevelLight = Instantiate(endOflevelLightprefab,vector,Quaternion.identity) as Transform;

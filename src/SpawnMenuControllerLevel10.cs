@@ -308,7 +308,7 @@ public class SpawnMenuControllerLevel10 : MonoBehaviour
                         GoldScore.playersGold -= (this.goldScoreLimit);
                         if (this.sceneLevel == 1)
                         {
-                            ((SpriteRenderer)((GameObject)this.InstanceclammisButton.gameObject).GetComponentInChildren(typeof(SpriteRenderer))).sprite = this.clammisButtonLvl2;
+                            ((SpriteRenderer)this.InstanceclammisButton.gameObject.GetComponentInChildren(typeof(SpriteRenderer))).sprite = this.clammisButtonLvl2;
                             this.goldScoreLimit = this.goldScoreLimitLvl2;
 
                             // Each level's price tag replaces the previous one in the same place
@@ -322,8 +322,8 @@ public class SpawnMenuControllerLevel10 : MonoBehaviour
                         }
                         else if (this.sceneLevel == 2)
                         {
-                            ((SpriteRenderer)((GameObject)this.InstanceclammisButton.gameObject).GetComponentInChildren(typeof(SpriteRenderer))).sprite = this.clammisButtonLvl3;
-                            ((SpriteRenderer)((GameObject)this.instanceClammis.gameObject).GetComponentInChildren(typeof(SpriteRenderer))).sprite = this.clammislvl2;
+                            ((SpriteRenderer)this.InstanceclammisButton.gameObject.GetComponentInChildren(typeof(SpriteRenderer))).sprite = this.clammisButtonLvl3;
+                            ((SpriteRenderer)this.instanceClammis.gameObject.GetComponentInChildren(typeof(SpriteRenderer))).sprite = this.clammislvl2;
                             this.goldScoreLimit = this.goldScoreLimitLvl3;
 
                             Destroy(this.InstanceclammisPriceTag2.gameObject);
@@ -338,11 +338,11 @@ public class SpawnMenuControllerLevel10 : MonoBehaviour
                         // on the purchase that takes sceneLevel to 3.
                         if (this.sceneLevel == 3)
                         {
-                            ((SpriteRenderer)((GameObject)this.instanceClammis.gameObject).GetComponentInChildren(typeof(SpriteRenderer))).sprite = this.clammislvl3;
+                            ((SpriteRenderer)this.instanceClammis.gameObject.GetComponentInChildren(typeof(SpriteRenderer))).sprite = this.clammislvl3;
 
                             // Removing the button's BoxCollider stops the ray from hitting it, so
                             // no more upgrades can be bought after level 3.
-                            Destroy(((GameObject)this.InstanceclammisButton.gameObject).GetComponent(typeof(BoxCollider)) as BoxCollider);
+                            Destroy(this.InstanceclammisButton.gameObject.GetComponent(typeof(BoxCollider)));
 
                             this.vector = new Vector3(0.7f, -0.02f);
                             this.vector = Camera.main.ViewportToWorldPoint(vector);

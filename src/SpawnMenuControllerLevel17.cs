@@ -339,7 +339,7 @@ public class SpawnMenuControllerLevel17 : MonoBehaviour
 						
 						// Removing the button's collider stops later raycasts from hitting the
 						// upgrade button. This block therefore runs once.
-						Destroy(InstanceclammisButton.gameObject.GetComponent(typeof(BoxCollider)) as BoxCollider);
+						Destroy(InstanceclammisButton.gameObject.GetComponent(typeof(BoxCollider)));
 						
 						
 						vector = new Vector3(0.7f,-0.02f);

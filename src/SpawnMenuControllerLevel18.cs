@@ -321,7 +321,7 @@ public class SpawnMenuControllerLevel18 : MonoBehaviour{
 
 							// Removing the collider stops the raycast from reaching the button, so
 							// no fourth upgrade can be bought.
-							Destroy(InstanceclammisButton.gameObject.GetComponent(typeof(BoxCollider)) as BoxCollider );
+							Destroy(InstanceclammisButton.gameObject.GetComponent(typeof(BoxCollider)));
 
 							//endOFlevelLight
 							vector = new Vector3(0.7f, -0.02f); // (x,y,z)

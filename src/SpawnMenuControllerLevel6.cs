@@ -308,7 +308,7 @@ public class SpawnMenuControllerLevel6 : MonoBehaviour
                             instanceClammis.gameObject.GetComponentInChildren<SpriteRenderer>().sprite = clammislvl3;
                             // Removing the button's collider stops later raycasts from hitting it,
                             // so a fourth upgrade cannot be bought.
-                            Destroy(InstanceclammisButton.gameObject.GetComponent(typeof(BoxCollider)) as BoxCollider);
+                            Destroy(InstanceclammisButton.gameObject.GetComponent(typeof(BoxCollider)));
 
                             vector = new Vector3(0.7f, -0.02f);
                             vector = Camera.main.ViewportToWorldPoint(vector);

@@ -365,10 +365,9 @@ public class SpawnMenuControllerLevel12 : MonoBehaviour
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			
 			instanceTigerShark = (Transform)Instantiate(prefabTigerShark2, vector, Quaternion.identity);
-			var num1 = 0;
-			var pos1 = instanceTigerShark.position;
-			pos1.z = num1;
-			instanceTigerShark.position = pos1;
+			var sharkPosition = instanceTigerShark.position;
+			sharkPosition.z = 0;
+			instanceTigerShark.position = sharkPosition;
 		}
 		else if (sharkType >= 4) 
 		     {
@@ -379,10 +378,9 @@ public class SpawnMenuControllerLevel12 : MonoBehaviour
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			
 			instanceTigerShark = (Transform)Instantiate(prefabTigerShark3, vector, Quaternion.identity);
-			var num2 = 0;
-			var pos2 = instanceTigerShark.position;
-			pos2.z = num2;
-			instanceTigerShark.position = pos2;
+			var sharkPosition = instanceTigerShark.position;
+			sharkPosition.z = 0;
+			instanceTigerShark.position = sharkPosition;
 		
 		}
 		else 
@@ -394,10 +392,9 @@ public class SpawnMenuControllerLevel12 : MonoBehaviour
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			
 			instanceTigerShark = (Transform)Instantiate(prefabTigerShark, vector, Quaternion.identity);
-			var num3 = 0;
-			var pos3 = instanceTigerShark.position;
-			pos3.z = num3;
-			instanceTigerShark.position = pos3;
+			var sharkPosition = instanceTigerShark.position;
+			sharkPosition.z = 0;
+			instanceTigerShark.position = sharkPosition;
 		}
 	}
 
@@ -415,10 +412,9 @@ public class SpawnMenuControllerLevel12 : MonoBehaviour
 			vector = Camera.main.ViewportToWorldPoint(vector);
 	
 			instanceprefabEvilSquid = (Transform)Instantiate(prefabEvilSquid, vector, Quaternion.identity);
-			var num1 = -5;
-			var pos1 = instanceprefabEvilSquid.position;
-			pos1.z = num1;
-			instanceprefabEvilSquid.position = pos1;
+			var extraSquidPosition = instanceprefabEvilSquid.position;
+			extraSquidPosition.z = -5;
+			instanceprefabEvilSquid.position = extraSquidPosition;
 			// Each squid is turned 90 degrees about z and placed at z = -5.
 			instanceprefabEvilSquid.Rotate (0,0,90);
 		}
@@ -433,10 +429,9 @@ public class SpawnMenuControllerLevel12 : MonoBehaviour
 				vector = Camera.main.ViewportToWorldPoint(vector);
 				
 				instanceprefabEvilSquid = (Transform)Instantiate(prefabEvilSquid, vector, Quaternion.identity);
-					var num2 = -5;
-					var pos2 = instanceprefabEvilSquid.position;
-					pos2.z = num2;
-					instanceprefabEvilSquid.position = pos2;
+					var extraSquidPosition = instanceprefabEvilSquid.position;
+					extraSquidPosition.z = -5;
+					instanceprefabEvilSquid.position = extraSquidPosition;
 				instanceprefabEvilSquid.Rotate (0, 0, 90);
 				}
 		}
@@ -447,10 +442,9 @@ public class SpawnMenuControllerLevel12 : MonoBehaviour
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			
 			instanceprefabEvilSquid = (Transform)Instantiate(prefabEvilSquid, vector, Quaternion.identity);
-		var num3 = -5;
-		var pos3 = instanceprefabEvilSquid.position;
-		pos3.z = num3;
-		instanceprefabEvilSquid.position = pos3;
+		var squidPosition = instanceprefabEvilSquid.position;
+		squidPosition.z = -5;
+		instanceprefabEvilSquid.position = squidPosition;
 			instanceprefabEvilSquid.Rotate (0, 0, 90);
 	}
 
@@ -468,10 +462,9 @@ public class SpawnMenuControllerLevel12 : MonoBehaviour
 				vector = Camera.main.ViewportToWorldPoint(vector);
 				
 				instanceprefabPufferfish = (Transform)Instantiate(prefabPufferfish, vector, Quaternion.identity);
-					var num6 = -5;
-					var pos6 = instanceprefabPufferfish.position;
-					pos6.z = num6;
-					instanceprefabPufferfish.position = pos6;
+					var pufferfishPosition = instanceprefabPufferfish.position;
+					pufferfishPosition.z = -5;
+					instanceprefabPufferfish.position = pufferfishPosition;
 		}
 		if (pufferType >= 3) 
 		    {
@@ -484,10 +477,9 @@ public class SpawnMenuControllerLevel12 : MonoBehaviour
 				vector = Camera.main.ViewportToWorldPoint(vector);
 				
 				instanceprefabPufferfish = (Transform)Instantiate(prefabPufferfish2, vector, Quaternion.identity);
-					var num5 = -5;
-					var pos5 = instanceprefabPufferfish.position;
-					pos5.z = num5;
-					instanceprefabPufferfish.position = pos5;
+					var pufferfishPosition = instanceprefabPufferfish.position;
+					pufferfishPosition.z = -5;
+					instanceprefabPufferfish.position = pufferfishPosition;
 			}
 		}
     }

@@ -154,30 +154,27 @@ public class SpawnMenuControllerLevel7 : MonoBehaviour{
 			vector = Camera.main.ViewportToWorldPoint(vector);
 
 			InstancenoobifshButton= (Transform)Instantiate(noobifshButton, vector, Quaternion.identity);
-			float ni_vz=-4;
-			Vector3 ni_v=InstancenoobifshButton.position;
-			ni_v.z =ni_vz;
-			InstancenoobifshButton.position = ni_v;
+			Vector3 noobifshButtonPosition = InstancenoobifshButton.position;
+			noobifshButtonPosition.z = -4;
+			InstancenoobifshButton.position = noobifshButtonPosition;
 			
 			//spawn the clam button
 			vector = new Vector2(0.31f,0.85f);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 
 			InstanceclammisButton= (Transform)Instantiate(clammisButton, vector, Quaternion.identity);
-			int cb_vz=-4;
-			Vector3 cb_v=InstanceclammisButton.position;
-			cb_v.z =cb_vz;
-			InstanceclammisButton.position = cb_v;
+			Vector3 clammisButtonPosition = InstanceclammisButton.position;
+			clammisButtonPosition.z = -4;
+			InstanceclammisButton.position = clammisButtonPosition;
 			
 			//clam price tag
 			
 			vector = new Vector2(0.31f,0.96f);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			InstanceclammisPriceTag1 = (Transform)Instantiate(clammisPriceTag1, vector, Quaternion.identity);
-			int cpt1_vz=-4;
-			Vector3 cpt1_v=InstanceclammisPriceTag1.position;
-			cpt1_v.z =cpt1_vz;
-			InstanceclammisPriceTag1.position = cpt1_v;
+			Vector3 priceTag1Position = InstanceclammisPriceTag1.position;
+			priceTag1Position.z = -4;
+			InstanceclammisPriceTag1.position = priceTag1Position;
 			
 			// Each timer gets its first random spawn time between its min and max, which are set
 			// on the component before the first squid or puffer window applies.
@@ -190,10 +187,9 @@ public class SpawnMenuControllerLevel7 : MonoBehaviour{
 			vector = new Vector2(0.7f, 0.1f);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			instanceClammis =(Transform)Instantiate(prefabClammis, vector, Quaternion.identity);
-			float ic_vz=6;
-			Vector3 ic_v=instanceClammis.position;
-			ic_v.z=ic_vz;
-			instanceClammis.position =ic_v;
+			Vector3 clammisPosition = instanceClammis.position;
+			clammisPosition.z = 6;
+			instanceClammis.position = clammisPosition;
 		}
 		
 		public virtual void  Update (){
@@ -213,10 +209,9 @@ public class SpawnMenuControllerLevel7 : MonoBehaviour{
 				vector = Camera.main.ViewportToWorldPoint(vector);
 				instanceDangerText= (Transform)Instantiate(DangerText, vector,
 					 Quaternion.identity);
-				int dt_vz=-7;
-				Vector3 dt_v=instanceDangerText.position;
-					dt_v.z = dt_vz;
-				instanceDangerText.position = dt_v;
+				Vector3 dangerTextPosition = instanceDangerText.position;
+					dangerTextPosition.z = -7;
+				instanceDangerText.position = dangerTextPosition;
 					}
 			if (instancedangerLoopSound == null) {
 				vector=new Vector2(0.5f, 0.5f);
@@ -331,10 +326,9 @@ public class SpawnMenuControllerLevel7 : MonoBehaviour{
 							vector = new Vector2(0.31f,0.96f);
 							vector = Camera.main.ViewportToWorldPoint(vector);
 						InstanceclammisPriceTag2 = (Transform)Instantiate(clammisPriceTag2, vector, Quaternion.identity);
-							float cpt2_vz=-4;
-							Vector3 cpt2_v=InstanceclammisPriceTag2.position;
-							cpt2_v.z =cpt2_vz;
-							InstanceclammisPriceTag2.position = cpt2_v;
+							Vector3 priceTag2Position = InstanceclammisPriceTag2.position;
+							priceTag2Position.z = -4;
+							InstanceclammisPriceTag2.position = priceTag2Position;
 							
 						}
 						else if( sceneLevel == 2){
@@ -345,10 +339,9 @@ public class SpawnMenuControllerLevel7 : MonoBehaviour{
 							vector = new Vector2(0.31f,0.96f);
 							vector = Camera.main.ViewportToWorldPoint(vector);
 						InstanceclammisPriceTag3 = (Transform)Instantiate(clammisPriceTag3, vector, Quaternion.identity);
-							int cpt3_vz=-4;
-							Vector3 cpt3_v=InstanceclammisPriceTag3.position;
-							cpt3_v.z =cpt3_vz;
-							InstanceclammisPriceTag3.position = cpt3_v;
+							Vector3 priceTag3Position = InstanceclammisPriceTag3.position;
+							priceTag3Position.z = -4;
+							InstanceclammisPriceTag3.position = priceTag3Position;
 						}
 						Debug.Log(sceneLevel);
 						// Level 3 is final: removing the button's BoxCollider stops the raycast
@@ -366,10 +359,9 @@ public class SpawnMenuControllerLevel7 : MonoBehaviour{
 							vector = new Vector2(instanceClammis.transform.position.x, instanceClammis.transform.position.y-0.02f);
 							//spawn the final perl
 							InstancePerlPrefab = (Transform)Instantiate(perlPrefab, vector, Quaternion.identity);
-							int pl_vz=4;
-							Vector3 pl_v=InstancePerlPrefab.position;
-							pl_v.z=pl_vz;
-							InstancePerlPrefab.position =pl_v;
+							Vector3 perlPosition = InstancePerlPrefab.position;
+							perlPosition.z = 4;
+							InstancePerlPrefab.position = perlPosition;
 						}
 						}
 					}
@@ -395,10 +387,9 @@ public class SpawnMenuControllerLevel7 : MonoBehaviour{
 
 				instanceprefabPufferfish = (Transform)Instantiate(prefabPufferfish2, vector,
 	                           Quaternion.identity);
-				int pf_vz =-5;
-				Vector3 pf_v=instanceprefabPufferfish.position;
-				pf_v.z =pf_vz;
-				instanceprefabPufferfish.position =pf_v;
+				Vector3 pufferfishPosition = instanceprefabPufferfish.position;
+				pufferfishPosition.z = -5;
+				instanceprefabPufferfish.position = pufferfishPosition;
 			}
 			else{
 				randomXPufferfishSpawn = Random.Range(MinRandomXPufferfishSpawn, MaxRandomXPufferfishSpawn);
@@ -409,10 +400,9 @@ public class SpawnMenuControllerLevel7 : MonoBehaviour{
 
 				instanceprefabPufferfish = (Transform)Instantiate(prefabPufferfish, vector,
 	                           Quaternion.identity);
-				int pf2_vz =-5;
-				Vector3 pf2_v=instanceprefabPufferfish.position;
-				pf2_v.z =pf2_vz;
-				instanceprefabPufferfish.position =pf2_v;	
+				Vector3 pufferfishPosition = instanceprefabPufferfish.position;
+				pufferfishPosition.z = -5;
+				instanceprefabPufferfish.position = pufferfishPosition;
 			}				
 		}
 		
@@ -429,10 +419,9 @@ public class SpawnMenuControllerLevel7 : MonoBehaviour{
 
 				instanceprefabEvilSquid = (Transform)Instantiate(prefabEvilSquid, vector,
 	                           Quaternion.identity);
-				int iES_vz =-5;
-				Vector3 iES_v=instanceprefabEvilSquid.position;
-				iES_v.z=iES_vz;
-				instanceprefabEvilSquid.position =iES_v;
+				Vector3 extraSquidPosition = instanceprefabEvilSquid.position;
+				extraSquidPosition.z = -5;
+				instanceprefabEvilSquid.position = extraSquidPosition;
 				instanceprefabEvilSquid.Rotate(0,0,90);
 			}
 			randomXSquidhSpawn = Random.Range(MinRandomXSquidSpawn, MaxRandomXSquidSpawn);
@@ -443,10 +432,9 @@ public class SpawnMenuControllerLevel7 : MonoBehaviour{
 
 				instanceprefabEvilSquid = (Transform)Instantiate(prefabEvilSquid, vector,
 	                           Quaternion.identity);
-				int iES2_vz =-5;
-				Vector3 iES2_v=instanceprefabEvilSquid.position;
-				iES2_v.z= iES2_vz;
-				instanceprefabEvilSquid.position =iES2_v;					
+				Vector3 squidPosition = instanceprefabEvilSquid.position;
+				squidPosition.z = -5;
+				instanceprefabEvilSquid.position = squidPosition;
 				instanceprefabEvilSquid.Rotate(0,0,90);
 					
 		}
@@ -461,10 +449,9 @@ public class SpawnMenuControllerLevel7 : MonoBehaviour{
 			instanceprefabDeepfishDrag = (Transform)Instantiate(prefabDeepfishDrag, vector,
                            Quaternion.identity);
 			// The deepfish is placed at z 0, between the clam and the buttons.
-			int idfd_vz = 0;
-			Vector3 idfd_v=instanceprefabDeepfishDrag.position;
-			idfd_v.z=idfd_vz;
-			instanceprefabDeepfishDrag.position =idfd_v;
+			Vector3 deepfishPosition = instanceprefabDeepfishDrag.position;
+			deepfishPosition.z = 0;
+			instanceprefabDeepfishDrag.position = deepfishPosition;
 		}
 		
 		/// <summary>

@@ -131,25 +131,22 @@ public class SpawnMenuControllerLevel8 : MonoBehaviour {
 		InstancenoobifshButton = Instantiate (noobifshButton, vector, Quaternion.identity) as Transform;
 		// Buttons and price tags share depth -4. The danger text uses -7, the info panel -8 and
 		// the clam 6, and these values decide which objects overlap which.
-		var z = -4;
 		var temp = InstancenoobifshButton.position;
-		temp.z = z;
+		temp.z = -4;
 		InstancenoobifshButton.position = temp;
 		
 		vector = new Vector3 (0.31f,0.85f);
 		vector = Camera.main.ViewportToWorldPoint(vector);
 		InstanceclammisButton = Instantiate (clammisButton, vector, Quaternion.identity) as Transform;
-		z = -4;
 		temp = InstanceclammisButton.position;
-		temp.z = z;
+		temp.z = -4;
 		InstanceclammisButton.position = temp;
 		
 		vector = new Vector3 (0.31f,0.96f);
 		vector = Camera.main.ViewportToWorldPoint(vector);
 		InstanceclammisPriceTag1 = Instantiate (clammisPriceTag1, vector, Quaternion.identity) as Transform;
-		z = -4;
 		temp = InstanceclammisPriceTag1.position;
-		temp.z = z;
+		temp.z = -4;
 		InstanceclammisPriceTag1.position = temp;
 		
 		// The first wait for each enemy type comes from its inspector range. Later waits are drawn
@@ -163,9 +160,8 @@ public class SpawnMenuControllerLevel8 : MonoBehaviour {
 		vector = new Vector2(0.7f,0.1f); 
 		vector = Camera.main.ViewportToWorldPoint(vector);
 		instanceClammis = Instantiate (prefabClammis, vector, Quaternion.identity) as Transform;
-		z = 6;
 		temp = instanceClammis.position;
-		temp.z = z;
+		temp.z = 6;
 		instanceClammis.position = temp;
 		
 		
@@ -183,7 +179,6 @@ public class SpawnMenuControllerLevel8 : MonoBehaviour {
 		
 		randomBubbleTimer += Time.deltaTime;
 
-		int z;
 		Vector3 temp;
 
 		// The warning starts 3 seconds before any of the three spawn timers fires. It stays up
@@ -198,9 +193,8 @@ public class SpawnMenuControllerLevel8 : MonoBehaviour {
 				vector = new Vector2(0.5f,0.3f); 
 				vector = Camera.main.ViewportToWorldPoint(vector);
 				instanceDangerText  = Instantiate (DangerText, vector, Quaternion.identity) as Transform;
-				z = -7;
 				temp =   instanceDangerText.position;
-				temp.z = z;
+				temp.z = -7;
 				instanceDangerText.position = temp;
 			}
 		
@@ -344,9 +338,8 @@ public class SpawnMenuControllerLevel8 : MonoBehaviour {
 							vector = new Vector3 (0.31f,0.96f);
 							vector = Camera.main.ViewportToWorldPoint(vector);
 							InstanceclammisPriceTag2 = Instantiate (clammisPriceTag2, vector, Quaternion.identity) as Transform;
-							z = -4;
 							temp = InstanceclammisPriceTag2.position;
-							temp.z = z;
+							temp.z = -4;
 							InstanceclammisPriceTag2.position = temp;
 							
 						}else if (sceneLevel == 2){
@@ -358,9 +351,8 @@ public class SpawnMenuControllerLevel8 : MonoBehaviour {
 							vector = new Vector3 (0.31f,0.96f);
 							vector = Camera.main.ViewportToWorldPoint(vector);
 							InstanceclammisPriceTag3 = Instantiate (clammisPriceTag3, vector, Quaternion.identity) as Transform;
-							z = -4;
 							temp = InstanceclammisPriceTag3.position;
-							temp.z = z;
+							temp.z = -4;
 							InstanceclammisPriceTag3.position = temp;
 						}
 						Debug.Log(sceneLevel);
@@ -385,9 +377,8 @@ public class SpawnMenuControllerLevel8 : MonoBehaviour {
 							//Perl Instantiate
 							vector = new Vector3 (instanceClammis.transform.position.x,instanceClammis.transform.position.y-0.02f);
 							InstancePerlPrefab = Instantiate (perlPrefab, vector, Quaternion.identity) as Transform;
-							z = 4;
 							temp = InstancePerlPrefab.position;
-							temp.z = z;
+							temp.z = 4;
 							InstancePerlPrefab.position = temp;
 						}
 					}
@@ -418,7 +409,6 @@ public class SpawnMenuControllerLevel8 : MonoBehaviour {
 	}
 	
 	public void spawnBomberShark(){
-		int z;
 		Vector3 temp;
 
 		// The key is stored before the panel is shown, so the bomber shark info panel appears only
@@ -430,9 +420,8 @@ public class SpawnMenuControllerLevel8 : MonoBehaviour {
 			vector = new Vector3 (0.5f,0.5f);
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			instancebomberfishInfoPanel = Instantiate (bomberfishInfoPanel, vector, Quaternion.identity) as Transform;
-			z = -8;
 			temp = instancebomberfishInfoPanel.position;
-			temp.z = z;
+			temp.z = -8;
 			instancebomberfishInfoPanel.position = temp;
 			Time.timeScale = 0;
 		}
@@ -449,9 +438,8 @@ public class SpawnMenuControllerLevel8 : MonoBehaviour {
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			
 			instanceBomberShark = Instantiate (BomberShark2, vector, Quaternion.identity) as Transform;
-			z = 0;
 			temp = instanceBomberShark.position;
-			temp.z = z;
+			temp.z = 0;
 			instanceBomberShark.position = temp;
 
 		}else{
@@ -463,16 +451,14 @@ public class SpawnMenuControllerLevel8 : MonoBehaviour {
 		vector = Camera.main.ViewportToWorldPoint(vector);
 		
 		instanceBomberShark = Instantiate (BomberShark, vector, Quaternion.identity) as Transform;
-		z = 0;
 		temp = instanceBomberShark.position;
-		temp.z = z;
+		temp.z = 0;
 		instanceBomberShark.position = temp;
 		
 		}
 	}//spawnBomberShark
 	
 	public void spawnPufferfish(){
-			int z;
 			Vector3 temp;
 		
 			// When the earlier-wave count is 4, 5, 7 or 11, this extra pufferfish is spawned as
@@ -486,9 +472,8 @@ public class SpawnMenuControllerLevel8 : MonoBehaviour {
 				vector = Camera.main.ViewportToWorldPoint(vector);
 		
 				instanceprefabPufferfish = Instantiate (prefabPufferfish, vector, Quaternion.identity) as Transform;
-				z = -5;
 				temp = instanceprefabPufferfish.position;
-				temp.z = z;
+				temp.z = -5;
 				instanceprefabPufferfish.position = temp;
 			
 			}
@@ -500,15 +485,13 @@ public class SpawnMenuControllerLevel8 : MonoBehaviour {
 			vector = Camera.main.ViewportToWorldPoint(vector);
 			
 			instanceprefabPufferfish = Instantiate (prefabPufferfish, vector, Quaternion.identity) as Transform;
-			z = -5;
 			temp = instanceprefabPufferfish.position;
-			temp.z = z;
+			temp.z = -5;
 			instanceprefabPufferfish.position = temp;
 
 	}//spawnPufferfish
 	
 	public void spawnDeepfishBlack(){
-		int z;
 		Vector3 temp;
 
 		randomXDeepfishBlackSpawn = Random.Range(MinRandomXDeepfishBlackSpawn, MaxRandomXDeepfishBlackSpawn);
@@ -518,9 +501,8 @@ public class SpawnMenuControllerLevel8 : MonoBehaviour {
 		vector = Camera.main.ViewportToWorldPoint(vector);
 		
 		instanceprefabDeepfishBlack = Instantiate (prefabDeepfishBlack, vector, Quaternion.identity) as Transform;
-		z = -8;
 		temp = instanceprefabDeepfishBlack.position;
-		temp.z = z;
+		temp.z = -8;
 		instanceprefabDeepfishBlack.position = temp;
 	}//spawnDeepfishBlack
 	

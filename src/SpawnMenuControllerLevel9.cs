@@ -35,30 +35,27 @@ public class SpawnMenuControllerLevel9 : MonoBehaviour
         vector = new Vector2(0.07f, 0.85f);
         vector = Camera.main.ViewportToWorldPoint(vector);
         InstancenoobifshButton = Instantiate(noobifshButton, vector, Quaternion.identity);
-        int z = -4;
-        Vector3 pos = InstancenoobifshButton.position;
+        Vector3 noobifshButtonPosition = InstancenoobifshButton.position;
         // Overwriting z after Instantiate sets the draw depth. The buttons and price tags all use
         // -4.
-        pos.z = z;
-        InstancenoobifshButton.position = pos;
+        noobifshButtonPosition.z = -4;
+        InstancenoobifshButton.position = noobifshButtonPosition;
 
         //upgrade weapon button and icon
         vector = new Vector2(0.31f, 0.85f);
         vector = Camera.main.ViewportToWorldPoint(vector);
         InstanceclammisButton = Instantiate(clammisButton, vector, Quaternion.identity);
-        z = -4;
-        Vector3 pos1 = InstanceclammisButton.position;
-        pos1.z = z;
-        InstanceclammisButton.position = pos1;
+        Vector3 clammisButtonPosition = InstanceclammisButton.position;
+        clammisButtonPosition.z = -4;
+        InstanceclammisButton.position = clammisButtonPosition;
 
         //upgradeweaponprice
         vector = new Vector2(0.31f, 0.96f);
         vector = Camera.main.ViewportToWorldPoint(vector);
         InstanceclammisPriceTag1 = Instantiate(clammisPriceTag1, vector, Quaternion.identity);
-        int h = -4;
-        Vector3 pos2 = InstanceclammisPriceTag1.position;
-        pos2.z = h;
-        InstanceclammisPriceTag1.position = pos2;
+        Vector3 priceTag1Position = InstanceclammisPriceTag1.position;
+        priceTag1Position.z = -4;
+        InstanceclammisPriceTag1.position = priceTag1Position;
 
         // Float Random.Range includes both ends. Each enemy type gets its own first delay between
         // its min and max.
@@ -70,10 +67,9 @@ public class SpawnMenuControllerLevel9 : MonoBehaviour
         vector = new Vector2(0.7f, 0.1f);
         vector = Camera.main.ViewportToWorldPoint(vector);
         instanceClammis = Instantiate(prefabClammis, vector, Quaternion.identity);
-        int y = 6;
-        Vector3 pos3 = instanceClammis.position;
-        pos3.z = y;
-        instanceClammis.position = pos3;
+        Vector3 clammisPosition = instanceClammis.position;
+        clammisPosition.z = 6;
+        instanceClammis.position = clammisPosition;
     }
 
     public void Update()
@@ -100,10 +96,9 @@ public class SpawnMenuControllerLevel9 : MonoBehaviour
                 vector = Camera.main.ViewportToWorldPoint(vector);
                 instanceDangerText = Instantiate(DangerText, vector, Quaternion.identity);
                 // A z of -7 keeps the warning in front of the buttons and the pufferfish.
-                int t = -7;
-                Vector3 pos6 = instanceDangerText.position;
-                pos6.z = t;
-                instanceDangerText.position = pos6;
+                Vector3 dangerTextPosition = instanceDangerText.position;
+                dangerTextPosition.z = -7;
+                instanceDangerText.position = dangerTextPosition;
             }
 
             // The same one-instance rule applies to the alarm loop, which is a prefab Transform
@@ -213,10 +208,9 @@ public class SpawnMenuControllerLevel9 : MonoBehaviour
                                 vector = new Vector2(0.31f, 0.96f);
                                 vector = Camera.main.ViewportToWorldPoint(vector);
                                 InstanceclammisPriceTag2 = Instantiate(clammisPriceTag2, vector, Quaternion.identity);
-                                int h = -4;
-                                Vector3 pos2 = InstanceclammisPriceTag2.position;
-                                pos2.z = h;
-                                InstanceclammisPriceTag2.position = pos2;
+                                Vector3 priceTag2Position = InstanceclammisPriceTag2.position;
+                                priceTag2Position.z = -4;
+                                InstanceclammisPriceTag2.position = priceTag2Position;
                             }
                             else if (sceneLevel == 2)
                             {
@@ -230,10 +224,9 @@ public class SpawnMenuControllerLevel9 : MonoBehaviour
                                 vector = new Vector2(0.31f, 0.96f);
                                 vector = Camera.main.ViewportToWorldPoint(vector);
                                 InstanceclammisPriceTag3 = Instantiate(clammisPriceTag3, vector, Quaternion.identity);
-                                int h = -4;
-                                Vector3 pos2 = InstanceclammisPriceTag3.position;
-                                pos2.z = h;
-                                InstanceclammisPriceTag3.position = pos2;
+                                Vector3 priceTag3Position = InstanceclammisPriceTag3.position;
+                                priceTag3Position.z = -4;
+                                InstanceclammisPriceTag3.position = priceTag3Position;
                             }
                         Debug.Log(sceneLevel);
                         //sceneLevel == 3 = won
@@ -254,10 +247,9 @@ public class SpawnMenuControllerLevel9 : MonoBehaviour
                             vector = new Vector2(instanceClammis.transform.position.x, instanceClammis.transform.position.y-0.02f );
                              InstancePerlPrefab = Instantiate(perlPrefab, vector, Quaternion.identity);
                              // A z of 4 puts the pearl in front of the clam at 6.
-                             int i = 4;
-                             Vector3 pos4 = InstancePerlPrefab.position;
-                             pos4.z = i;
-                             InstancePerlPrefab.position = pos4;
+                             Vector3 perlPosition = InstancePerlPrefab.position;
+                             perlPosition.z = 4;
+                             InstancePerlPrefab.position = perlPosition;
                         }
                     }
                 }
@@ -303,10 +295,9 @@ public class SpawnMenuControllerLevel9 : MonoBehaviour
                 vector = new Vector2(randomXSharkSpawn, randomYSharkSpawn);
                 vector = Camera.main.ViewportToWorldPoint(vector);
                 instanceGreatShark = Instantiate(prefabGreatShark2, vector, Quaternion.identity);
-                int z = 0;
-                Vector3 pos = instanceGreatShark.position;
-                pos.z = z;
-                instanceGreatShark.position = pos;
+                Vector3 sharkPosition = instanceGreatShark.position;
+                sharkPosition.z = 0;
+                instanceGreatShark.position = sharkPosition;
             }
         }
         else
@@ -320,10 +311,9 @@ public class SpawnMenuControllerLevel9 : MonoBehaviour
                 vector = Camera.main.ViewportToWorldPoint(vector);
 
                 instanceGreatShark = Instantiate(prefabGreatShark, vector, Quaternion.identity);
-                int z = 0;
-                Vector3 pos = instanceGreatShark.position;
-                pos.z = z;
-                instanceGreatShark.position = pos;
+                Vector3 sharkPosition = instanceGreatShark.position;
+                sharkPosition.z = 0;
+                instanceGreatShark.position = sharkPosition;
             }
         }
     }
@@ -341,10 +331,9 @@ public class SpawnMenuControllerLevel9 : MonoBehaviour
                 vector = new Vector2(randomXPufferfishSpawn, randomYPufferfishSpawn);
                 vector = Camera.main.ViewportToWorldPoint(vector);
                 instanceprefabPufferfish = Instantiate(prefabPufferfish2, vector, Quaternion.identity);
-                int z = -5;
-                Vector3 pos = instanceprefabPufferfish.position;
-                pos.z = z;
-                instanceprefabPufferfish.position = pos;
+                Vector3 pufferfishPosition = instanceprefabPufferfish.position;
+                pufferfishPosition.z = -5;
+                instanceprefabPufferfish.position = pufferfishPosition;
             }
         }
         else
@@ -358,10 +347,9 @@ public class SpawnMenuControllerLevel9 : MonoBehaviour
                 vector = Camera.main.ViewportToWorldPoint(vector);
 
                 instanceprefabPufferfish = Instantiate(prefabPufferfish, vector, Quaternion.identity);
-                int z = -5;
-                Vector3 pos = instanceprefabPufferfish.position;
-                pos.z = z;
-                instanceprefabPufferfish.position = pos;
+                Vector3 pufferfishPosition = instanceprefabPufferfish.position;
+                pufferfishPosition.z = -5;
+                instanceprefabPufferfish.position = pufferfishPosition;
             }
         }
     }
@@ -378,10 +366,9 @@ public class SpawnMenuControllerLevel9 : MonoBehaviour
         vector = Camera.main.ViewportToWorldPoint(vector);
 
         instanceprefabDeepfishBlack = Instantiate(prefabDeepfishBlack, vector, Quaternion.identity);
-        int z = -8;
-        Vector3 pos = instanceprefabDeepfishBlack.position;
-        pos.z = z;
-        instanceprefabDeepfishBlack.position = pos;
+        Vector3 deepfishPosition = instanceprefabDeepfishBlack.position;
+        deepfishPosition.z = -8;
+        instanceprefabDeepfishBlack.position = deepfishPosition;
     }
 
     /// <summary>

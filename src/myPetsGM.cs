@@ -143,10 +143,9 @@ public class myPetsGM : MonoBehaviour
         // This Translate has no lasting effect on depth, because z is set to exactly 10 right
         // after. Only the explicit assignment decides the background's depth.
         instanceBG.transform.Translate(0, 0, 10);
-        var pos = (float) 10;
-        var tempPos = instanceBG.position;
-        tempPos.z = pos;
-        instanceBG.position = tempPos;
+        var bgPosition = instanceBG.position;
+        bgPosition.z = 10;
+        instanceBG.position = bgPosition;
 
 
         // Viewport (0.1, 0.1) is near the bottom-left corner. On a 1000 by 600 screen that is
@@ -158,10 +157,9 @@ public class myPetsGM : MonoBehaviour
 
         // Sets the button to z = -3, in front of the pets at 0. Taps therefore reach the button's
         // collider before any pet behind it.
-        var pos2 = (float) -3;
-        var tempPos2 = instancePrefabMenuButton.position;
-        tempPos2.z = pos2;
-        instancePrefabMenuButton.position = tempPos2;
+        var menuButtonPosition = instancePrefabMenuButton.position;
+        menuButtonPosition.z = -3;
+        instancePrefabMenuButton.position = menuButtonPosition;
 
         // Only the key's presence matters, never its value. The key is written before the panel is
         // shown, so the hint appears on the first visit and never again on the same device.
@@ -175,10 +173,9 @@ public class myPetsGM : MonoBehaviour
             InstanceinfoPanel = Instantiate(infoPanel, AspectBGVector, Quaternion.identity);
             // At z = -7 the hint sits in front of everything, so the first raycast hit while it is
             // open is its OK button and not a pet.
-            var pos5 = (float) -7;
-            var tempPos5 = InstanceinfoPanel.position;
-            tempPos5.z = pos5;
-            InstanceinfoPanel.position = tempPos5;
+            var infoPanelPosition = InstanceinfoPanel.position;
+            infoPanelPosition.z = -7;
+            InstanceinfoPanel.position = infoPanelPosition;
         }
 
         spawnOwnedPets();
@@ -224,9 +221,8 @@ public class myPetsGM : MonoBehaviour
 
                         AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
                         InstanceturtleInfo = Instantiate(turtleInfo, AspectBGVector, Quaternion.identity);
-                        int posturtleInfo = -3;
                         Vector3 tempPosturtleInfo = InstanceturtleInfo.position;
-                        tempPosturtleInfo.z = posturtleInfo;
+                        tempPosturtleInfo.z = -3;
                         InstanceturtleInfo.position = tempPosturtleInfo;
                     }
                 }
@@ -254,9 +250,8 @@ public class myPetsGM : MonoBehaviour
 
                         AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
                         InstanceboatInfo = Instantiate(boatInfo, AspectBGVector, Quaternion.identity);
-                        int posboatInfo = -3;
                         Vector3 tempPosboatInfo = InstanceboatInfo.position;
-                        tempPosboatInfo.z = posboatInfo;
+                        tempPosboatInfo.z = -3;
                         InstanceboatInfo.position = tempPosboatInfo;
                     }
                 }
@@ -279,9 +274,8 @@ public class myPetsGM : MonoBehaviour
 
                         AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
                         Instanceboat2Info = Instantiate(boat2Info, AspectBGVector, Quaternion.identity);
-                        int posboat2Info = -3;
                         Vector3 tempPosboat2Info = Instanceboat2Info.position;
-                        tempPosboat2Info.z = posboat2Info;
+                        tempPosboat2Info.z = -3;
                         Instanceboat2Info.position = tempPosboat2Info;
                     }
                 }
@@ -305,9 +299,8 @@ public class myPetsGM : MonoBehaviour
 
                         AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
                         Instanceboat3Info = Instantiate(boat3Info, AspectBGVector, Quaternion.identity);
-                        int posboat3Info = -3;
                         Vector3 tempPosboat3Info = Instanceboat3Info.position;
-                        tempPosboat3Info.z = posboat3Info;
+                        tempPosboat3Info.z = -3;
                         Instanceboat3Info.position = tempPosboat3Info;
                     }
                 }
@@ -331,9 +324,8 @@ public class myPetsGM : MonoBehaviour
 
                         AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
                         InstancemotherFishInfo = Instantiate(motherFishInfo, AspectBGVector, Quaternion.identity);
-                        int posmotherFishInfo = -3;
                         Vector3 tempPosmotherFishInfo = InstancemotherFishInfo.position;
-                        tempPosmotherFishInfo.z = posmotherFishInfo;
+                        tempPosmotherFishInfo.z = -3;
                         InstancemotherFishInfo.position = tempPosmotherFishInfo;
                     }
                 }
@@ -356,9 +348,8 @@ public class myPetsGM : MonoBehaviour
 
                         AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
                         InstancecrabInfo = Instantiate(crabInfo, AspectBGVector, Quaternion.identity);
-                        int poscrabInfo = -3;
                         Vector3 tempPoscrabInfo = InstancecrabInfo.position;
-                        tempPoscrabInfo.z = poscrabInfo;
+                        tempPoscrabInfo.z = -3;
                         InstancecrabInfo.position = tempPoscrabInfo;
                     }
                 }
@@ -381,9 +372,8 @@ public class myPetsGM : MonoBehaviour
 
                         AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
                         Instancecrab2Info = Instantiate(crab2Info, AspectBGVector, Quaternion.identity);
-                        int poscrab2Info = -3;
                         Vector3 tempPoscrab2Info = Instancecrab2Info.position;
-                        tempPoscrab2Info.z = poscrab2Info;
+                        tempPoscrab2Info.z = -3;
                         Instancecrab2Info.position = tempPoscrab2Info;
                     }
                 }
@@ -406,9 +396,8 @@ public class myPetsGM : MonoBehaviour
 
                         AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
                         InstanceseahorseInfo = Instantiate(seahorseInfo, AspectBGVector, Quaternion.identity);
-                        int posseahorseInfo = -3;
                         Vector3 tempPosseahorseInfo = InstanceseahorseInfo.position;
-                        tempPosseahorseInfo.z = posseahorseInfo;
+                        tempPosseahorseInfo.z = -3;
                         InstanceseahorseInfo.position = tempPosseahorseInfo;
                     }
                 }
@@ -431,9 +420,8 @@ public class myPetsGM : MonoBehaviour
 
                         AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
                         InstancegoldfishInfo = Instantiate(goldfishInfo, AspectBGVector, Quaternion.identity);
-                        int posgoldInfo = -3;
                         Vector3 tempPosgoldInfo = InstancegoldfishInfo.position;
-                        tempPosgoldInfo.z = posgoldInfo;
+                        tempPosgoldInfo.z = -3;
                         InstancegoldfishInfo.position = tempPosgoldInfo;
                     }
                 }
@@ -456,9 +444,8 @@ public class myPetsGM : MonoBehaviour
 
                         AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
                         InstanceangelInfo = Instantiate(angelInfo, AspectBGVector, Quaternion.identity);
-                        int posangelInfo = -3;
                         Vector3 tempPosangelInfo = InstanceangelInfo.position;
-                        tempPosangelInfo.z = posangelInfo;
+                        tempPosangelInfo.z = -3;
                         InstanceangelInfo.position = tempPosangelInfo;
                     }
                 }
@@ -481,9 +468,8 @@ public class myPetsGM : MonoBehaviour
 
                         AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
                         InstanceeelInfo = Instantiate(eelInfo, AspectBGVector, Quaternion.identity);
-                        int poseelInfo = -3;
                         Vector3 tempPoseelInfo = InstanceeelInfo.position;
-                        tempPoseelInfo.z = poseelInfo;
+                        tempPoseelInfo.z = -3;
                         InstanceeelInfo.position = tempPoseelInfo;
                     }
                 }
@@ -506,9 +492,8 @@ public class myPetsGM : MonoBehaviour
 
                         AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
                         InstancefatherfishInfo = Instantiate(fatherfishInfo, AspectBGVector, Quaternion.identity);
-                        var posfatherfishInfo = -3;
                         Vector3 tempPosfatherfishInfo = InstancefatherfishInfo.position;
-                        tempPosfatherfishInfo.z = posfatherfishInfo;
+                        tempPosfatherfishInfo.z = -3;
                         InstancefatherfishInfo.position = tempPosfatherfishInfo;
                     }
                 }
@@ -531,9 +516,8 @@ public class myPetsGM : MonoBehaviour
 
                         AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
                         InstanceetwinhorsesInfo = Instantiate(twinhorsesInfo, AspectBGVector, Quaternion.identity);
-                        int posetwinhorsesInfo = -3;
                         Vector3 tempPosetwinhorsesInfo = InstanceetwinhorsesInfo.position;
-                        tempPosetwinhorsesInfo.z = posetwinhorsesInfo;
+                        tempPosetwinhorsesInfo.z = -3;
                         InstanceetwinhorsesInfo.position = tempPosetwinhorsesInfo;
                     }
                 }
@@ -556,9 +540,8 @@ public class myPetsGM : MonoBehaviour
 
                         AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
                         InstancearmorTurtleInfo = Instantiate(armorTurtleInfo, AspectBGVector, Quaternion.identity);
-                        int posarmorturtleInfo = -3;
                         Vector3 tempPosarmorturtleInfo = InstancearmorTurtleInfo.position;
-                        tempPosarmorturtleInfo.z = posarmorturtleInfo;
+                        tempPosarmorturtleInfo.z = -3;
                         InstancearmorTurtleInfo.position = tempPosarmorturtleInfo;
                     }
                 }
@@ -581,9 +564,8 @@ public class myPetsGM : MonoBehaviour
 
                         AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
                         InstancediamondfisInfo = Instantiate(diamondfisInfo, AspectBGVector, Quaternion.identity);
-                        var posdiamondfisInfo = -3;
                         Vector3 tempPosdiamondfisInfo = InstancediamondfisInfo.position;
-                        tempPosdiamondfisInfo.z = posdiamondfisInfo;
+                        tempPosdiamondfisInfo.z = -3;
                         InstancediamondfisInfo.position = tempPosdiamondfisInfo;
                     }
                 }
@@ -620,9 +602,8 @@ public class myPetsGM : MonoBehaviour
 
             AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
             InstanceFatherfishPrefab = Instantiate(FatherfishPrefab, AspectBGVector, Quaternion.identity);
-            var posfatherfish = (float) 0;
             var tempPosfatherfish = InstanceFatherfishPrefab.position;
-            tempPosfatherfish.z = posfatherfish;
+            tempPosfatherfish.z = 0;
             InstanceFatherfishPrefab.position = tempPosfatherfish;
         }
 
@@ -634,9 +615,8 @@ public class myPetsGM : MonoBehaviour
 
             AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
             InstanceArmorturtlePrefab = Instantiate(ArmorturtlePrefab, AspectBGVector, Quaternion.identity);
-            var posarmorturtle = (float) 0;
             var tempPosarmorturtle = InstanceArmorturtlePrefab.position;
-            tempPosarmorturtle.z = posarmorturtle;
+            tempPosarmorturtle.z = 0;
             InstanceArmorturtlePrefab.position = tempPosarmorturtle;
         }
 
@@ -647,18 +627,16 @@ public class myPetsGM : MonoBehaviour
             AspectBGVector = new Vector2(0.6f, 0.67f);
             AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
             InstanceTwinhorse1Prefab = Instantiate(Twinhorse1Prefab, AspectBGVector, Quaternion.identity);
-            var postwinhorse1 = (float) 0;
             var tempPostwinhorse1 = InstanceTwinhorse1Prefab.position;
-            tempPostwinhorse1.z = postwinhorse1;
+            tempPostwinhorse1.z = 0;
             InstanceTwinhorse1Prefab.position = tempPostwinhorse1;
 
             AspectBGVector = new Vector2(0.7f, 0.67f);
 
             AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
             InstanceTwinhorse2Prefab = Instantiate(Twinhorse2Prefab, AspectBGVector, Quaternion.identity);
-            var postwinhorse2 = (float) 0;
             var tempPostwinhorse2 = InstanceTwinhorse2Prefab.position;
-            tempPostwinhorse2.z = postwinhorse2;
+            tempPostwinhorse2.z = 0;
             InstanceTwinhorse2Prefab.position = tempPostwinhorse2;
         }
 
@@ -667,9 +645,8 @@ public class myPetsGM : MonoBehaviour
             AspectBGVector = new Vector2(0.92f, 0.321f);
             AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
             InstanceDiamondfishPrefab = Instantiate(DiamondfishPrefab, AspectBGVector, Quaternion.identity);
-            var posdiamondfish = (float) 0;
             var tempPosdiamondfish = InstanceDiamondfishPrefab.position;
-            tempPosdiamondfish.z = posdiamondfish;
+            tempPosdiamondfish.z = 0;
             InstanceDiamondfishPrefab.position = tempPosdiamondfish;
         }
 
@@ -683,9 +660,8 @@ public class myPetsGM : MonoBehaviour
             AspectBGVector = new Vector2(0.01f, 1.004f);
             AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
             InstanceboatPrefab = Instantiate(boatPrefab, AspectBGVector, Quaternion.identity);
-            var posboat = (float) 0;
             var tempPosboat = InstanceboatPrefab.position;
-            tempPosboat.z = posboat;
+            tempPosboat.z = 0;
             InstanceboatPrefab.position = tempPosboat;
         }
 
@@ -696,9 +672,8 @@ public class myPetsGM : MonoBehaviour
             AspectBGVector = new Vector2(0.4f, 1.004f);
             AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
             Instanceboat2Prefab = Instantiate(boat2Prefab, AspectBGVector, Quaternion.identity);
-            var posboat2 = (float) 0;
             var tempPosboat2 = Instanceboat2Prefab.position;
-            tempPosboat2.z = posboat2;
+            tempPosboat2.z = 0;
             Instanceboat2Prefab.position = tempPosboat2;
         }
 
@@ -707,9 +682,8 @@ public class myPetsGM : MonoBehaviour
             AspectBGVector = new Vector2(0.4f, 1.004f);
             AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
             Instanceboat3Prefab = Instantiate(boat3Prefab, AspectBGVector, Quaternion.identity);
-            var posboat3 = (float) 0;
             var tempPosboat3 = Instanceboat3Prefab.position;
-            tempPosboat3.z = posboat3;
+            tempPosboat3.z = 0;
             Instanceboat3Prefab.position = tempPosboat3;
         }
 
@@ -719,9 +693,8 @@ public class myPetsGM : MonoBehaviour
 
             AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
             InstanceeelPrefab = Instantiate(eelPrefab, AspectBGVector, Quaternion.identity);
-            var poseel = (float) 0;
             var tempPoseel = InstanceeelPrefab.position;
-            tempPoseel.z = poseel;
+            tempPoseel.z = 0;
             InstanceeelPrefab.position = tempPoseel;
         }
 
@@ -732,9 +705,8 @@ public class myPetsGM : MonoBehaviour
             AspectBGVector = new Vector2(0.2f, 0.1f);
             AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
             InstancecrabPrefab = Instantiate(crabPrefab, AspectBGVector, Quaternion.identity);
-            var poscrab = (float) 0;
             var tempPoscrab = InstancecrabPrefab.position;
-            tempPoscrab.z = poscrab;
+            tempPoscrab.z = 0;
             InstancecrabPrefab.position = tempPoscrab;
         }
 
@@ -745,17 +717,15 @@ public class myPetsGM : MonoBehaviour
             AspectBGVector = new Vector2(0.2f, 0.1f);
             AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
             Instancecrab2Prefab = Instantiate(crab2Prefab, AspectBGVector, Quaternion.identity);
-            var poscrab1 = (float) 0;
             var tempPoscrab1 = Instancecrab2Prefab.position;
-            tempPoscrab1.z = poscrab1;
+            tempPoscrab1.z = 0;
             Instancecrab2Prefab.position = tempPoscrab1;
             AspectBGVector = new Vector2(0.5f, 0.1f);
 
             AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
             Instancecrab3Prefab = Instantiate(crab3Prefab, AspectBGVector, Quaternion.identity);
-            var poscrab2 = (float) 0;
             var tempPoscrab2 = Instancecrab3Prefab.position;
-            tempPoscrab2.z = poscrab2;
+            tempPoscrab2.z = 0;
             Instancecrab3Prefab.position = tempPoscrab2;
         }
 
@@ -764,9 +734,8 @@ public class myPetsGM : MonoBehaviour
             AspectBGVector = new Vector2(0.3f, 0.2833f);
             AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
             InstanceturtlePrefab = Instantiate(turtlePrefab, AspectBGVector, Quaternion.identity);
-            var posturtle = (float) 0;
             var tempPosturtle = InstanceturtlePrefab.position;
-            tempPosturtle.z = posturtle;
+            tempPosturtle.z = 0;
             InstanceturtlePrefab.position = tempPosturtle;
         }
 
@@ -775,9 +744,8 @@ public class myPetsGM : MonoBehaviour
             AspectBGVector = new Vector2(0.0654f, 0.765f);
             AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
             InstanceSeahorsePrefab = Instantiate(SeahorsePrefab, AspectBGVector, Quaternion.identity);
-            var posseahorse = (float) 0;
             var tempPosseahorse = InstanceSeahorsePrefab.position;
-            tempPosseahorse.z = posseahorse;
+            tempPosseahorse.z = 0;
             InstanceSeahorsePrefab.position = tempPosseahorse;
         }
 
@@ -786,9 +754,8 @@ public class myPetsGM : MonoBehaviour
             AspectBGVector = new Vector2(0.7644f, 0.123f);
             AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
             InstanceMotherFishPrefab = Instantiate(MotherFishPrefab, AspectBGVector, Quaternion.identity);
-            var posmother = (float) 0;
             var tempPosmother = InstanceMotherFishPrefab.position;
-            tempPosmother.z = posmother;
+            tempPosmother.z = 0;
             InstanceMotherFishPrefab.position = tempPosmother;
         }
 
@@ -797,9 +764,8 @@ public class myPetsGM : MonoBehaviour
             AspectBGVector = new Vector2(0.7f, 0.21f);
             AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
             InstancegoldFishPrefab = Instantiate(goldFishPrefab, AspectBGVector, Quaternion.identity);
-            var posgold = (float) 0;
             var tempPosgold = InstancegoldFishPrefab.position;
-            tempPosgold.z = posgold;
+            tempPosgold.z = 0;
             InstancegoldFishPrefab.position = tempPosgold;
         }
 
@@ -808,9 +774,8 @@ public class myPetsGM : MonoBehaviour
             AspectBGVector = new Vector2(0.02f, 0.4f);
             AspectBGVector = Camera.main.ViewportToWorldPoint(AspectBGVector);
             InstanceAngelFishPrefab = Instantiate(AngelFishPrefab, AspectBGVector, Quaternion.identity);
-            var posangel = (float) 0;
             var tempPosangel = InstanceAngelFishPrefab.position;
-            tempPosangel.z = posangel;
+            tempPosangel.z = 0;
             InstanceAngelFishPrefab.position = tempPosangel;
         }
     }

@@ -365,7 +365,7 @@ public class SpawnMenuControllerLevel8 : MonoBehaviour {
 							
 							// The button collider is destroyed, not the button, so its level-3
 							// sprite stays visible.
-							Destroy ((BoxCollider)InstanceclammisButton.gameObject.GetComponent(typeof(BoxCollider))); 
+							Destroy (InstanceclammisButton.gameObject.GetComponent(typeof(BoxCollider))); 
 							
 							vector = new Vector3 (0.7f,-0.02f);
 							vector = Camera.main.ViewportToWorldPoint(vector);

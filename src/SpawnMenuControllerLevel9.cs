@@ -235,7 +235,7 @@ public class SpawnMenuControllerLevel9 : MonoBehaviour
 
                              // Removing the collider stops the raycast from finding the button, so
                              // no further upgrades can be bought once the pearl is shown.
-                             Destroy(InstanceclammisButton.gameObject.GetComponent(typeof(BoxCollider)) as BoxCollider); // turns button off. 
+                             Destroy(InstanceclammisButton.gameObject.GetComponent(typeof(BoxCollider))); // turns button off. 
 
                             //spawn light
                             vector = new Vector2(0.7f, -0.02f);

@@ -202,9 +202,9 @@ public class MotherPuffer : MonoBehaviour {
 		
 		if(pufferfishPrefab.transform.position.y > MaxPosition.UpMaxPositionY - 0.3f)
 		{
-			float x = MaxPosition.UpMaxPositionY - 0.3f;
+			float y = MaxPosition.UpMaxPositionY - 0.3f;
 			var v = pufferfishPrefab.transform.position;
-			v.y = x;
+			v.y = y;
 			pufferfishPrefab.transform.position = v;
 			
 			// At the top only downward turns are picked; at the bottom only upward ones; otherwise
@@ -215,9 +215,9 @@ public class MotherPuffer : MonoBehaviour {
 		
 		else if(pufferfishPrefab.transform.position.y < MaxPosition.DownMaxPositionY)
 		{
-			float x = MaxPosition.DownMaxPositionY;
+			float y = MaxPosition.DownMaxPositionY;
 			var v = pufferfishPrefab.transform.position;
-			v.y = x;
+			v.y = y;
 			pufferfishPrefab.transform.position = v;
 			
 			turnAngleLow = 0;

@@ -81,9 +81,9 @@ void Start () {
 		//the upper boundary condition
 		if(yourMovementObject.transform.position.y > MaxPosition.UpMaxPositionY - 0.3f)
 		{
-			float x = MaxPosition.UpMaxPositionY - 0.3f;
+			float y = MaxPosition.UpMaxPositionY - 0.3f;
 			var v = yourMovementObject.transform.position;
-			v.y = x;
+			v.y = y;
 			yourMovementObject.transform.position = v;
 			
 			// Turn range leans down at the top and up at the bottom, 40 degrees at most; the int
@@ -95,9 +95,9 @@ void Start () {
 		//the downboundary condition
 		else if(yourMovementObject.transform.position.y < MaxPosition.DownMaxPositionY)
 		{
-			float x = MaxPosition.DownMaxPositionY;
+			float y = MaxPosition.DownMaxPositionY;
 			var v = yourMovementObject.transform.position;
-			v.y = x;
+			v.y = y;
 			yourMovementObject.transform.position = v;
 			
 			turnAngleLow = 0;

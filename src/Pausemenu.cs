@@ -40,7 +40,6 @@ public static void saveLevelProgress(int currentLevel)
 }
 
 void  Update () {
-bool que = true;
 	
 	//when the user wants to click in the pause Board
 	if(Input.GetMouseButtonDown(0)) //0 for left mouse clikc, 1 for right mouse click
@@ -94,13 +93,13 @@ bool que = true;
 	if(Input.GetKeyUp(KeyCode.Escape))
 	{
 
-		// que is always true, so this just flips pause.
-		if(pause == que)
+		// This just flips pause.
+		if(pause)
 			pause = false;
 		else//if the shark is not in pause
 			pause = true;
 				
-		if(pause == que)//if the shark is in pause
+		if(pause)//if the shark is in pause
 		{
 				//the menu are up view
 				vector = new Vector2(0.5f, 0.5f);

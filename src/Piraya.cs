@@ -279,10 +279,9 @@ public virtual void DropGoldbar (){
     instanceGoldbar = (Transform)Instantiate(prefabGoldbar,randomdropPosition,Quaternion.identity);
 
     // z is forced to 0 so the bar sits on the play plane.
-    int setZ = 0;
-    Vector3 setPos = instanceGoldbar.position;
-    setPos.z = setZ;
-    instanceGoldbar.position = setPos;
+    Vector3 goldbarPosition = instanceGoldbar.position;
+    goldbarPosition.z = 0;
+    instanceGoldbar.position = goldbarPosition;
 
 }
 
@@ -295,20 +294,18 @@ public virtual void IntstantiateGameOverMenu (){
     gameoverPosition = Camera.main.ViewportToWorldPoint(gameoverPosition);
 
     InstancegameoverScreen = (Transform)Instantiate(gameoverScreen,gameoverPosition,Quaternion.identity);
-    int setZ = -5;
-    Vector3 setpos = InstancegameoverScreen.position;
-    setpos.z = setZ;
-    InstancegameoverScreen.position = setpos;
+    gameoverPosition = InstancegameoverScreen.position;
+    gameoverPosition.z = -5;
+    InstancegameoverScreen.position = gameoverPosition;
 
 
     Vector3 menuPosition = new Vector3(0.23f, 0.2f);
     menuPosition = Camera.main.ViewportToWorldPoint(menuPosition);
 
     InstancevictorygameOverMenu = (Transform)Instantiate(gameOverMenu,menuPosition,Quaternion.identity);
-    int setzi = -5;
-    Vector3 setposies = InstancevictorygameOverMenu.position;
-    setposies.z = setzi;
-    InstancevictorygameOverMenu.position = setposies;
+    menuPosition = InstancevictorygameOverMenu.position;
+    menuPosition.z = -5;
+    InstancevictorygameOverMenu.position = menuPosition;
 }
 
 

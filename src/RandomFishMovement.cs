@@ -619,26 +619,26 @@ public class RandomFishMovement : MonoBehaviour {
 
 	public virtual void spawnDeathAnimation(){
 
-		Vector2 x = new Vector2 (yourMovementObject.position.x, yourMovementObject.position.y);
-		Instantiate(deadFishAnimation, x, Quaternion.identity);
+		Vector2 deadPosition = new Vector2 (yourMovementObject.position.x, yourMovementObject.position.y);
+		Instantiate(deadFishAnimation, deadPosition, Quaternion.identity);
 	}
 
 
 	// spawns fish, when it's dead as normal ded assets for better changes
 	public virtual void spawnDeadFish(){
 
-		Vector2 x = new Vector2 (yourMovementObject.position.x, yourMovementObject.position.y);
+		Vector2 deadPosition = new Vector2 (yourMovementObject.position.x, yourMovementObject.position.y);
 
 		if(fishLevel == 1)
-			InstanceDeadFish = Instantiate (deadFishLvl1Prefab, x, Quaternion.identity) as Transform;
+			InstanceDeadFish = Instantiate (deadFishLvl1Prefab, deadPosition, Quaternion.identity) as Transform;
 		else if (fishLevel == 2)
-			InstanceDeadFish = Instantiate (deadFishLvl2Prefab, x, Quaternion.identity) as Transform;
+			InstanceDeadFish = Instantiate (deadFishLvl2Prefab, deadPosition, Quaternion.identity) as Transform;
 		else if (fishLevel == 3)
-			InstanceDeadFish = Instantiate (deadFishLvl3Prefab, x, Quaternion.identity) as Transform;
+			InstanceDeadFish = Instantiate (deadFishLvl3Prefab, deadPosition, Quaternion.identity) as Transform;
 		else if (fishLevel == 4)
-			InstanceDeadFish = Instantiate (deadFishLvl4Prefab, x, Quaternion.identity) as Transform;
+			InstanceDeadFish = Instantiate (deadFishLvl4Prefab, deadPosition, Quaternion.identity) as Transform;
 		else if (fishLevel == 5)
-			InstanceDeadFish = Instantiate (deadFishLvl5Prefab, x, Quaternion.identity) as Transform;
+			InstanceDeadFish = Instantiate (deadFishLvl5Prefab, deadPosition, Quaternion.identity) as Transform;
 	}
 
 
